@@ -1,0 +1,22 @@
+namespace Teigha.DatabaseServices.Filters
+{
+    using Teigha.DatabaseServices;
+    using Teigha.Runtime;
+    using System;
+
+    [Wrapper("AcDbFilteredBlockIterator")]
+    public sealed class FilteredBlockIterator : DisposableWrapper
+    {
+        internal FilteredBlockIterator(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+        {
+        }
+
+        internal unsafe OdDbFilteredBlockIterator* GetImpObj()
+        {
+            IntPtr unmanagedObject = base.UnmanagedObject;
+            void* pointer = unmanagedObject.ToPointer();
+            GC.KeepAlive(this);
+            return (OdDbFilteredBlockIterator*) pointer;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace Teigha.DatabaseServices
+{
+  using System ;
+  using Teigha.TDCore ;
+  using Teigha.Runtime ;
+  using Teigha.Geometry ;
+
+  [WrapperAttribute("AcDbImageBackground")]
+    public class ImageBackground : Background
+    {
+      internal unsafe new OdDbImageBackground* GetImpObj() {
+        void *ret = UnmanagedObject.ToPointer();
+          GC.KeepAlive(this);
+          return (OdDbImageBackground*)ret;
+      }
+  
+      protected internal ImageBackground(IntPtr unmanagedPointer, bool autoDelete) : 
+        base(unmanagedPointer, autoDelete) {
+      }
+    }
+
+}

@@ -1,0 +1,22 @@
+namespace Teigha.DatabaseServices
+{
+  using System;
+  using Teigha.Geometry;
+  using Teigha.Runtime;
+
+  [Wrapper("OdDbPlotSettingsValidator")]
+  public sealed class PlotSettingsValidator : DisposableWrapper
+  {
+    internal unsafe OdDbPlotSettingsValidator* GetImpObj()
+    {
+      var retval = UnmanagedObject.ToPointer();
+      GC.KeepAlive(this);
+      return (OdDbPlotSettingsValidator*)retval;
+    }
+
+    internal PlotSettingsValidator(System.IntPtr unmanagedPointer, bool autoDelete)
+      : base(unmanagedPointer, autoDelete)
+    {
+    }
+  }
+}

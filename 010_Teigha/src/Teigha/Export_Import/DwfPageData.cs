@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+using Teigha.Runtime;
+using vc.cppcli;
+using vc.cppcli.attributes.ld;
+using vc.cppcli.attributes.rv;
+
+namespace Teigha.Export_Import;
+
+[Wrapper("DwfPageData")]
+public sealed class DWFPageData : DisposableWrapper
+{
+	internal DWFPageData(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+		: base(unmanagedPointer, autoDelete)
+	{
+	}
+
+	internal unsafe TD_DWF_EXPORT.DwfPageData* GetImpObj()
+	{
+		IntPtr unmanagedObject = base.UnmanagedObject;
+		void* pointer = unmanagedObject.ToPointer();
+		GC.KeepAlive(this);
+		return (TD_DWF_EXPORT.DwfPageData*)pointer;
+	}
+}

@@ -1,0 +1,32 @@
+/*
+ * Holds the point and vector equality tolerances as two read-only doubles. The fields are
+ * internal, so only code in this assembly can set them, and a default instance has both at zero.
+ */
+namespace Teigha.Geometry
+{
+  /// <summary>
+  /// Geometry Library Tolerance class
+  /// </summary>
+  [Teigha.Runtime.Wrapper("OdGeTol")]
+  public struct Tolerance
+  {
+    internal double m_equalVector;
+    internal double m_equalPoint;
+
+    /// <summary>
+    /// Point equality tolerance
+    /// </summary>
+    public double EqualPoint
+    {
+      get { return m_equalPoint; }
+    }
+
+    /// <summary>
+    /// Vector equality tolerance
+    /// </summary>
+    public double EqualVector
+    {
+      get { return m_equalVector; }
+    }
+  }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.InteropServices;
+using Teigha.Runtime;
+using Teigha.PlatformSDK;
+using Teigha.Geometry;
+using Teigha.DatabaseServices;
+using System.Diagnostics.CodeAnalysis;
+
+namespace Teigha.GraphicsInterface
+{
+  [Wrapper("OdTtfDescriptor")]
+  [System.ComponentModel.Category("For Teigha only")]
+  public class TtfDescriptor: DisposableWrapper
+  {
+    internal unsafe OdTtfDescriptor* GetImpObj()
+    {
+      void* ret = UnmanagedObject.ToPointer();
+			GC.KeepAlive(this);
+      return (OdTtfDescriptor*)ret;
+    }
+
+    internal TtfDescriptor(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)]bool autoDelete) : base(unmanagedPointer, autoDelete)
+    {
+    }
+  }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ConstrainedExecution;
+using Teigha.Runtime;
+
+namespace Teigha.GraphicsSystem
+{
+  public class SelectionReactor : DisposableWrapper
+  {
+    #region Internals
+    internal unsafe OdGsSelectionReactor* GetImpObj()
+    {
+      void * ret = UnmanagedObject.ToPointer ();
+      GC.KeepAlive (this);
+      return (OdGsSelectionReactor *)ret;
+    }
+    #endregion
+
+    #region Constructor
+    protected internal SelectionReactor(System.IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+      : base (unmanagedPointer, autoDelete)
+    {
+    }
+    #endregion
+  }
+}

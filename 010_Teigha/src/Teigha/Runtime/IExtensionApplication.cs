@@ -1,0 +1,8 @@
+namespace Teigha.Runtime
+{
+  public interface IExtensionApplication
+  {
+    void Initialize();
+    void Terminate();
+  }
+}

@@ -1,0 +1,7 @@
+namespace Teigha.Runtime
+{
+  public class Utilities
+  {
+    public Utilities() {}
+  }
+}

@@ -1,0 +1,20 @@
+using Teigha.Core;
+using Teigha.Geometry;
+using Teigha.Runtime;
+
+namespace Teigha.UserIO
+{
+  /// <summary>
+  /// Prompt status
+  /// </summary>
+  public enum PromptStatus
+  {
+    Keyword = -5005,
+    Cancel = -5002,
+    Error = -5001,
+    None = 5000,
+    Modeless = 5027,
+    Other = 5028,
+    OK = 5100
+  }
+}

@@ -1,0 +1,13 @@
+#pragma warning disable 1591
+
+using System;
+
+namespace vc.cppcli.attributes.jy
+{
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    internal class CppInlineNamespaceAttribute : Attribute
+    {
+        public CppInlineNamespaceAttribute(string _)
+        { }
+    }
+}

@@ -1,0 +1,17 @@
+/*
+ * Defines two static strings, one referring to a readonly field of a nested struct and the other
+ * null.
+ */
+namespace msclr
+{
+	internal struct _detail_class
+	{
+		public static string _safe_true = _detail_class.dummy_struct.dummy_string;
+		public static string _safe_false = null;
+
+		public struct dummy_struct
+		{
+			public static readonly string dummy_string = "";
+		}
+	}
+}
