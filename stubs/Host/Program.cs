@@ -1,0 +1,96 @@
+/*
+ * Stand-in for the host CAD program: a console command line. It starts with one document, prints
+ * a command prompt and reads commands from standard input until the end of input or QUIT.
+ * STARTPLUGIN <path> runs DotNetPluginStarter inside this process, in its own AppDomain, with the
+ * plug-in path and this process's id, after creating the event the starter signals.
+ */
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Engine;
+using LanlazaDotNetSdk;
+
+namespace Host
+{
+    public static class Program
+    {
+        public const string LoaderEventName = "Global\\DotNetLoaderEvent";
+
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            Session.Start();
+            Session.WriteLine("Host started with " + Session.ActiveDocument.Name + ".");
+            while (true)
+            {
+                Session.Write("Command: ");
+                string line = Session.ReadLine();
+                if (line == null)
+                {
+                    Session.WriteLine("");
+                    break;
+                }
+                line = line.Trim();
+                if (line.Length == 0)
+                {
+                    continue;
+                }
+                if (line.Equals("QUIT", StringComparison.OrdinalIgnoreCase) || line.Equals("EXIT", StringComparison.OrdinalIgnoreCase))
+                {
+                    break;
+                }
+                Run(line);
+            }
+            Session.Quit();
+            return 0;
+        }
+
+        private static void Run(string line)
+        {
+            string word = line;
+            string rest = "";
+            int space = line.IndexOf(' ');
+            if (space > 0)
+            {
+                word = line.Substring(0, space);
+                rest = line.Substring(space + 1).Trim().Trim('"');
+            }
+            if (word.Equals("STARTPLUGIN", StringComparison.OrdinalIgnoreCase))
+            {
+                StartPlugin(rest);
+                return;
+            }
+            Session.WriteLine("Unknown command \"" + word.ToUpperInvariant() + "\".  Press F1 for help.");
+        }
+
+        /// <summary>Runs the out-of-process starter in this process with the plug-in path and this process's id.</summary>
+        private static void StartPlugin(string pluginPath)
+        {
+            if (pluginPath.Length == 0)
+            {
+                Session.Write("Plug-in file: ");
+                pluginPath = (Session.ReadLine() ?? "").Trim().Trim('"');
+            }
+            string starter = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DotNetPluginStarter.exe");
+            int processId = Process.GetCurrentProcess().Id;
+            using (var loaded = new EventWaitHandle(false, EventResetMode.ManualReset, LoaderEventName))
+            {
+                AppDomain domain = AppDomain.CreateDomain("DotNetPluginStarter", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+                domain.SetData(LanlazaPluginManager.HostKey + processId, Session.Out);
+                try
+                {
+                    domain.ExecuteAssembly(starter, new[] { pluginPath, processId.ToString() });
+                }
+                finally
+                {
+                    AppDomain.Unload(domain);
+                }
+                if (loaded.WaitOne(0))
+                {
+                    Session.WriteLine("Plug-in loaded: " + pluginPath);
+                }
+            }
+        }
+    }
+}
