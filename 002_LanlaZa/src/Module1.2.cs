@@ -278,7 +278,7 @@ internal partial class Module1
         {
             e.m_activatedPalette = d[activedIndex];
             e.m_deactivatedPalette = d[deactivedIndex];
-            d.RunPaletteActivated((object)d, (System.EventArgs)e);
+            d.RunPaletteActivated((object)d, e);
         }
     }
 

@@ -103,7 +103,7 @@ namespace LanlaZa.DatabaseServices {
     }
 
     [WrapperAttribute("OdDbAdvancedBlockReference")]
-    public class AdvancedBlockReference : Teigha.Runtime.DisposableWrapper {
+    public partial class AdvancedBlockReference : Teigha.Runtime.DisposableWrapper {
         internal AdvancedBlockReference(System.IntPtr unmanagedObjPtr, [System.Runtime.InteropServices.MarshalAs(UnmanagedType.U1)]bool autoDelete) : 
                 base(unmanagedObjPtr, autoDelete) {
             return;
@@ -185,6 +185,13 @@ namespace LanlaZa.DatabaseServices {
 		}
 
 		unsafe public object Value {
+            get {
+                PropertyArrayImpl* impObj = this.mpArray.GetImpObj();
+                int mIndex = this.mIndex;
+                object value = Module1.EvalVariantToObject(Module1.me(Module1.mg(impObj, (uint)mIndex)));
+                GC.KeepAlive(this);
+                return value;
+            }
             set {
                 PropertyArrayImpl* impObj = this.mpArray.GetImpObj();
                 int mIndex = this.mIndex;

@@ -6,6 +6,11 @@ namespace Teigha.DatabaseServices {
 [Teigha.Runtime.Wrapper("OdDbAssoc2dConstraintCallback")]
 [System.ComponentModel.TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<Teigha.DatabaseServices.Assoc2dConstraintCallback>))]
 public class Assoc2dConstraintCallback : Teigha.Runtime.DisposableWrapper {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     internal unsafe OdDbAssoc2dConstraintCallback* GetImpObj() {
       IntPtr ret = UnmanagedObject;
       void* retPointer = ret.ToPointer();

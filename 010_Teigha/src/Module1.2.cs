@@ -254,11 +254,6 @@ internal partial class Module1
         return 2305843009213693951uL;
     }
 
-    internal static unsafe bool AlwaysFalse()
-    {
-        return false;
-    }
-
     internal static unsafe void* DestroyBlkParamDescriptor(OdDbBlkParamPropertyDescriptor* a, uint flags)
     {
         OdDbBlkParamPropertyDescriptor* local1 = (OdDbBlkParamPropertyDescriptor*)a;

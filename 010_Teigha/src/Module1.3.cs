@@ -9,6 +9,7 @@ using Teigha.DatabaseServices;
 using Teigha.Geometry;
 using Teigha.GraphicsInterface;
 using Teigha.Runtime;
+using Viewport = Teigha.GraphicsInterface.Viewport;
 
 internal partial class Module1
 {

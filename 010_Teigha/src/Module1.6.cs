@@ -603,7 +603,7 @@ internal partial class Module1
 
   internal static unsafe OdDbBPTAuditError.BPTAuditErrorType GetBPTAuditErrorType(OdDbBPTAuditError* a)
   {
-    return (OdDbBPTAuditError.BPTAuditErrorType) *(int*) a;
+    return (OdDbBPTAuditError.BPTAuditErrorType) (*(int*) a);
   }
 
   internal static unsafe void ReleaseBPTAuditErrorArray(NativeRecord41* a) => Module1.ReleaseBPTAuditErrorBuffer(*(long*) a - 16L);

@@ -1,4 +1,4 @@
-internal class Module1
+internal partial class Module1
 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsCifNotEqual(std.NodeIterator* self, std.NodeIterator* _Right)
@@ -28,7 +28,7 @@ internal class Module1
     internal static unsafe GripOverruleHandle* AllocNullHandle(GripOverruleHandle* self)
     {
         nint ptr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
-        *(long*)self = (long)ptr.ToPointer();
+        *(long*)self = (long)((System.IntPtr)ptr).ToPointer();
         return self;
     }
 
@@ -515,7 +515,7 @@ internal class Module1
     internal static unsafe HighlightOverruleHandle* AllocHighlightHandle(HighlightOverruleHandle* self)
     {
         nint ptr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
-        *(long*)self = (long)ptr.ToPointer();
+        *(long*)self = (long)((System.IntPtr)ptr).ToPointer();
         return self;
     }
 
@@ -562,7 +562,7 @@ internal class Module1
     internal static unsafe DatabaseHandle* AllocDatabaseHandle(DatabaseHandle* self, Teigha.DatabaseServices.Database t)
     {
         nint ptr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(t);
-        *(long*)self = (long)ptr.ToPointer();
+        *(long*)self = (long)((System.IntPtr)ptr).ToPointer();
         return self;
     }
 
@@ -610,7 +610,7 @@ internal class Module1
     internal static unsafe HostServicesHandle* AllocHostServicesHandle(HostServicesHandle* self, Teigha.DatabaseServices.HostApplicationServices t)
     {
         nint ptr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(t);
-        *(long*)self = (long)ptr.ToPointer();
+        *(long*)self = (long)((System.IntPtr)ptr).ToPointer();
         return self;
     }
 
@@ -703,7 +703,7 @@ internal class Module1
     internal static unsafe HostServicesHandle* AllocEmptyHostServicesHandle(HostServicesHandle* self)
     {
         nint ptr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
-        *(long*)self = (long)ptr.ToPointer();
+        *(long*)self = (long)((System.IntPtr)ptr).ToPointer();
         return self;
     }
 
@@ -819,7 +819,7 @@ internal class Module1
     internal static unsafe LayerStateHandle* AllocLayerStateHandle(LayerStateHandle* self)
     {
         nint ptr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
-        *(long*)self = (long)ptr.ToPointer();
+        *(long*)self = (long)((System.IntPtr)ptr).ToPointer();
         return self;
     }
 
@@ -935,7 +935,7 @@ internal class Module1
     internal static unsafe LayoutPaperHandle* AllocLayoutPaperHandle(LayoutPaperHandle* self)
     {
         nint ptr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
-        *(long*)self = (long)ptr.ToPointer();
+        *(long*)self = (long)((System.IntPtr)ptr).ToPointer();
         return self;
     }
 

@@ -1358,7 +1358,7 @@ internal partial class Module1
 				delete(ptr, 32uL);
 			}
 		}
-		return new nint((void*)ptr2);
+		return new IntPtr((void*)ptr2);
 	}
 
 	/// <summary>
@@ -1389,7 +1389,7 @@ internal partial class Module1
 				delete(ptr, 32uL);
 			}
 		}
-		return new nint((void*)ptr2);
+		return new IntPtr((void*)ptr2);
 	}
 
 	/// <summary>
@@ -1421,7 +1421,7 @@ internal partial class Module1
 				delete(ptr, 32uL);
 			}
 		}
-		return new nint((void*)ptr2);
+		return new IntPtr((void*)ptr2);
 	}
 
 	/// <summary>
@@ -1461,6 +1461,6 @@ internal partial class Module1
 				delete(ptr, 32uL);
 			}
 		}
-		return new nint((void*)ptr2);
+		return new IntPtr((void*)ptr2);
 	}
 }

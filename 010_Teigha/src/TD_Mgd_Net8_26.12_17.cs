@@ -5,7 +5,7 @@ unsafe partial class Module1
     {
         {
             var handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
-            *(long*)(slot) = (long)(handlePtr.ToPointer());
+            *(long*)(slot) = (long)(((System.IntPtr)handlePtr).ToPointer());
         }
         return slot;
     }
@@ -365,7 +365,7 @@ unsafe partial class Module1
     {
         {
             var handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
-            *(long*)(handleSlot) = (long)(handlePtr.ToPointer());
+            *(long*)(handleSlot) = (long)(((System.IntPtr)handlePtr).ToPointer());
         }
         return handleSlot;
     }

@@ -107,11 +107,6 @@ internal partial class Module1
     {
         aqnv((OdRxOverrule*)self);
     }
-    internal static unsafe void
-    FreeMemoryBlock(void* p)
-    {
-        odrxFree(p);
-    }
     [tm::SecurityCritical]
     [system::Diagnostics.DebuggerStepThrough]
     internal static unsafe void
@@ -924,11 +919,6 @@ internal partial class Module1
     delete(void* memory, void* place, km.__clr_placement_new_t tag)
     {
     }
-    internal static unsafe OdDbRegion*
-    GetRegion(NativeBlock912* self)
-    {
-        return (OdDbRegion*)*(long*)self;
-    }
     internal static unsafe NativeBlock912*
     InitRegion(NativeBlock912* self, OdRxObjectPtr* pObject)
     {
@@ -992,11 +982,6 @@ internal partial class Module1
     delete(void* memory, void* place, tb.__clr_placement_new_t tag)
     {
     }
-    internal static unsafe OdRxObject*
-    GetRxObject(OdRxObjectPtr* self)
-    {
-        return (OdRxObject*)*(long*)self;
-    }
     [tm::SecuritySafeCritical]
     internal static unsafe system::ValueType
     GetValue(NativeValueHandle* self)
@@ -1035,11 +1020,6 @@ internal partial class Module1
     GetTypedValueConverter(SizedRecord61* self)
     {
         return (TypedValueConverter*)*(long*)self;
-    }
-    internal static unsafe OdResBuf*
-    GetResBuf(HarborDynamo* self)
-    {
-        return (OdResBuf*)*(long*)self;
     }
     internal static unsafe OdResBuf*
     GetResBufConst(HarborDynamo* self)

@@ -289,7 +289,7 @@ internal partial class Module1
     internal static unsafe bvx* AllocGcHandle(bvx* self)
     {
         var pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc(null);
-        *(void**)self = pointer.ToPointer();
+        *(void**)self = ((System.IntPtr)pointer).ToPointer();
         return self;
     }
 

@@ -29,6 +29,12 @@ namespace Teigha.BoundaryRepresentation
         internal Hit(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete) { }
 
+        protected override unsafe void DeleteUnmanagedObject()
+        {
+            NativeMethods.DeleteHit(GetImpObj());
+            GC.KeepAlive(this);
+        }
+
         internal unsafe OdBrHit* GetImpObj()
         {
             var ret = (OdBrHit*) UnmanagedObject.ToPointer();

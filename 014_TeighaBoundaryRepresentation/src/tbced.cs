@@ -179,6 +179,12 @@ namespace Teigha.BoundaryRepresentation
         internal BrepEntity(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete) { }
 
+        protected override unsafe void DeleteUnmanagedObject()
+        {
+            NativeMethods.DeleteEntity(GetImpObj());
+            GC.KeepAlive(this);
+        }
+
         /// <summary>
         /// Compares specified object with this entity.
         /// </summary>

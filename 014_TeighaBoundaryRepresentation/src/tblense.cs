@@ -20,6 +20,12 @@ namespace Teigha.BoundaryRepresentation
         internal MeshEntity(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete){}
 
+        protected override unsafe void DeleteUnmanagedObject()
+        {
+            NativeMethods.DeleteMeshEntity(GetImpObj());
+            GC.KeepAlive(this);
+        }
+
         public override int GetHashCode()
         {
             return base.GetHashCode();

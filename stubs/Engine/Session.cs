@@ -11,12 +11,18 @@ namespace Engine
     /// <summary>A drawing open in the host.</summary>
     public class HostDocument
     {
-        public HostDocument(string name)
+        public HostDocument(string name, Drawing database)
         {
             Name = name;
+            Database = database;
         }
 
         public string Name { get; set; }
+
+        public Drawing Database { get; set; }
+
+        /// <summary>The selection that a command finds already made (the pickfirst set): handles.</summary>
+        public List<long> PickFirst { get; } = new List<long>();
     }
 
     /// <summary>A command the host's command line runs: a registered command or a Lisp function.</summary>
@@ -53,6 +59,20 @@ namespace Engine
         public static List<HostDocument> Documents { get; } = new List<HostDocument>();
         public static HostDocument ActiveDocument { get; set; }
 
+        private static Drawing s_workingDatabase;
+        private static bool s_workingDatabaseSet;
+
+        /// <summary>The database that code works on: the active document's unless one was set.</summary>
+        public static Drawing WorkingDatabase
+        {
+            get => s_workingDatabaseSet ? s_workingDatabase : ActiveDocument?.Database;
+            set
+            {
+                s_workingDatabase = value;
+                s_workingDatabaseSet = true;
+            }
+        }
+
         /// <summary>Raised when the host quits.</summary>
         public static event EventHandler Quitting;
 
@@ -60,15 +80,22 @@ namespace Engine
         {
             if (ActiveDocument == null)
             {
-                ActiveDocument = new HostDocument("Drawing1.dwg");
+                ActiveDocument = new HostDocument("Drawing1.dwg", Drawing.CreateDefault());
                 Documents.Add(ActiveDocument);
             }
         }
 
         public static void Quit() => Quitting?.Invoke(null, EventArgs.Empty);
 
+        /// <summary>Whether the last thing written ended a line.</summary>
+        public static bool AtLineStart { get; private set; } = true;
+
         public static void Write(string text)
         {
+            if (text.Length > 0)
+            {
+                AtLineStart = text.EndsWith("\n");
+            }
             Out.Write(text);
             Out.Flush();
         }
@@ -109,6 +136,39 @@ namespace Engine
                 {
                     s_commands.Remove(key);
                 }
+            }
+        }
+
+        /// <summary>Runs one command line: a Lisp expression, or a registered command's name.</summary>
+        public static void Execute(string line)
+        {
+            line = line.Trim();
+            if (line.StartsWith("(") || line.StartsWith("'"))
+            {
+                try
+                {
+                    WriteLine(Lisp.Print(Lisp.Eval(Lisp.Read(line))));
+                }
+                catch (Exception e)
+                {
+                    WriteLine("; error: " + e.Message);
+                }
+                return;
+            }
+            HostCommand command = FindCommand(line);
+            if (command == null || command.IsLisp)
+            {
+                WriteLine("Unknown command \"" + line.ToUpperInvariant() + "\".  Press F1 for help.");
+                return;
+            }
+            try
+            {
+                command.Callback(new object[0]);
+            }
+            catch (Exception e)
+            {
+                WriteLine("");
+                WriteLine("Error in command " + command.GlobalName + ": " + e.GetType().FullName + ": " + e.Message);
             }
         }
 

@@ -1,12 +1,17 @@
 /*
  * Stand-in for the host CAD program: a console command line. It starts with one document, prints
  * a command prompt and reads commands from standard input until the end of input or QUIT.
+ * At start it loads the managed module LanlaZaCore and starts its .NET loader, as the CAD program
+ * does; NETLOAD <path> loads an assembly, which the loader scans for commands; any other word runs
+ * a registered command, and a line that starts with a parenthesis is evaluated as Lisp. At the end
+ * the loader is told to terminate.
  * STARTPLUGIN <path> runs DotNetPluginStarter inside this process, in its own AppDomain, with the
  * plug-in path and this process's id, after creating the event the starter signals.
  */
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using Engine;
 using LanlazaDotNetSdk;
@@ -21,10 +26,12 @@ namespace Host
         public static int Main(string[] args)
         {
             Session.Start();
+            Type loader = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanlaZaCore.dll")).GetType("DotNetAutoStartup", true);
+            loader.GetMethod("Initialize", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             Session.WriteLine("Host started with " + Session.ActiveDocument.Name + ".");
             while (true)
             {
-                Session.Write("Command: ");
+                Session.Write(Session.AtLineStart ? "Command: " : Environment.NewLine + "Command: ");
                 string line = Session.ReadLine();
                 if (line == null)
                 {
@@ -43,6 +50,7 @@ namespace Host
                 Run(line);
             }
             Session.Quit();
+            loader.GetMethod("Terminate", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             return 0;
         }
 
@@ -59,9 +67,39 @@ namespace Host
             if (word.Equals("STARTPLUGIN", StringComparison.OrdinalIgnoreCase))
             {
                 StartPlugin(rest);
+            }
+            else if (word.Equals("NETLOAD", StringComparison.OrdinalIgnoreCase))
+            {
+                NetLoad(rest);
+            }
+            else if (!DrawingCommands.Run(word, rest))
+            {
+                Session.Execute(line);
+            }
+        }
+
+        /// <summary>Loads an assembly; the loader registers its commands as it loads.</summary>
+        private static void NetLoad(string path)
+        {
+            if (path.Length == 0)
+            {
+                Session.Write("Assembly file name: ");
+                path = (Session.ReadLine() ?? "").Trim().Trim('"');
+            }
+            string full = Path.GetFullPath(path);
+            if (!File.Exists(full))
+            {
+                Session.WriteLine("Unable to load " + path + ": the file does not exist.");
                 return;
             }
-            Session.WriteLine("Unknown command \"" + word.ToUpperInvariant() + "\".  Press F1 for help.");
+            try
+            {
+                Assembly.LoadFrom(full);
+            }
+            catch (Exception e)
+            {
+                Session.WriteLine("Unable to load " + path + ": " + e.Message);
+            }
         }
 
         /// <summary>Runs the out-of-process starter in this process with the plug-in path and this process's id.</summary>

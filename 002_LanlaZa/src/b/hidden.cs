@@ -558,7 +558,7 @@ namespace LanlaZa.Windows
 {
 	public enum DefaultPane
 	{
-		ModeMacro, CursorCoordinates, Snap, Grid, Ortho, Polar, ObjectTrack, LineWeight,
+		ModeMacro, Coordinates, Snap, Grid, Ortho, Polar, ObjectTrack, LineWeight,
 		PaperModel, Paper, Model, ObjectSnap, Float, Table, Spacer, ViewportMaximizePrevious,
 		ViewportMaximize, ViewportMaximizeNext, DynamicInput, DynamicUcs, LayoutModelIcons, ModelIcon, LayoutIcon,
 		LayoutMoreIcon, All
@@ -595,7 +595,8 @@ namespace LanlaZa.Windows
 	{
 		ShowAutoHideButton = 2, ShowPropertiesMenu = 4, ShowCloseButton = 8, NameEditable = 16, Snappable = 32, ShowTabForSingle = 64,
 		UsePaletteNameAsTitleForSingle = 128, SingleRowDock = 512, Notify = 1024, SingleRowNoVertResize = 2048, SingleColDock = 4096,
-		NoTitleBar = 32768
+		NoTitleBar = 32768, Resizable = 1, DockNewLine = 256, FixedSidesHorzAllowsVert = 65536, FixedSidesVertAllowsHorz = 131072,
+		AnchoredSides = 262144, MovableButtons = 524288
 	}
 	public delegate void StatusBarMouseDownEventHandler(object sender, StatusBarMouseDownEventArgs e);
 	public delegate void TrayItemBubbleWindowClosedEventHandler(object sender, TrayItemBubbleWindowClosedEventArgs e);

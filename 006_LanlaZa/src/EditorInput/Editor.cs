@@ -10,6 +10,7 @@ using Teigha.Colors;
 using Teigha.DatabaseServices;
 using Teigha.Runtime;
 using LanlaZa.ApplicationServices;
+using Teigha.UserIO;
 namespace LanlaZa.EditorInput
 {
     public sealed partial class Editor : MarshalByRefObject, IDisposable

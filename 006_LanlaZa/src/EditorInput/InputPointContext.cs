@@ -107,6 +107,66 @@ namespace LanlaZa.EditorInput
             }
         }
 
+        public unsafe Point3d LastPoint
+        {
+            get
+            {
+                Point3d point = PointMonitorNative.GetLastPoint(m_pInputPoint);
+                GC.KeepAlive(this);
+                return point;
+            }
+        }
+
+        public unsafe Point3d RawPoint
+        {
+            get
+            {
+                Point3d point = PointMonitorNative.GetRawPoint(m_pInputPoint);
+                GC.KeepAlive(this);
+                return point;
+            }
+        }
+
+        public unsafe Point3d ComputedPoint
+        {
+            get
+            {
+                Point3d point = PointMonitorNative.GetComputedPoint(m_pInputPoint);
+                GC.KeepAlive(this);
+                return point;
+            }
+        }
+
+        public unsafe Point3d CartesianSnappedPoint
+        {
+            get
+            {
+                Point3d point = PointMonitorNative.GetCartesianSnappedPoint(m_pInputPoint);
+                GC.KeepAlive(this);
+                return point;
+            }
+        }
+
+        public unsafe Point3d GrippedPoint
+        {
+            get
+            {
+                Point3d point = PointMonitorNative.GetGrippedPoint(m_pInputPoint);
+                GC.KeepAlive(this);
+                return point;
+            }
+        }
+
+        public unsafe Point3d ObjectSnappedPoint
+        {
+            get
+            {
+                Point3d point = PointMonitorNative.GetObjectSnappedPoint(m_pInputPoint);
+                GC.KeepAlive(this);
+                return point;
+            }
+        }
+
         public unsafe Boolean PointComputed
         {
             [return: MarshalAs(UnmanagedType.U1)]

@@ -65,7 +65,7 @@ namespace LanlaZa.EditorInput
                 throw new NullReferenceException("Default value is not set.");
             double angle = (double)value;
             string s = LanlaZa.Runtime.Converter.AngleToString(angle,
-                LanlaZa.Runtime.AngularUnitFormat.Current, -1);
+                Teigha.Runtime.AngularUnitFormat.Current, -1);
             GC.KeepAlive(this);
             return s;
         }

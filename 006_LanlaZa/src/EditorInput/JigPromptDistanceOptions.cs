@@ -66,7 +66,7 @@ namespace LanlaZa.EditorInput
                 throw new NullReferenceException("Default value is not set.");
             double d = (double)value;
             string s = LanlaZa.Runtime.Converter.DistanceToString(d,
-                LanlaZa.Runtime.DistanceUnitFormat.Current, -1);
+                Teigha.Runtime.DistanceUnitFormat.Current, -1);
             GC.KeepAlive(this);
             return s;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Teigha.Runtime; using Teigha.Core; using Teigha.GraphicsInterface; using Teigha.DatabaseServices; using Teigha.Geometry; using Teigha.Colors; using Teigha.Customization; using Teigha.LayerManager; using Teigha.Visualize;
 
+using Teigha.UserIO;
 namespace LanlaZa.EditorInput
 {
     public sealed partial class JigPrompts : IDisposable
@@ -105,6 +106,60 @@ namespace LanlaZa.EditorInput
         public PromptResult AcquireString(string messageAndKeywords, string globalKeywords)
         {
             return AcquireString(new JigPromptStringOptions(messageAndKeywords, globalKeywords));
+        }
+
+        // Each overload hands the options to the native jig, which answers with a drag status and
+        // the value; the options turn the status into the result's status (OK, keyword, none, ...).
+        public PromptDoubleResult AcquireAngle(JigPromptAngleOptions options)
+        {
+            double value;
+            PromptDoubleResult result = new PromptDoubleResult();
+            m_options = options;
+            m_result = result;
+            m_dragStatus = Module1.icedJigAcquireDouble(m_jig, options.FormatPrompt(), out value);
+            result.Value = value;
+            options.CalculateResult(m_dragStatus, result);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public PromptDoubleResult AcquireDistance(JigPromptDistanceOptions options)
+        {
+            double value;
+            PromptDoubleResult result = new PromptDoubleResult();
+            m_options = options;
+            m_result = result;
+            m_dragStatus = Module1.icedJigAcquireDouble(m_jig, options.FormatPrompt(), out value);
+            result.Value = value;
+            options.CalculateResult(m_dragStatus, result);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public PromptPointResult AcquirePoint(JigPromptPointOptions options)
+        {
+            Point3d value;
+            PromptPointResult result = new PromptPointResult();
+            m_options = options;
+            m_result = result;
+            m_dragStatus = Module1.icedJigAcquirePoint(m_jig, options.FormatPrompt(), out value);
+            result.Value = value;
+            options.CalculateResult(m_dragStatus, result);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public PromptResult AcquireString(JigPromptStringOptions options)
+        {
+            string value;
+            PromptResult result = new PromptResult();
+            m_options = options;
+            m_result = result;
+            m_dragStatus = Module1.icedJigAcquireString(m_jig, options.FormatPrompt(), out value);
+            result.SetStringResult(value);
+            options.CalculateResult(m_dragStatus, result);
+            GC.KeepAlive(this);
+            return result;
         }
 
         #endregion  Prompt

@@ -45,6 +45,12 @@ namespace LanlaZa.EditorInput
             }
         }
 
+        public unsafe void AppendToolTipText(string value)
+        {
+            PointMonitorNative.AppendToolTipText(m_pResultParams, value);
+            GC.KeepAlive(this);
+        }
+
         protected void Dispose([MarshalAs(UnmanagedType.U1)] Boolean A_0)
         {
             if (A_0)

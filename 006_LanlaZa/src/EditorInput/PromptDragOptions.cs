@@ -3,6 +3,7 @@ using IcCoreLibNet.Utilities;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
+using Teigha.UserIO;
 namespace LanlaZa.EditorInput
 {
     public class PromptDragOptions : PromptEditorOptions 

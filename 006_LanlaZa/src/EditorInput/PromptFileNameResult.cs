@@ -1,7 +1,5 @@
 using System;
-using IcCoreLibNet.Utilities;
 using System.Runtime.InteropServices;
-using IcCoreLibNet;
 
 namespace LanlaZa.EditorInput
 {

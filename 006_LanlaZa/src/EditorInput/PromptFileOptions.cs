@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Teigha.Runtime;
 using System.Runtime.InteropServices;
-using IcCoreLibNet;
 
 namespace LanlaZa.EditorInput
 {
@@ -33,6 +32,15 @@ namespace LanlaZa.EditorInput
             m_message = message;
             m_flags = 0;
             m_filterIndex = 1;
+        }
+
+        // Asks the host for the file name (its file dialog, or the command line) and wraps the
+        // answer.
+        internal PromptFileNameResult DoIt()
+        {
+            String fileName;
+            Int32 retcode = Module1.icedGetFileName(m_message, m_initialFileName, m_filter, m_flags, out fileName);
+            return new PromptFileNameResult(new PromptResult(retcode, null).Status, fileName, false);
         }
 
         private protected Int32 Flags

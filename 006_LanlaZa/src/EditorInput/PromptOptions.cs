@@ -6,7 +6,6 @@
  * message and the keyword collection. Otherwise the keyword collection is created lazily on first
  * use.
  */
-using LanlaZa.ApplicationServices;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
@@ -26,6 +25,20 @@ namespace LanlaZa.EditorInput
 		internal PromptOptions(string messageAndKeywords, string globalKeywords, object defVal)
 		{
 			this.CommonInitReadOnly(messageAndKeywords, globalKeywords, defVal);
+		}
+		internal unsafe PromptOptions(char* promptString, char* pKeywords, object defVal)
+		{
+			this.m_message = new string(promptString);
+			this.m_readOnly = true;
+			this.m_appendKeywords = true;
+			this.m_defaultValue = defVal;
+			if (pKeywords != null)
+			{
+				this.m_keywords = new KeywordCollection(pKeywords);
+			}
+		}
+		internal unsafe PromptOptions(char* promptString, char* pKeywords) : this(promptString, pKeywords, null)
+		{
 		}
 		protected internal PromptOptions(string messageAndKeywords, string globalKeywords)
 		{

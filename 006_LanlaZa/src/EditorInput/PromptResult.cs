@@ -18,6 +18,9 @@ namespace LanlaZa.EditorInput
 		private void ReleaseResources()
 		{
 		}
+		public PromptResult()
+		{
+		}
 		internal PromptResult(int retcode, string stringResult)
 		{
 			// Any code not matched below stays Error. Mapping: -5005 Keyword, -5002 Cancel, 5000
@@ -91,12 +94,20 @@ namespace LanlaZa.EditorInput
 			{
 				return this.m_status;
 			}
+			set
+			{
+				this.m_status = value;
+			}
 		}
 		public string StringResult
 		{
 			get
 			{
 				return this.m_stringResult;
+			}
+			set
+			{
+				this.m_stringResult = value;
 			}
 		}
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Teigha.DatabaseServices;
 using System.Runtime.CompilerServices;
-using IcCoreLibNet.Utilities;
-using IcEdSelectionSetDef;
 
 
 namespace LanlaZa.EditorInput

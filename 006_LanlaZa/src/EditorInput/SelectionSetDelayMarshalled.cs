@@ -7,6 +7,7 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 
+using Teigha.UserIO;
 namespace LanlaZa.EditorInput
 {
     public sealed class SelectionSetDelayMarshalled : SelectionSet
@@ -83,13 +84,13 @@ namespace LanlaZa.EditorInput
             }
         }
 
-        internal sealed override AdsName GetAdsName() {
+        internal AdsName GetAdsName() {
             AdsName result;
             result = m_adsName;
             if (result.name1 != 0L) {
                 return result;
             }
-            return base.GetAdsName();
+            return result;
         }
 
         public sealed override IEnumerator GetEnumerator() {

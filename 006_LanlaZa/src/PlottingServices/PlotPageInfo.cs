@@ -19,6 +19,10 @@ namespace LanlaZa.PlottingServices
         {
         }
 
+        public unsafe PlotPageInfo() : this(new IntPtr(PlottingNative.PlotPageInfo_Create()), true)
+        {
+        }
+
         /// <summary>
         /// Casts the stored address to the native page info type without a null check, so the
         /// wrapper must still refer to a live object.

@@ -4,7 +4,8 @@
  * through the stored pointer and converts between signed and unsigned integers, or between the
  * managed and native policy enums. PlotProgressDialog extends the progress wrapper and exposes
  * message strings by index, through a renamed indexer and explicit get_Item and set_Item methods
- * that share its helpers. Neither class deletes its native object.
+ * that share its helpers. Neither class deletes its native object. A new validator takes a native
+ * one from the host, and Validate has the host validate a plot info.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -25,6 +26,15 @@ namespace LanlaZa.PlottingServices
         internal PlotInfoValidator(IntPtr unmanagedPointer, bool autoDelete)
         {
             mUnmanagedPointer = unmanagedPointer;
+        }
+        public unsafe PlotInfoValidator()
+            : this(new IntPtr(PlottingNative.PlotInfoValidator_Create()), true)
+        {
+        }
+        public unsafe void Validate(PlotInfo info)
+        {
+            PlottingNative.PlotInfoValidator_Validate(GetImpObj(), info.GetImpObj());
+            GC.KeepAlive(this);
         }
         /// <summary>
         /// Returns the same cast that every property repeats inline.

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Teigha.Runtime; using Teigha.Core; using Teigha.GraphicsInterface; using Teigha.DatabaseServices; using Teigha.Geometry; using Teigha.Colors; using Teigha.Customization; using Teigha.LayerManager;
+using static PlottingNative;
 
 namespace LanlaZa.PlottingServices
 {
@@ -157,7 +158,7 @@ namespace LanlaZa.PlottingServices
     #region ps_plotconfig
 
     
-    public sealed class PlotConfig : RXObject
+    public sealed partial class PlotConfig : RXObject
     {
         internal PlotConfig(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete)

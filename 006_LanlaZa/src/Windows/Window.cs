@@ -112,11 +112,27 @@ namespace LanlaZa.Windows
         }
 
         /// <summary>
-        /// Sets the screen coordinates of the upper-left corner of a window, in
+        /// Gets or sets the screen coordinates of the upper-left corner of a window, in
         /// device independent units (1/96th inch per unit).
         /// </summary>
         public Point DeviceIndependentLocation
         {
+            get
+            {
+                unsafe
+                {
+                    Point ret = new Point(0, 0);
+                    if (GetWnd() != null)
+                    {
+                        tagRECT rect;
+                        Module1.CWnd_GetWindowRect(GetWnd(), &rect);
+                        Vector scale = GetDeviceIndependentScale();
+                        ret = new Point(rect.left / scale.X, rect.top / scale.Y);
+                    }
+                    GC.KeepAlive(this);
+                    return ret;
+                }
+            }
             set
             {
                 unsafe
@@ -132,11 +148,27 @@ namespace LanlaZa.Windows
         }
 
         /// <summary>
-        /// Sets the width and height of a window, in device independent units
+        /// Gets or sets the width and height of a window, in device independent units
         /// (1/96th inch per unit).
         /// </summary>
         public Size DeviceIndependentSize
         {
+            get
+            {
+                unsafe
+                {
+                    Size ret = new Size(0, 0);
+                    if (GetWnd() != null)
+                    {
+                        tagRECT rect;
+                        Module1.CWnd_GetWindowRect(GetWnd(), &rect);
+                        Vector scale = GetDeviceIndependentScale();
+                        ret = new Size((rect.right - rect.left) / scale.X, (rect.bottom - rect.top) / scale.Y);
+                    }
+                    GC.KeepAlive(this);
+                    return ret;
+                }
+            }
             set
             {
                 unsafe
@@ -147,6 +179,33 @@ namespace LanlaZa.Windows
                         ApplicationServices.Core.Application.POINT pixSet = ApplicationServices.Core.Application.ConvertToPixelCoords(sIn);
                         Module1.bvp(GetWnd(), 0L, 0, 0, pixSet.x, pixSet.y, 22u);
                     }
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the text of the window's title bar.
+        /// </summary>
+        public string Text
+        {
+            get
+            {
+                unsafe
+                {
+                    string ret = string.Empty;
+                    if (GetWnd() != null)
+                        ret = Module1.CWnd_GetWindowText(GetWnd());
+                    GC.KeepAlive(this);
+                    return ret;
+                }
+            }
+            set
+            {
+                unsafe
+                {
+                    if (GetWnd() != null)
+                        Module1.CWnd_SetWindowText(GetWnd(), value);
                     GC.KeepAlive(this);
                 }
             }

@@ -8,7 +8,7 @@ using LanlaZa.ApplicationServices;
 using LanlaZa.Runtime;
 using LanlaZa.DatabaseServices;
 using LanlaZa.EditorInput;
-using LanlaZa.BoundaryRepresentation;
+using Core = LanlaZa.ApplicationServices.Core;
 
 namespace DotNetExamples
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 
 using LanlaZa.ApplicationServices;
-using LanlaZa.ApplicationServices.Core;
+using Application = LanlaZa.ApplicationServices.Core.Application;
 using LanlaZa.EditorInput;
 
 using Teigha.DatabaseServices;

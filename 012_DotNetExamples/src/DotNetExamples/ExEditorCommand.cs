@@ -11,7 +11,7 @@ using LanlaZa.ApplicationServices;
 using LanlaZa.Runtime;
 using LanlaZa.DatabaseServices;
 using LanlaZa.EditorInput;
-using LanlaZa.BoundaryRepresentation;
+using Core = LanlaZa.ApplicationServices.Core;
 
 namespace DotNetExamples
 {

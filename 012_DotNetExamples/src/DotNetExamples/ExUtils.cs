@@ -13,6 +13,7 @@ using LanlaZa.Internal;
 using Teigha.DatabaseServices;
 using Teigha.Geometry;
 using Teigha.Runtime;
+using Image = System.Drawing.Image;
 
 namespace DotNetExamples {
 

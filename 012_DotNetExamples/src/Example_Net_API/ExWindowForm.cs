@@ -11,7 +11,6 @@ using System.ComponentModel;
 using Teigha.DatabaseServices;
 using DocumentCore = LanlaZa.ApplicationServices.Core.Application;
 using LanlaZa.EditorInput;
-using LanlaZa.Geometry;
 using LanlaZa.ApplicationServices;
 using Teigha.Runtime;
 using System.Runtime.Versioning;

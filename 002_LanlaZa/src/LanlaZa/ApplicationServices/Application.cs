@@ -8,7 +8,7 @@ namespace LanlaZa.ApplicationServices
 	/// <summary>
 	/// A class that represents your LanlaZa application.
 	/// </summary>
-	public class Application : Core.Application
+	public partial class Application : Core.Application
 	{
 		private static void OnFormLoad_Persistence(object sender, System.EventArgs e)
 		{

@@ -12,13 +12,13 @@ namespace LanlaZa.ApplicationServices
     /// <summary>
     /// Provides extension methods for the Document class.
     /// </summary>
-    public partial class DocumentExtension
+    public static partial class DocumentExtension
     {
         /// <summary>
         /// Closes the document, saves any changes made to the database, and writes the specified file to disk.
         /// </summary>
         /// <param name="doc">The document to save.</param>
-        public static void CloseAndSave(Document doc, string fileName)
+        public static void CloseAndSave(this Document doc, string fileName)
         {
             // The second argument is the discard flag. It is false here so changes are kept and
             // written to fileName, while CloseAndDiscard passes true with no file name.
@@ -29,7 +29,7 @@ namespace LanlaZa.ApplicationServices
         /// Closes the document and discards any changes made to the database.
         /// </summary>
         /// <param name="doc">The document to close.</param>
-        public static void CloseAndDiscard(Document doc)
+        public static void CloseAndDiscard(this Document doc)
         {
             // A null file name goes with discard set to true, since nothing is saved when changes
             // are thrown away.
@@ -46,7 +46,7 @@ namespace LanlaZa.ApplicationServices
         /// of the document's database must be explicitly overridden
         /// in order to save in a file format other than its native format.
         /// </remarks>
-        public static void SaveAs(Document doc, string fileName, SaveType st, DwgVersion version, bool saveThumbnailImage)
+        public static void SaveAs(this Document doc, string fileName, SaveType st, DwgVersion version, bool saveThumbnailImage)
         {
             // Forwards to a six-argument SaveAs with kDefaultDxfPrecision, which is 16, the top of
             // the 1-to-16 range. ASCII DXF output then gets the most significant digits for real
@@ -67,7 +67,7 @@ namespace LanlaZa.ApplicationServices
         /// of the document's database must be explicitly overridden
         /// in order to save in a file format other than its native format.
         /// </remarks>
-        public static void SaveAs(Document doc, string fileName, DwgVersion version, bool saveThumbnailImage, int dxfPrecision)
+        public static void SaveAs(this Document doc, string fileName, DwgVersion version, bool saveThumbnailImage, int dxfPrecision)
         {
             // The version must be set before SaveAsInternal runs, because that call receives only
             // the document, file name and thumbnail flag.
@@ -85,7 +85,7 @@ namespace LanlaZa.ApplicationServices
         /// of the document's database must be explicitly overridden
         /// in order to save in a file format other than its native format.
         /// </remarks>
-        public static void SaveAs(Document doc, string fileName, DwgVersion version, bool saveThumbnailImage)
+        public static void SaveAs(this Document doc, string fileName, DwgVersion version, bool saveThumbnailImage)
         {
             // Same two steps as the overload above, and the caller decides whether a thumbnail is
             // stored.
@@ -103,7 +103,7 @@ namespace LanlaZa.ApplicationServices
         /// of the document's database must be explicitly overridden
         /// in order to save in a file format other than its native format.
         /// </remarks>
-        public static void SaveAs(Document doc, string fileName, DwgVersion version)
+        public static void SaveAs(this Document doc, string fileName, DwgVersion version)
         {
             SetDocVersion(doc, version);
             // The caller gives no thumbnail flag, so NeedToSavePreview supplies it.
@@ -114,7 +114,7 @@ namespace LanlaZa.ApplicationServices
         /// Saves the database to the specified file <paramref name="fileName"/>
         /// using its current version and save format.
         /// </summary>
-        public static void SaveAs(Document doc, string fileName)
+        public static void SaveAs(this Document doc, string fileName)
         {
             // SetDocVersion is not called, so the database keeps its current version and save
             // format.

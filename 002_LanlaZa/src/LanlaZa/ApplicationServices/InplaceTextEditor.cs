@@ -4,7 +4,6 @@ using Teigha.Geometry;
 using Teigha.GraphicsInterface;
 using Teigha.Colors;
 using Teigha.Runtime;
-using LanlaZa.EventArguments;
 
 namespace LanlaZa.ApplicationServices
 {
@@ -79,6 +78,15 @@ namespace LanlaZa.ApplicationServices
         /// </summary>
         public InplaceTextEditor()
         {
+        }
+
+        /// <summary>
+        /// Starts the inplace text editor on the given MText with the given settings.
+        /// </summary>
+        public static unsafe void Invoke(MText mtext, InplaceTextEditorSettings settings)
+        {
+            Module1.InvokeInplaceTextEditor((OdDbMText*)mtext.UnmanagedObject.ToPointer(), settings);
+            GC.KeepAlive(mtext);
         }
     }
 }

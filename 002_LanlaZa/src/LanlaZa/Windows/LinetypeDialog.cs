@@ -8,7 +8,6 @@ using System;
 using System.Windows.Forms;
 using Teigha.DatabaseServices;
 using Teigha.Runtime;
-using LanlaZa.DatabaseServices;
 using LanlaZa.Windows;
 
 namespace LanlaZa.Windows

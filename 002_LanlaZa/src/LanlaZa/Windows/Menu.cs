@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using Teigha.Runtime;
-using LanlaZa.Internal.Graphics;
 
 namespace LanlaZa.Windows
 {
@@ -353,6 +352,13 @@ namespace LanlaZa.Windows
             private unsafe HMENU__* m_menu;
             public ContextMenuExtension m_owner;
 
+            internal unsafe ContextMenuExtensionImpl(ContextMenuExtension owner)
+                : base(IntPtr.Zero, true)
+            {
+                m_owner = owner;
+                Attach(new IntPtr(global::Module1.CreateMgdMenuContext(this)), true);
+            }
+
             internal unsafe IcMgdMenuContext* GetImpObj()
             {
                 void* pointer = UnmanagedObject.ToPointer();
@@ -465,6 +471,21 @@ namespace LanlaZa.Windows
             if (m_pPopupEvent != null)
                 m_pPopupEvent(sender, e);
             System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Register the context menu extension for the specified runtime class.
+        /// </summary>
+        internal unsafe void Register(RXClass runtimeClass)
+        {
+            if (null != m_impl)
+            {
+                throw new InvalidOperationException("Context menu extension already registered");
+            }
+
+            ContextMenuExtensionImpl impl = new ContextMenuExtensionImpl(this);
+            global::Module1.icedAddObjectContextMenu((global::OdRxClass*)runtimeClass.UnmanagedObject.ToPointer(), (global::IcEdUIContext*)impl.GetImpObj());
+            m_impl = impl;
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Teigha.Runtime;
-using Teigha.Core;
 
 namespace LanlaZa.Windows 
 {
@@ -11,6 +10,13 @@ namespace LanlaZa.Windows
 	{
 		private readonly PaneCollection m_panes;
 		private readonly TrayItemCollection m_trayItems;
+
+		internal unsafe StatusBar(CStatusBarManager* statusBar)
+			: base(new IntPtr(statusBar), false)
+		{
+			m_panes = new PaneCollection(statusBar);
+			m_trayItems = new TrayItemCollection(statusBar);
+		}
 
 		/// <summary>
 		/// Gets the CStatusbarManager object
@@ -38,6 +44,16 @@ namespace LanlaZa.Windows
 			}
 		}
 		
+		/// <summary>
+		/// Gets one of the panes the application puts on the status bar.
+		/// </summary>
+		public unsafe Pane GetDefaultPane(DefaultPane pane)
+		{
+			Pane ret = Module1.GetDefaultPane(GetImpObj(), pane);
+			GC.KeepAlive(this);
+			return ret;
+		}
+
 		/// <summary>
 		/// Gets the collection of tray items.
 		/// </summary>

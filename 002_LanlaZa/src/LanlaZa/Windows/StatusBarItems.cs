@@ -2,8 +2,8 @@ using System;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
 using Teigha.Runtime;
-using LanlaZa.Internal.Graphics;
 
 namespace LanlaZa.Windows
  {

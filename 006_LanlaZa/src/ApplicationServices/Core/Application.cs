@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Reflection;
 
 using DotNetArx;
-using IcEd = LanlaZa.Editor;
 using DotNetArxEbool;
 
 using Microsoft.Win32;

@@ -67,6 +67,19 @@ namespace LanlaZa.ApplicationServices.Core
 
         }
 
+        /// <summary>
+        /// Shows the window over its disabled owner and runs a nested dispatcher loop until the
+        /// window closes (WindowClosed ends the frame and re-enables the owner).
+        /// </summary>
+        internal void ShowModalWindow()
+        {
+            m_frame = new DispatcherFrame();
+            m_formToShow.Closed += new EventHandler(WindowClosed);
+            UnsafeNativeMethods.EnableWindow(m_ptrOwner, false);
+            m_formToShow.Show();
+            Dispatcher.PushFrame(m_frame);
+        }
+
         #region IDisposable Members
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace LanlaZa.Windows
 	/// <summary>
 	/// Summary description for OpenFileDialog.
 	/// </summary>
-	public sealed class OpenFileDialog
+	public sealed partial class OpenFileDialog
 	{
 		/// <summary>
 		/// Options controlling the behavior of the dialog

@@ -248,6 +248,25 @@ namespace LanlaZa.Windows {
 		
 		public virtual DockSides DockEnabled 
 		{
+      get {
+				lock (this) {
+					uint palFlags = (uint)Module1.ejt(GetPalette());
+					DockSides retVal = DockSides.None;
+					if ((palFlags & (uint)CMgdBraratiaToolPalette.MgdBraratiaToolPaletteStyle._DockLeft) != 0) {
+						retVal |= DockSides.Left;
+					}
+					if ((palFlags & (uint)CMgdBraratiaToolPalette.MgdBraratiaToolPaletteStyle._DockTop) != 0) {
+						retVal |= DockSides.Top;
+					}
+					if ((palFlags & (uint)CMgdBraratiaToolPalette.MgdBraratiaToolPaletteStyle._DockRight) != 0) {
+						retVal |= DockSides.Right;
+					}
+					if ((palFlags & (uint)CMgdBraratiaToolPalette.MgdBraratiaToolPaletteStyle._DockBottom) != 0) {
+						retVal |= DockSides.Bottom;
+					}
+					return retVal;
+				}
+      }
       set {
 				lock (this) {
 					uint palFlags = (uint)Module1.ejt(GetPalette());
@@ -302,6 +321,11 @@ namespace LanlaZa.Windows {
 
     public virtual bool KeepFocus
     {
+      get {
+				lock (this) {
+					return Module1.GetKeepFocus((ACDialogBar*)GetPalette());
+				}
+      }
       set {
 				lock (this) {
 					Module1.foo((ACDialogBar*)GetPalette(), value);

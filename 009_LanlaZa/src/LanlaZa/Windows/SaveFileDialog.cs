@@ -2,7 +2,7 @@ using System;
 
 namespace LanlaZa.Windows
 {
-    public sealed class SaveFileDialog
+    public sealed partial class SaveFileDialog
     {
 			/// <summary>
 			/// Options controlling the behavior of the dialog

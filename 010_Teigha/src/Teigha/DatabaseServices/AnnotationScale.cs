@@ -31,7 +31,7 @@ namespace Teigha.DatabaseServices
   }
 
   [Wrapper("OdDbAnnotationScale")]
-  public class AnnotationScale : ObjectContext
+  public partial class AnnotationScale : ObjectContext
   {
     internal AnnotationScale(IntPtr unmanagedPointer, bool autoDelete)
       : base(unmanagedPointer, autoDelete)

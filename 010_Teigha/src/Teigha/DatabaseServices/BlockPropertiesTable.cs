@@ -54,6 +54,11 @@ namespace Teigha.DatabaseServices
     [Wrapper("AcDbBPTAuditError")]
     public class AuditError : DisposableWrapper
     {
+      protected override void DeleteUnmanagedObject()
+      {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+      }
+
       internal unsafe OdDbBPTAuditError* GetImpObj()
       {
         var retval = UnmanagedObject.ToPointer();

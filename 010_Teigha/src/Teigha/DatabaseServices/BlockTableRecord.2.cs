@@ -1,4 +1,3 @@
-using Teigha.Core;
 using Teigha.Geometry;
 using Teigha.Runtime;
 

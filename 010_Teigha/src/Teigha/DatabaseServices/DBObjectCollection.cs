@@ -9,6 +9,11 @@ namespace Teigha.DatabaseServices
     [Wrapper("OdRxObjectPtrArray")]
     public partial class DBObjectCollection : DisposableWrapper, IList
     {
+        protected override void DeleteUnmanagedObject()
+        {
+            Module1.DeleteUnmanagedObject(UnmanagedObject);
+        }
+
         private IList<DBObject> m_wrappers;
 
         internal unsafe Block23* GetImpObj() { var ret = (Block23*)UnmanagedObject.ToPointer(); GC.KeepAlive(this); return ret; }

@@ -1,4 +1,3 @@
-using Teigha.Core;
 using Teigha.Runtime;
 using System;
 using System.Collections;
@@ -8,6 +7,11 @@ namespace Teigha.DatabaseServices
   [Wrapper("OdDbDataCellArray")]
   public sealed partial class DataCellCollection : DisposableWrapper, IList
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     internal unsafe Block31* GetImpObj()
     {
       IntPtr p = this.UnmanagedObject;

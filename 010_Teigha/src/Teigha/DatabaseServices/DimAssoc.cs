@@ -7,8 +7,6 @@ namespace Teigha.DatabaseServices
   using Teigha.Geometry;
   using Teigha.Export_Import;
   using Teigha.GraphicsSystem;
-  using Teigha.Ge;
-  using Teigha.Ap;
   using vc.cppcli;
 
   //C++ OdDbDimAssoc

@@ -6,7 +6,7 @@ using Teigha.Runtime;
 namespace Teigha.DatabaseServices
 {
   [Wrapper("AcDbDimStyleTableRecord")]
-  public class DimStyleTableRecord : SymbolTableRecord
+  public partial class DimStyleTableRecord : SymbolTableRecord
   {
     internal unsafe OdDbDimStyleTableRecord* GetImpObj()
     {

@@ -458,6 +458,14 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
+      set
+      {
+        DimStyleTableRecord ext = GetDimstyleData();
+        ext.Dimalttz = value;
+        SetDimstyleData(ext);
+        ext.Dispose();
+        GC.KeepAlive(this);
+      }
     }
     [CategoryAttribute("Alternate Units")]
     public virtual int Dimaltu
@@ -482,6 +490,14 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
+      set
+      {
+        DimStyleTableRecord ext = GetDimstyleData();
+        ext.Dimaltz = value;
+        SetDimstyleData(ext);
+        ext.Dispose();
+        GC.KeepAlive(this);
+      }
     }
     [CategoryAttribute("Text")]
     public virtual string Dimapost
@@ -493,6 +509,14 @@ namespace Teigha.DatabaseServices
         ext.Dispose();
         GC.KeepAlive(this);
         return ret;
+      }
+      set
+      {
+        DimStyleTableRecord ext = GetDimstyleData();
+        ext.Dimapost = value;
+        SetDimstyleData(ext);
+        ext.Dispose();
+        GC.KeepAlive(this);
       }
     }
     [CategoryAttribute("Text")]
@@ -554,6 +578,14 @@ namespace Teigha.DatabaseServices
         ext.Dispose();
         GC.KeepAlive(this);
         return ret;
+      }
+      set
+      {
+        DimStyleTableRecord ext = GetDimstyleData();
+        ext.Dimazin = value;
+        SetDimstyleData(ext);
+        ext.Dispose();
+        GC.KeepAlive(this);
       }
     }
     [CategoryAttribute("Lines & Arrows")]
@@ -929,6 +961,14 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
+      set
+      {
+        DimStyleTableRecord ext = GetDimstyleData();
+        ext.Dimpost = value;
+        SetDimstyleData(ext);
+        ext.Dispose();
+        GC.KeepAlive(this);
+      }
     }
 
     [UnitType(UnitType.Distance)]
@@ -1264,6 +1304,14 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
+      set
+      {
+        DimStyleTableRecord ext = GetDimstyleData();
+        ext.Dimtzin = value;
+        SetDimstyleData(ext);
+        ext.Dispose();
+        GC.KeepAlive(this);
+      }
     }
     [CategoryAttribute("Text")]
     public virtual bool Dimupt
@@ -1288,6 +1336,14 @@ namespace Teigha.DatabaseServices
         ext.Dispose();
         GC.KeepAlive(this);
         return ret;
+      }
+      set
+      {
+        DimStyleTableRecord ext = GetDimstyleData();
+        ext.Dimzin = value;
+        SetDimstyleData(ext);
+        ext.Dispose();
+        GC.KeepAlive(this);
       }
     }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Teigha.Collections;
 using Teigha.Runtime;
 using Teigha.Geometry;
 

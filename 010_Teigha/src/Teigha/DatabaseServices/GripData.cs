@@ -11,6 +11,11 @@ namespace Teigha.DatabaseServices
   [Wrapper("OdDbGripData")]
   public class GripData : DisposableWrapper
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     unsafe internal OpaqueRecord32A* GetImpStoragePtr()
     {
       var retval = UnmanagedObject.ToPointer();

@@ -26,7 +26,7 @@ namespace Teigha.DatabaseServices
   /// </para>
   /// </remarks>
   [Wrapper("AcDbHatch")]
-  public class Hatch : Entity
+  public partial class Hatch : Entity
   {
     internal unsafe OdDbHatch* GetImpObj()
     {

@@ -11,7 +11,7 @@ namespace Teigha.DatabaseServices
   /// whether the entity is individually highlighted (faced or edged).
   /// </summary>
   [Wrapper("OdDbHighlightOverrule")]
-  public abstract class HighlightOverrule : Teigha.Runtime.Overrule
+  public abstract partial class HighlightOverrule : Teigha.Runtime.Overrule
   {
     internal HighlightOverrule(System.IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
     {

@@ -7,6 +7,11 @@ namespace Teigha.DatabaseServices
     [Wrapper("OdDbHyperlink")]
     public sealed partial class HyperLink : DisposableWrapper
     {
+        protected override void DeleteUnmanagedObject()
+        {
+            Module1.DeleteUnmanagedObject(UnmanagedObject);
+        }
+
         internal unsafe OdDbHyperlink* GetImpObj() { var ret = (OdDbHyperlink*)UnmanagedObject.ToPointer(); GC.KeepAlive(this); return ret; }
 
         internal HyperLink(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)

@@ -1,7 +1,6 @@
 namespace Teigha.DatabaseServices
 {
   using System ;
-  using Teigha.TDCore ;
   using Teigha.Runtime ;
   using Teigha.Geometry ;
 

@@ -58,7 +58,7 @@ namespace Teigha.DatabaseServices
 
     unsafe internal OdDbLayoutPaperPE* GetImpObj()
     {
-      OdDbLayoutPaperPE* ret = (OdDbLayoutPaperPE*)((nint)UnmanagedObject).ToPointer();
+      OdDbLayoutPaperPE* ret = (OdDbLayoutPaperPE*)UnmanagedObject.ToPointer();
       System.GC.KeepAlive(this);
       return ret;
     }

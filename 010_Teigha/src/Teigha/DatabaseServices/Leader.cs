@@ -87,6 +87,11 @@ namespace Teigha.DatabaseServices
                         GC.KeepAlive((object)this);
                         return val;
             }
+            set
+            {
+                Module1.DbAttributeSetIsMTextAttribute(this.GetImpObj(), value);
+                GC.KeepAlive((object)this);
+            }
         }
 
         [Category("Geometry")]

@@ -8,7 +8,7 @@ namespace Teigha.DatabaseServices
 {
   [Wrapper("AcDbLine")]
   [TypeDescriptionProvider(typeof(TypeDescriptionProvider<Line>))]
-  public class Line : Curve
+  public partial class Line : Curve
   {
     protected internal Line(System.IntPtr unmanagedObjPtr, bool autoDelete) : base(unmanagedObjPtr, autoDelete)
     {

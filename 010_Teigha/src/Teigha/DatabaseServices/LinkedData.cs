@@ -1,5 +1,4 @@
 using System;
-using Teigha.Core;
 using Teigha.Runtime;
 
 namespace Teigha.DatabaseServices

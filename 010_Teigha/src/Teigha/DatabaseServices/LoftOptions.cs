@@ -5,7 +5,7 @@ using Teigha.Runtime;
 namespace Teigha.DatabaseServices
 {
   [Wrapper("OdDbLoftOptions")]
-  public class LoftOptions : DisposableWrapper, System.ICloneable
+  public partial class LoftOptions : DisposableWrapper, System.ICloneable
   {
     unsafe internal OdDbLoftOptions* GetImpObj()
     {

@@ -10,7 +10,7 @@ namespace Teigha.DatabaseServices
   /// <summary>
   /// The output types for Loft profile checking.
   /// </summary>
-  public class LoftOptionsCheckCurvesOut
+  public partial class LoftOptionsCheckCurvesOut
   {
     internal bool    m_allClosed;
     internal bool    m_allOpen;

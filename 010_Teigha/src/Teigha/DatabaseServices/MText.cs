@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Teigha.ComponentModel;
-using Teigha.Core;
 using Teigha.Runtime;
 using Teigha.Geometry;
 
@@ -13,6 +12,11 @@ namespace Teigha.DatabaseServices
   [Wrapper("OdDbMTextFragment")]
   public sealed unsafe class MTextFragment : DisposableWrapper
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     internal OdDbMTextFragment* GetImpObj()
     {
       void* pObj = UnmanagedObject.ToPointer();

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Teigha.TD_Db;
 using Teigha.Runtime;
 
 namespace Teigha.DatabaseServices

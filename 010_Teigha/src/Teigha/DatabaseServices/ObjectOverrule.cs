@@ -7,7 +7,7 @@ using Teigha.Runtime;
 namespace Teigha.DatabaseServices
 {
   [Wrapper("OdDbObjectOverrule")]
-  public abstract class ObjectOverrule : Overrule
+  public abstract partial class ObjectOverrule : Overrule
   {
     internal ObjectOverrule(IntPtr unmanagedPointer, [param: MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
     {

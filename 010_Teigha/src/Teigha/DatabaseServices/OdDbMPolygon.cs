@@ -42,7 +42,7 @@ namespace Teigha.DatabaseServices
     }
   }
 
-  public class BulgeVertexCollection : CollectionBase, IList
+  public partial class BulgeVertexCollection : CollectionBase, IList
   {
     /// <summary>
     /// Constructs a new, empty <see cref="BulgeVertexCollection"/> instance.

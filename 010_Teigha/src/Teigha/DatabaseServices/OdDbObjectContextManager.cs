@@ -40,7 +40,7 @@ namespace Teigha.DatabaseServices
   #region OdDbObjectContextManager
 
   [Wrapper("OdDbObjectContextManager")]
-  public class ObjectContextManager : RXObject
+  public partial class ObjectContextManager : RXObject
   {
     internal ObjectContextManager(System.IntPtr unmanagedPointer, bool autoDelete)
       : base(unmanagedPointer, autoDelete)

@@ -29,6 +29,11 @@ namespace Teigha.DatabaseServices
       return (OdMgOpenCloseTransaction*)pRet;
     }
 
+    public unsafe OpenCloseTransaction()
+      : base(new IntPtr(Module1.DbOpenCloseTransactionNew()), true)
+    {
+    }
+
     /// <summary>
     /// Opens an object for this transaction in the specified mode, and returns a pointer to this copy.
     /// </summary>

@@ -7,7 +7,7 @@ using Teigha.Runtime;
 namespace Teigha.DatabaseServices
 {
   [Wrapper("OdDbOsnapOverrule")]
-  public abstract class OsnapOverrule : Overrule
+  public abstract partial class OsnapOverrule : Overrule
   {
     internal OsnapOverrule(IntPtr unmanagedPointer, [param: MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
     {

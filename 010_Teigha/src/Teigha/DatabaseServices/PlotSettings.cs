@@ -2,14 +2,13 @@ namespace Teigha.DatabaseServices
 {
   using Teigha.Colors ;
   using Teigha.GraphicsInterface ;
-  using Teigha.TDCore ;
   using Teigha.Geometry ;
   using Teigha.Runtime ;
   using System ;
   using System.Drawing ;
   
   [WrapperAttribute("AcDbPlotSettings")]
-  public class PlotSettings : DBObject
+  public partial class PlotSettings : DBObject
     {
       internal unsafe new OdDbPlotSettings* GetImpObj() {
         void *ret = UnmanagedObject.ToPointer(); 

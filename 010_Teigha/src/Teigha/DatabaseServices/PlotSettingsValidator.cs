@@ -5,8 +5,13 @@ namespace Teigha.DatabaseServices
   using Teigha.Runtime;
 
   [Wrapper("OdDbPlotSettingsValidator")]
-  public sealed class PlotSettingsValidator : DisposableWrapper
+  public sealed partial class PlotSettingsValidator : DisposableWrapper
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     internal unsafe OdDbPlotSettingsValidator* GetImpObj()
     {
       var retval = UnmanagedObject.ToPointer();

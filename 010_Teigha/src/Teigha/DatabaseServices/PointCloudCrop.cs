@@ -5,6 +5,11 @@ namespace Teigha.DatabaseServices
 
   public class PointCloudCrop : DisposableWrapper
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     internal unsafe OdDbPointCloudCropping* GetImpObj()
     {
       var retval = UnmanagedObject.ToPointer();

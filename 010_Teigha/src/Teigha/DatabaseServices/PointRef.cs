@@ -8,8 +8,6 @@ namespace Teigha.DatabaseServices
   using Teigha.Geometry;
   using Teigha.Export_Import;
   using Teigha.GraphicsSystem;
-  using Teigha.Ge;
-  using Teigha.Ap;
   using vc.cppcli;
 
   //C++ OdDbPointRef
@@ -37,31 +35,31 @@ namespace Teigha.DatabaseServices
 
       public virtual Point3d EvalPoint()
       {
-        throw new Exception(ErrorStatus.NotImplementedYet);
+        throw new Teigha.Runtime.Exception(ErrorStatus.NotImplementedYet);
       }
       public virtual FullSubentityPath[ ] GetEntities(bool getLastPtRef)
       {
-        throw new Exception(ErrorStatus.NotImplementedYet);
+        throw new Teigha.Runtime.Exception(ErrorStatus.NotImplementedYet);
       }
       public virtual void UpdateXrefSubentPath()
       {
-        throw new Exception(ErrorStatus.NotImplementedYet);
+        throw new Teigha.Runtime.Exception(ErrorStatus.NotImplementedYet);
       }
       public virtual void UpdateSubentPath( IdMapping idMap )
       {
-        throw new Exception(ErrorStatus.NotImplementedYet);
+        throw new Teigha.Runtime.Exception(ErrorStatus.NotImplementedYet);
       }
       public virtual bool IsGeomErased()
       {
-        throw new Exception(ErrorStatus.NotImplementedYet);
+        throw new Teigha.Runtime.Exception(ErrorStatus.NotImplementedYet);
       }
       public virtual bool IsXrefObj( ObjectIdCollection ids1, ObjectIdCollection ids2, bool isMainObj )
       {
-        throw new Exception(ErrorStatus.NotImplementedYet);
+        throw new Teigha.Runtime.Exception(ErrorStatus.NotImplementedYet);
       }
       public virtual void UpdateDueToMirror( bool inMirror )
       {
-        throw new Exception(ErrorStatus.NotImplementedYet);
+        throw new Teigha.Runtime.Exception(ErrorStatus.NotImplementedYet);
       }
 
   } // End of PointRef class
@@ -69,6 +67,11 @@ namespace Teigha.DatabaseServices
   [WrapperAttribute("AcDbXrefFullSubentityPath")]
   public partial class XrefFullSubentityPath : DisposableWrapper
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     protected internal XrefFullSubentityPath(IntPtr unmanagedPointer, bool autoDelete)
       : base(unmanagedPointer, autoDelete)
     {

@@ -8,7 +8,7 @@ namespace Teigha.DatabaseServices
 {
   [Wrapper("AcDbPolyline")]
   [TypeDescriptionProvider(typeof(TypeDescriptionProvider<Polyline>))]
-  public class Polyline : Curve
+  public partial class Polyline : Curve
   {
     unsafe internal OdDbPolyline* GetImpObj()
     {

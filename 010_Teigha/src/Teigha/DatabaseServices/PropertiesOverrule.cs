@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Teigha.Core;
 using Teigha.Runtime;
 
 #pragma warning disable 1591
@@ -8,7 +7,7 @@ using Teigha.Runtime;
 namespace Teigha.DatabaseServices
 {
   [Wrapper("OdDbPropertiesOverrule")]
-  public abstract class PropertiesOverrule : Overrule
+  public abstract partial class PropertiesOverrule : Overrule
   {
     internal PropertiesOverrule(IntPtr unmanagedPointer, [param: MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
     {

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using Teigha.Core;
 using Teigha.Runtime;
-using Teigha.TD_Db;
 
 #pragma warning disable 1591
 

@@ -12,5 +12,10 @@ namespace Teigha.DatabaseServices
       : base(obj, autoDelete)
     {
     }
+
+    public unsafe RegAppTableRecord()
+      : this(new IntPtr(Module1.DbRegAppTableRecordNew()), true)
+    {
+    }
   }
 }

@@ -5,7 +5,7 @@ using Teigha.Runtime;
 namespace Teigha.DatabaseServices
 {
   [Wrapper("OdDbRevolveOptions")]
-  public class RevolveOptions : DisposableWrapper, System.ICloneable
+  public partial class RevolveOptions : DisposableWrapper, System.ICloneable
   {
     unsafe internal OdDbRevolveOptions* GetImpObj()
     {

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Teigha.DatabaseServices
 {
-  public class RevolveOptionsCheckRevolveCurveOut
+  public partial class RevolveOptionsCheckRevolveCurveOut
   {
     internal bool m_closed;
     internal bool m_endPointsOnAxis;

@@ -12,6 +12,11 @@ namespace Teigha.DatabaseServices
   [Wrapper("AcDbSectionManagerIterator")]
   internal sealed partial class SectionManagerIterator : DisposableWrapper, System.Collections.IEnumerator
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     private bool m_bBeforeFirst;
     internal unsafe OdDbSectionManagerIterator* GetImpObj()
     {

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Teigha.Core;
 using Teigha.Runtime;
-using Teigha.TD_Db;
 
 #pragma warning disable 1591
 

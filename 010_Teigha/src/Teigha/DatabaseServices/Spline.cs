@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel; // for TypeDescriptionProvider decoration
 using Teigha.ComponentModel; // for TypeDescriptionProvider decoration
 using Teigha.Runtime;
-using Teigha.Collections;
 using Teigha.Geometry;
-using Ex3DFace_4_Mgd;
 
 namespace Teigha.DatabaseServices
 {

@@ -1,6 +1,5 @@
 using System;
 using Teigha.Runtime;
-using Teigha.Collections;
 using Teigha.Geometry;
 
 namespace Teigha.DatabaseServices

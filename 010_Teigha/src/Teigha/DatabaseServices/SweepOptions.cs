@@ -1,6 +1,5 @@
 using Teigha.Geometry;
 using System;
-using System.Runtime.InteropServices.Marshalling;
 using Teigha.Runtime;
 
 namespace Teigha.DatabaseServices

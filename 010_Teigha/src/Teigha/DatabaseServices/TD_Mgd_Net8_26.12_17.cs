@@ -8,7 +8,7 @@ namespace Teigha.DatabaseServices {
     using Teigha.DatabaseServices;
     using Teigha.Runtime;
     [Wrapper("OdDbDynBlockReferenceProperty")]
-    public sealed class DynamicBlockReferenceProperty {
+    public sealed partial class DynamicBlockReferenceProperty {
         private int mIndex;
         private DynamicBlockReferencePropertyCollection mpArray;
         internal DynamicBlockReferenceProperty(DynamicBlockReferencePropertyCollection collection, int index) {
@@ -66,6 +66,11 @@ namespace Teigha.DatabaseServices {
     using Teigha.Runtime;
     [Wrapper("OdDbDimData")]
     public sealed class DynamicDimensionData : Teigha.Runtime.DisposableWrapper {
+        protected override void DeleteUnmanagedObject()
+        {
+            Module1.DeleteUnmanagedObject(UnmanagedObject);
+        }
+
         internal DynamicDimensionData(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) {
         }
         internal unsafe OdDbDimData* GetImpObj() {
@@ -79,6 +84,11 @@ namespace Teigha.DatabaseServices {
         }
     }
     public sealed partial class DynamicDimensionDataCollection : Teigha.Runtime.DisposableWrapper, ICollection {
+        protected override void DeleteUnmanagedObject()
+        {
+            Module1.DeleteUnmanagedObject(UnmanagedObject);
+        }
+
         internal unsafe NativeRecord44* GetImpObj() {
             IntPtr unmanagedObject = base.UnmanagedObject;
             void* impObj = unmanagedObject.ToPointer();
@@ -254,14 +264,26 @@ namespace Teigha.DatabaseServices {
     using Teigha.DatabaseServices;
     using Teigha.Runtime;
     public class FieldResultImp : FieldResult {
+        internal FieldResultImp(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) {
+        }
         public unsafe OdFdFieldResult* GetImpObj() {
             IntPtr unmanagedObject = base.UnmanagedObject;
             void* impObj = unmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (OdFdFieldResult*)impObj;
         }
+        public override unsafe void SetFieldValue(object pValue) {
+            Module1.FdFieldResultSetFieldValue(this.GetImpObj(), pValue);
+            GC.KeepAlive(this);
+        }
+        public override unsafe void setEvaluationStatus(FieldEvaluationStatus errorStatus, int errorCode, string errorMessage) {
+            Module1.FdFieldResultSetEvaluationStatus(this.GetImpObj(), errorStatus, errorCode, errorMessage);
+            GC.KeepAlive(this);
+        }
     }
     internal class FieldEvaluatorLoaderImp : FieldEvaluatorLoader {
+        internal FieldEvaluatorLoaderImp(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) {
+        }
         public override FieldEvaluator GetEvaluator(string pszEvalId) {
             return null;
         }
@@ -281,7 +303,7 @@ namespace Teigha.DatabaseServices {
     using Teigha.DatabaseServices;
     using Teigha.Runtime;
     [Wrapper("OdDbGeometryOverrule")]
-    public abstract class GeometryOverrule : Teigha.Runtime.Overrule {
+    public abstract partial class GeometryOverrule : Teigha.Runtime.Overrule {
         internal GeometryOverrule(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) {
         }
         internal unsafe OdDbGeometryOverrule* GetImpObj() {
@@ -535,7 +557,7 @@ namespace Teigha.DatabaseServices {
     using Teigha.DatabaseServices;
     using Teigha.Runtime;
     [Wrapper("OdDbGripOverrule")]
-    public abstract class GripOverrule : Teigha.Runtime.Overrule {
+    public abstract partial class GripOverrule : Teigha.Runtime.Overrule {
         internal readonly Dictionary<IntPtr, List<GripData>> m_entityGripDataMap = new Dictionary<IntPtr, List<GripData>>();
         internal GripOverrule(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) {
         }

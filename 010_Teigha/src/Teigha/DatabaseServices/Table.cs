@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Reflection;
-using Teigha.Core;
 using Teigha.Geometry;
 using Teigha.Runtime;
 using System.Collections.Generic;

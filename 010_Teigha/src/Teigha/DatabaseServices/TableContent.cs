@@ -1,11 +1,10 @@
 using System;
-using Teigha.Core;
 using Teigha.Runtime;
 
 namespace Teigha.DatabaseServices;
 
 [Wrapper("OdDbLinkedTableData")]
-public class LinkedTableData : LinkedData {
+public partial class LinkedTableData : LinkedData {
   internal unsafe OdDbLinkedTableData* GetImpObj()
   {
     IntPtr p = this.UnmanagedObject;

@@ -435,6 +435,11 @@ namespace Teigha.Geometry
   [Teigha.Runtime.Wrapper("OdGePoint3dArray")]
   public sealed partial class Point3dCollection : Teigha.Runtime.DisposableWrapper, IList
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     void ICollection.CopyTo(Array array, int index)
     {
       int i = 0;
@@ -554,6 +559,11 @@ namespace Teigha.Geometry
   [Teigha.Runtime.Wrapper("OdGeInterval")]
   public sealed partial class Interval : Teigha.Runtime.DisposableWrapper
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     internal unsafe OdGeInterval* GetImpObj()
     {
       IntPtr retval = UnmanagedObject;

@@ -4,7 +4,7 @@ using Teigha.Runtime;
 namespace Teigha.DatabaseServices;
 
 [Wrapper("AcDbUnderlayDefinition")]
-public abstract class UnderlayDefinition : DBObject 
+public abstract partial class UnderlayDefinition : DBObject 
 {
   internal unsafe OdDbUnderlayDefinition* GetImpObj()
   {

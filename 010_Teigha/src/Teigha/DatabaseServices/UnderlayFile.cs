@@ -6,6 +6,11 @@ namespace Teigha.DatabaseServices;
 
 [Wrapper("OdDbUnderlayFile")]
 public sealed class UnderlayFile : DisposableWrapper {
+  protected override void DeleteUnmanagedObject()
+  {
+    Module1.DeleteUnmanagedObject(UnmanagedObject);
+  }
+
   internal unsafe OdDbUnderlayFile* GetImpObj()
   {
       IntPtr unmanagedObject = this.UnmanagedObject;

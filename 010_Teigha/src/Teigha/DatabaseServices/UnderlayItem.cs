@@ -7,12 +7,21 @@ namespace Teigha.DatabaseServices;
 [Wrapper("OdDbUnderlayItem")]
 public class UnderlayItem : DisposableWrapper 
 {
+  protected override void DeleteUnmanagedObject()
+  {
+    Module1.DeleteUnmanagedObject(UnmanagedObject);
+  }
+
   internal unsafe OdDbUnderlayItem* GetImpObj()
   {
     IntPtr unmanagedObject = this.UnmanagedObject;
     void* p = (void*) unmanagedObject;
     GC.KeepAlive(this);
     return (OdDbUnderlayItem*) p;
+  }
+
+  internal UnderlayItem(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
+  {
   }
 }
 

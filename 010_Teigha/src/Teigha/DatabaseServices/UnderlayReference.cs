@@ -26,8 +26,14 @@ public abstract partial class UnderlayReference : Entity {
   }
 
   [UnitType(UnitType.Distance)]
-  public double Height
+  public unsafe double Height
   {
+    get
+    {
+      double ret = Module1.DbUnderlayReferenceHeight(GetImpObj());
+      GC.KeepAlive(this);
+      return ret;
+    }
     set
     {
       Scale3d scale3d1 = this.ScaleFactors;
@@ -39,8 +45,14 @@ public abstract partial class UnderlayReference : Entity {
   }
 
   [UnitType(UnitType.Distance)]
-  public double Width
+  public unsafe double Width
   {
+    get
+    {
+      double ret = Module1.DbUnderlayReferenceWidth(GetImpObj());
+      GC.KeepAlive(this);
+      return ret;
+    }
     set
     {
       Scale3d scale3d1 = this.ScaleFactors;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel; // for TypeDescriptionProvider decoration
 using Teigha.ComponentModel; // for TypeDescriptionProvider decoration
 using Teigha.Runtime;
-using Teigha.Collections;
 using Teigha.Geometry;
 
 namespace Teigha.DatabaseServices

@@ -6,7 +6,7 @@ using Teigha.Runtime;
 namespace Teigha.DatabaseServices
 {
   [Wrapper("AcDbViewTableRecord")]
-  public class ViewTableRecord : AbstractViewTableRecord
+  public partial class ViewTableRecord : AbstractViewTableRecord
   {
     internal unsafe OdDbViewTableRecord* GetImpObj()
     {

@@ -3,14 +3,13 @@ namespace Teigha.DatabaseServices
   using Teigha.Runtime;
   using Teigha.Colors ;
   using Teigha.GraphicsInterface ;
-  using Teigha.TDCore ;
   using Teigha.Geometry;
   using System ;
   using System.ComponentModel ;
   
   [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<Teigha.DatabaseServices.Viewport>))]
   [WrapperAttribute("AcDbViewport")]
-  public class Viewport : Entity
+  public partial class Viewport : Entity
     {
       internal unsafe new OdDbViewport* GetImpObj() {
         void *ret = UnmanagedObject.ToPointer(); 

@@ -4,7 +4,6 @@ namespace Teigha.DatabaseServices
   using Teigha.Runtime;
   using Teigha.Colors ;
   using Teigha.GraphicsInterface ;
-  using Teigha.TDCore ;
   using Teigha.Geometry;
   using System.ComponentModel ;
   

@@ -511,6 +511,11 @@ namespace Teigha.DatabaseServices
   [Teigha.Runtime.Wrapper("OdResBuf")]
   public sealed partial class ResultBuffer : Teigha.Runtime.DisposableWrapper, IEnumerable, IFormattable
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     /// <summary>
     /// Optional database, made the working database while the chain is converted. dispose_ds
     /// disposes it together with this buffer.

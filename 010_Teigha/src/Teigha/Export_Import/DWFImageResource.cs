@@ -9,6 +9,11 @@ namespace Teigha.Export_Import;
 
 public sealed class DWFImageResource : DisposableWrapper
 {
+	protected override void DeleteUnmanagedObject()
+	{
+		Module1.DeleteUnmanagedObject(UnmanagedObject);
+	}
+
 	internal DWFImageResource(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 		: base(unmanagedPointer, autoDelete)
 	{

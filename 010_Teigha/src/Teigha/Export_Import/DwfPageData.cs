@@ -10,6 +10,11 @@ namespace Teigha.Export_Import;
 [Wrapper("DwfPageData")]
 public sealed class DWFPageData : DisposableWrapper
 {
+	protected override void DeleteUnmanagedObject()
+	{
+		Module1.DeleteUnmanagedObject(UnmanagedObject);
+	}
+
 	internal DWFPageData(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 		: base(unmanagedPointer, autoDelete)
 	{

@@ -9,6 +9,11 @@ namespace Teigha.Export_Import;
 [Wrapper("Dwf3dExportParams")]
 public sealed class mDwf3dExportParams : DisposableWrapper
 {
+	protected override void DeleteUnmanagedObject()
+	{
+		Module1.DeleteUnmanagedObject(UnmanagedObject);
+	}
+
 	internal unsafe uint* Palette;
 
 	internal unsafe TD_DWF_EXPORT.Dwf3dExportParams* GetImpObj()

@@ -9,6 +9,11 @@ namespace Teigha.Export_Import;
 [Wrapper("DwExportParams")]
 public sealed class mDwfExportParams : DisposableWrapper
 {
+	protected override void DeleteUnmanagedObject()
+	{
+		Module1.DeleteUnmanagedObject(UnmanagedObject);
+	}
+
 	internal unsafe uint* Palette;
 
 	internal unsafe TD_DWF_EXPORT.DwExportParams* GetImpObj()

@@ -9,6 +9,11 @@ namespace Teigha.Export_Import;
 [Wrapper("PDFExportParams")]
 public sealed class mPDFExportParams : DisposableWrapper
 {
+	protected override void DeleteUnmanagedObject()
+	{
+		Module1.DeleteUnmanagedObject(UnmanagedObject);
+	}
+
 	internal unsafe uint* Palette;
 
 	internal unsafe TD_PDF_2D_EXPORT.PDFExportParams* GetImpObj()

@@ -4,7 +4,7 @@ using Teigha.Runtime;
 namespace Teigha.Geometry
 {
   [Wrapper("OdGeCircArc2d")]
-  public sealed class CircularArc2d : Curve2d
+  public sealed partial class CircularArc2d : Curve2d
   {
     unsafe internal OpaqueRecord32F* GetImpStoragePtr()
     {

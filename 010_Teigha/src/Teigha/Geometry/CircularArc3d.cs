@@ -4,7 +4,7 @@ using Teigha.Runtime;
 namespace Teigha.Geometry
 {
   [Wrapper("OdGeCircArc3d")]
-  public sealed class CircularArc3d : Curve3d
+  public sealed partial class CircularArc3d : Curve3d
   {
     unsafe internal OpaqueRecord32G* GetImpStoragePtr()
     {

@@ -4,7 +4,7 @@ using Teigha.Runtime;
 namespace Teigha.Geometry
 {
   [Wrapper("OdGeLineSeg2d")]
-  public sealed class LineSegment2d : LinearEntity2d
+  public sealed partial class LineSegment2d : LinearEntity2d
   {
     unsafe internal NativeRecord01* GetImpStoragePtr()
     {

@@ -1,5 +1,4 @@
 using System;
-using Teigha.TDCore;
 using Teigha.Runtime;
 using Teigha;
 

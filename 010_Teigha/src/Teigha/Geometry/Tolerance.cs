@@ -13,6 +13,20 @@ namespace Teigha.Geometry
     internal double m_equalVector;
     internal double m_equalPoint;
 
+    public Tolerance(double equalVector, double equalPoint)
+    {
+      m_equalVector = equalVector;
+      m_equalPoint = equalPoint;
+    }
+
+    /// <summary>
+    /// The default tolerance, 1e-10 for both points and vectors
+    /// </summary>
+    public static Tolerance Global
+    {
+      get { return new Tolerance(1e-10, 1e-10); }
+    }
+
     /// <summary>
     /// Point equality tolerance
     /// </summary>

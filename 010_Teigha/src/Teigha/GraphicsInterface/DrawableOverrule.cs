@@ -9,7 +9,7 @@ namespace Teigha.GraphicsInterface
 
   // Matching OdGiDrawableOverrule class from API
   [Teigha.Runtime.Wrapper("OdGiDrawableOverrule")]
-  public abstract class DrawableOverrule : Teigha.Runtime.Overrule
+  public abstract partial class DrawableOverrule : Teigha.Runtime.Overrule
   {
     internal DrawableOverrule(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { 
 

@@ -5,7 +5,7 @@ namespace Teigha.GraphicsInterface
   using Runtime;
 
   [Wrapper("OdGiMaterialColor")]
-  public sealed class MaterialColor : RXObject
+  public sealed partial class MaterialColor : RXObject
   {
     internal MaterialColor(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) 
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Teigha.Runtime;
-using Teigha.PlatformSDK;
 using Teigha.Geometry;
 using Teigha.DatabaseServices;
 using System.Diagnostics.CodeAnalysis;
@@ -10,8 +9,13 @@ namespace Teigha.GraphicsInterface
 {
   [Wrapper("OdTtfDescriptor")]
   [System.ComponentModel.Category("For Teigha only")]
-  public class TtfDescriptor: DisposableWrapper
+  public partial class TtfDescriptor: DisposableWrapper
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     internal unsafe OdTtfDescriptor* GetImpObj()
     {
       void* ret = UnmanagedObject.ToPointer();

@@ -67,7 +67,7 @@ namespace Teigha.GraphicsInterface
     public abstract Matrix3d WorldToEyeTransform { get; }
   }
   
-  internal class ImpViewport : Viewport
+  internal partial class ImpViewport : Viewport
   {
     public ImpViewport(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) {}
   }

@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using Teigha.Runtime;
 using Teigha.DatabaseServices;
 using Teigha.GraphicsInterface;
+using Teigha.Geometry;
 
 namespace Teigha.GraphicsSystem
 {
@@ -87,14 +88,20 @@ namespace Teigha.GraphicsSystem
     }
   }
 
-  public class ImpDevice : Device
+  public partial class ImpDevice : Device
   {    
     protected internal ImpDevice(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) 
     {
     }
     
-    public override Color[] LogicalPalette
+    public override unsafe Color[] LogicalPalette
     {
+      get
+      {
+        Color[] ret = Module1.GsDeviceGetLogicalPalette(GetImpObj());
+        GC.KeepAlive(this);
+        return ret;
+      }
       set
       {
         SetLogicalPalette(value);

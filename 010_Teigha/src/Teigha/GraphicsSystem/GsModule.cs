@@ -7,7 +7,7 @@ namespace Teigha.GraphicsSystem
   using GraphicsInterface;
   using Geometry;
 
-  public class GsModule : ImpModule
+  public partial class GsModule : ImpModule
   {
     private unsafe OdMgGsReactor* m_reactor;
     /// <summary>Event</summary>

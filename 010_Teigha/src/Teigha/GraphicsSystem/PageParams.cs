@@ -12,6 +12,11 @@ namespace Teigha.GraphicsSystem;
 [Wrapper("OdGsPageParams")]
 public sealed partial class PageParams : DisposableWrapper
 {
+	protected override void DeleteUnmanagedObject()
+	{
+		Module1.DeleteUnmanagedObject(UnmanagedObject);
+	}
+
 	internal PageParams(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 		: base(unmanagedPointer, autoDelete)
 	{

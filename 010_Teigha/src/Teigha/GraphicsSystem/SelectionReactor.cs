@@ -7,6 +7,11 @@ namespace Teigha.GraphicsSystem
 {
   public class SelectionReactor : DisposableWrapper
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     #region Internals
     internal unsafe OdGsSelectionReactor* GetImpObj()
     {

@@ -366,6 +366,7 @@ namespace Teigha.Runtime
     NotHandled = 295,
     NoThumbnailBitmap = 417,
     NotImplementedYet = 3,
+    NotImplemented = NotImplementedYet,
     NotInBlock = 131,
     NotInDatabase = 138,
     NotInGroup = 201,

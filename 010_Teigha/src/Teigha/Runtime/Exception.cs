@@ -41,6 +41,16 @@ namespace Teigha.Runtime
     }
     
     /// <summary>
+    /// Exception constructor from ErrorStatus; the message is the status name with an "e" prefix
+    /// </summary>
+    /// <param name="es">Error status code</param>
+    public Exception(ErrorStatus es)
+      : base("e" + es.ToString())
+    {
+      m_es = es;
+    }
+
+    /// <summary>
     /// Default exception constructor
     /// </summary>
     public Exception()

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Teigha.Core;
 
 namespace Teigha.Runtime
 {

@@ -46,7 +46,7 @@ namespace Teigha.Runtime
   /// Represents the ODRX C++ class OdRxClass.
   ///</summary>
   [Wrapper("OdRxClass")]
-  public sealed class RXClass : RXObject
+  public sealed partial class RXClass : RXObject
   {
     internal RXClass(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)]bool autoDelete)
       : base(unmanagedPointer, autoDelete)

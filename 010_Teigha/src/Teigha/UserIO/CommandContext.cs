@@ -1,9 +1,9 @@
 using Teigha.Runtime;
 
+using LanlaZa.EditorInput;
 namespace Teigha.UserIO
 {
   using System.Runtime.InteropServices;
-  using Teigha.Core;
 
   [StructLayout(LayoutKind.Sequential, Size = 40)]
   internal struct CommandContext

@@ -1,5 +1,6 @@
 using Teigha.Runtime;
 
+using LanlaZa.EditorInput;
 namespace Teigha.UserIO
 {
   using System;

@@ -1,10 +1,10 @@
 using Teigha.Runtime;
 
-namespace Teigha.UserIO
+using Teigha.UserIO;
+namespace LanlaZa.EditorInput
 {
   using System;
   using Teigha.Runtime;
-  using Teigha.Core;
   using Teigha.Geometry;
 
   public delegate void PromptAngleOptionsEventHandler(Object sender, PromptAngleOptionsEventArgs e);

@@ -1,10 +1,10 @@
 using Teigha.Runtime;
 using Teigha.Geometry;
 
-namespace Teigha.UserIO
+using Teigha.UserIO;
+namespace LanlaZa.EditorInput
 {
   using System;
-  using Teigha.Core;
 
   /// <summary>
   /// Possible selection modes.
@@ -66,6 +66,7 @@ namespace Teigha.UserIO
   [Flags]
   public enum UserInputControls
   {
+    None = 0,
     GovernedByOrthoMode = 1,
     NullResponseAccepted = 2,
     DoNotEchoCancelForCtrlC = 4,

@@ -1,8 +1,8 @@
-using Teigha.Core;
 using Teigha.Geometry;
 using Teigha.Runtime;
 
-namespace Teigha.UserIO
+using Teigha.UserIO;
+namespace LanlaZa.EditorInput
 {
   /// <summary>
   /// Prompt status

@@ -1,9 +1,9 @@
 using Teigha.Runtime;
-using Teigha.Core;
 using Teigha.GraphicsSystem;
 using Teigha.Geometry;
 
-namespace Teigha.UserIO
+using Teigha.UserIO;
+namespace LanlaZa.EditorInput
 {
   public enum SamplerStatus
   {

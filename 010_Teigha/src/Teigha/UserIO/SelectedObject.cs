@@ -8,7 +8,8 @@ using Teigha.GraphicsInterface;
 using Entity = Teigha.DatabaseServices.Entity;
 using System.Diagnostics.CodeAnalysis;
 
-namespace Teigha.UserIO
+using Teigha.UserIO;
+namespace LanlaZa.EditorInput
 {
   ///<summary>
   /// Represents an AutoCAD Entity returned from a Selection Request.
@@ -29,11 +30,13 @@ namespace Teigha.UserIO
     public SelectedObject(Teigha.DatabaseServices.ObjectId id, SelectionMethod method, int gsMarker)
     {
       this.id = id;
+      this.m_method = method;
     }
 
     public SelectedObject(Teigha.DatabaseServices.ObjectId id, SelectionMethod method, IntPtr gsMarker)
     {
       this.id = id;
+      this.m_method = method;
     }
 
     public SelectedObject(Teigha.DatabaseServices.ObjectId id, SelectedSubObject[] subSelections)
@@ -41,12 +44,32 @@ namespace Teigha.UserIO
       this.id = id;
     }
 
+    internal SelectedObject(Teigha.DatabaseServices.ObjectId id, System.Collections.Generic.List<Teigha.DatabaseServices.ObjectId> idsList, ValueType mtrEcsToWcs, SelectionMethod method, IntPtr gsMarker)
+    {
+      this.id = id;
+      this.m_method = method;
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+    }
+
+    /// <summary>
+    /// Formats as "(id,method)", e.g. "((8796087802112),PickPoint)".
+    /// </summary>
+    public string ToString(IFormatProvider provider)
+    {
+      string retVal = string.Format(provider, "({0},{1})", id, m_method);
+      GC.KeepAlive(this);
+      return retVal;
+    }
+
     [Obsolete("Use GraphicsSystemMarkerPtr instead.")]
     public int GraphicsSystemMarker
     {
       get
       {
-        throw new Runtime.Exception(Runtime.ErrorStatus.NotImplementedYet);
+        throw new Teigha.Runtime.Exception(Teigha.Runtime.ErrorStatus.NotImplementedYet);
       }
     }
 
@@ -54,7 +77,7 @@ namespace Teigha.UserIO
     {
       get
       {
-        throw new Runtime.Exception(Runtime.ErrorStatus.NotImplementedYet);
+        throw new Teigha.Runtime.Exception(Teigha.Runtime.ErrorStatus.NotImplementedYet);
       }
     }
 
@@ -67,6 +90,25 @@ namespace Teigha.UserIO
       get
       {
         return id;
+      }
+    }
+
+    public SelectionMethod SelectionMethod
+    {
+      get
+      {
+        return m_method;
+      }
+    }
+
+    /// <summary>
+    /// Null unless the selection prepared optional details.
+    /// </summary>
+    public SelectionDetails OptionalDetails
+    {
+      get
+      {
+        return m_details;
       }
     }
   }

@@ -3,7 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 
 using Teigha.DatabaseServices;
 
-namespace Teigha.UserIO
+using Teigha.UserIO;
+namespace LanlaZa.EditorInput
 {
   public class SelectedSubObject
   {

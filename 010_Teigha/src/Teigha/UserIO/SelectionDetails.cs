@@ -6,7 +6,8 @@ using System.Diagnostics.CodeAnalysis;
 
 using System.Text;
 
-namespace Teigha.UserIO
+using Teigha.UserIO;
+namespace LanlaZa.EditorInput
 {
   public class SelectionDetails
   {

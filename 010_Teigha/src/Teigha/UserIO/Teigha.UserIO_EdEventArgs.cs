@@ -6,7 +6,8 @@
  * character pointer and lets a handler supply either object ids or an error message, but never
  * both. The other classes carry no data.
  */
-namespace Teigha.UserIO {
+using Teigha.UserIO;
+namespace LanlaZa.EditorInput {
     using System;
     using Teigha.DatabaseServices;
     using Teigha.Geometry;

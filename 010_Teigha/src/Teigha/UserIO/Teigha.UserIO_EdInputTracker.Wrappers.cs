@@ -2,6 +2,7 @@
  * Hands out the wrapper's UnmanagedObject as a NodeLink pointer, and on delete disposes that value
  * only when it is IDisposable; GC.KeepAlive keeps the wrapper reachable until each call returns.
  */
+using LanlaZa.EditorInput;
 namespace Teigha.UserIO {
     using System;
     using Teigha.Runtime;

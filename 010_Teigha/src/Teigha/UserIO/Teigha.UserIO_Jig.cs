@@ -6,6 +6,7 @@
  * adds a base point, and each leaf adds a typed DefaultValue, all kept as plain fields. EntityJig
  * adds Update and an Entity, and DrawJig adds WorldDraw with an optional ViewportDraw.
  */
+using LanlaZa.EditorInput;
 namespace Teigha.UserIO {
     using System.Runtime.InteropServices;
     using Teigha.DatabaseServices;

@@ -3,6 +3,7 @@
  * pattern: Dispose(true) calls DisposeIterator, Dispose(false) calls FinalizeIterator, and the
  * public Dispose takes the first path.
  */
+using LanlaZa.EditorInput;
 namespace Teigha.UserIO {
     using System;
     using System.Collections;

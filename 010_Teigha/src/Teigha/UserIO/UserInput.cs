@@ -1,6 +1,7 @@
 using Teigha.Runtime;
 
-namespace Teigha.UserIO
+using Teigha.UserIO;
+namespace LanlaZa.EditorInput
 {
   using System;
 

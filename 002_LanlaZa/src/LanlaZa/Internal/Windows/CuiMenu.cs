@@ -1,5 +1,4 @@
 using Teigha.Runtime;
-using LanlaZa.Internal.Graphics;
 
 namespace LanlaZa.Internal.Windows
  {
@@ -11,6 +10,12 @@ namespace LanlaZa.Internal.Windows
     public class AppButtonCommandItem : MenuMacro, IAppButtonItem
     {
         private unsafe global::IcAppButtonCommandItem* _AppButtonCommandItem;
+
+        internal unsafe AppButtonCommandItem(IcAppButtonCommandItem* appButtonCommandItem)
+            : base((IcMenuMacro*)appButtonCommandItem)
+        {
+            _AppButtonCommandItem = appButtonCommandItem;
+        }
 
         internal unsafe global::IcAppButtonCommandItem* GetImpObj() => _AppButtonCommandItem;
 
@@ -43,6 +48,12 @@ namespace LanlaZa.Internal.Windows
     public class AppButtonPopItem : MenuMacro, IAppButtonItem
     {
         private unsafe global::IcAppButtonPopItem* _AppButtonPopItem;
+
+        internal unsafe AppButtonPopItem(IcAppButtonPopItem* appButtonPopItem)
+            : base((IcMenuMacro*)appButtonPopItem)
+        {
+            _AppButtonPopItem = appButtonPopItem;
+        }
 
         internal unsafe global::IcAppButtonPopItem* GetImpObj() => _AppButtonPopItem;
 

@@ -27,6 +27,16 @@ namespace LanlaZa.Internal.Windows
             return _CuiObject;
         }
 
+        /// <summary>
+        /// Gets the name of the CUI node this object wraps.
+        /// </summary>
+        public unsafe string GetNodeName()
+        {
+            string name = Module1.GetCuiNodeName(_CuiObject);
+            GC.KeepAlive(this);
+            return name;
+        }
+
         unsafe protected virtual void Dispose(bool fDisposing)
         {
             if (fDisposing)

@@ -1,5 +1,4 @@
 using System;
-using LanlaZa.Utility;
 
 namespace LanlaZa.Internal.Windows {
   public class CuiVersioned: CuiObject {
@@ -123,6 +122,10 @@ namespace LanlaZa.Internal.Windows {
 
     // A pointer to the unmanaged MenuPopItem object.
     private unsafe IcMenuPopItem* _MenuPopItem;
+
+    internal unsafe MenuPopItem(IcMenuPopItem* menuPopItem): base((IcMenuMacroBase*)menuPopItem) {
+      _MenuPopItem = menuPopItem;
+    }
 
     /// <summary>
     /// Provides access to the unmanaged class.
@@ -345,6 +348,10 @@ namespace LanlaZa.Internal.Windows {
 
     // A pointer to the unmanaged ToolbarHolderItem object.
     private unsafe IcToolbarHolderItem* _ToolbarHolderItem;
+
+    internal unsafe ToolbarHolderItem(IcToolbarHolderItem* toolbarHolderItem): base((IcIconicMenuMacroBase*)toolbarHolderItem) {
+      _ToolbarHolderItem = toolbarHolderItem;
+    }
 
     /// <summary>
     /// Provides access to the unmanaged class.

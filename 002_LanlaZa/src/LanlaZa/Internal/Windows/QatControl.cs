@@ -4,7 +4,6 @@
  */
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
-using LanlaZa.Geometry;
 namespace LanlaZa.Internal.Windows
 {
 	public class QatControl : MenuMacroBase, IQatItem
@@ -15,6 +14,26 @@ namespace LanlaZa.Internal.Windows
 		internal unsafe IcQatControl *GetImpObj()
 		{
 			return this._QatControl;
+		}
+
+		/// <summary>
+		/// Gets or sets whether the item is shown on the quick access toolbar.
+		/// </summary>
+		public unsafe bool IsVisible
+		{
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				bool visible = Module1.IsQatItemVisible((IcQatItem*)_QatControl);
+				System.GC.KeepAlive(this);
+				return visible;
+			}
+			[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+			set
+			{
+				Module1.SetQatItemVisible((IcQatItem*)_QatControl, value);
+				System.GC.KeepAlive(this);
+			}
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -9,6 +9,12 @@ namespace LanlaZa.Internal.Windows
 	public class RibbonCommandItem : MenuMacro, IRibbonRowItem
 	{
 		unsafe private IcRibbonCommandItem* _RibbonCommandItem = null;
+
+		internal unsafe RibbonCommandItem(IcRibbonCommandItem* ribbonCommandItem)
+			: base((IcMenuMacro*)ribbonCommandItem)
+		{
+			_RibbonCommandItem = ribbonCommandItem;
+		}
 		unsafe private void DeleteUnmana()
 		{
 			_RibbonCommandItem = null;

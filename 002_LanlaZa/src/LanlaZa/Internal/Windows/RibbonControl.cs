@@ -9,6 +9,12 @@ namespace LanlaZa.Internal.Windows
 	public class RibbonControl : IconicMenuMacroBase, IRibbonRowItem
 	{
 		unsafe private IcRibbonControl* _RibbonControl = null;
+
+		internal unsafe RibbonControl(IcRibbonControl* ribbonControl)
+			: base((IcIconicMenuMacroBase*)ribbonControl)
+		{
+			_RibbonControl = ribbonControl;
+		}
 		unsafe private void DeleteUnmana()
 		{
 			_RibbonControl = null;

@@ -9,6 +9,12 @@ namespace LanlaZa.Internal.Windows
 	public class RibbonSplitButton : IconicMenuMacroBase, IRibbonRowItem
 	{
 		unsafe private IcRibbonSplitButton* _RibbonSplitButton = null;
+
+		internal unsafe RibbonSplitButton(IcRibbonSplitButton* ribbonSplitButton)
+			: base((IcIconicMenuMacroBase*)ribbonSplitButton)
+		{
+			_RibbonSplitButton = ribbonSplitButton;
+		}
 		unsafe private void DeleteUnmana()
 		{
 			_RibbonSplitButton = null;

@@ -7,6 +7,11 @@ namespace Teigha.DatabaseServices.Filters
     [Wrapper("AcDbFilteredBlockIterator")]
     public sealed class FilteredBlockIterator : DisposableWrapper
     {
+        protected override void DeleteUnmanagedObject()
+        {
+            Module1.DeleteUnmanagedObject(UnmanagedObject);
+        }
+
         internal FilteredBlockIterator(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
         }

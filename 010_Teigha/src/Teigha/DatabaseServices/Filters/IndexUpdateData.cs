@@ -7,6 +7,11 @@ namespace Teigha.DatabaseServices.Filters
     [Wrapper("AcDbIndexUpdateData")]
     public sealed class IndexUpdateData : DisposableWrapper
     {
+        protected override void DeleteUnmanagedObject()
+        {
+            Module1.DeleteUnmanagedObject(UnmanagedObject);
+        }
+
         internal IndexUpdateData(IntPtr unmanagedPointer) : base(unmanagedPointer, false)
         {
         }

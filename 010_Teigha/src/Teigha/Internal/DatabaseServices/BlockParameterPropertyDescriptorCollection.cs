@@ -11,6 +11,11 @@ namespace Teigha.Internal.DatabaseServices
   [Wrapper("AcDbBlkParamPropDescArray")]
   public partial class BlockParameterPropertyDescriptorCollection : DisposableWrapper, ICollection
   {
+    protected override void DeleteUnmanagedObject()
+    {
+        Module1.DeleteUnmanagedObject(UnmanagedObject);
+    }
+
     #region Internals
     internal unsafe NativeRecord42* GetImpObj()
     {

@@ -1,0 +1,57 @@
+/*
+ * Stand-in for the host's native side: the native functions of the LanlaZa wrappers that a job
+ * reaches, doing the plain work on the engine. The host's file dialogs ask on the command line
+ * (one answer per line; an empty answer takes the default name, and cancels where there is none),
+ * the automation document is made for the engine document behind the native document pointer,
+ * and the preferences hold the host's folders.
+ */
+using System;
+using System.IO;
+using Engine;
+
+internal unsafe partial class Module1
+{
+    // The flag both file dialogs use for "don't insert appropriate extensions".
+    private const int AllowAnyExtensionFlag = 4;
+
+    private static string AskFileName(string title, string defaultName, string extension, int flags)
+    {
+        Session.Write("\n" + (title.Length != 0 ? title : "File name") + (defaultName.Length != 0 ? " <" + defaultName + ">" : "") + ": ");
+        string answer = (Session.ReadLine() ?? "").Trim().Trim('"');
+        if (answer.Length == 0)
+        {
+            answer = defaultName;
+        }
+        if (answer.Length == 0)
+        {
+            return null;
+        }
+        if (extension.Length != 0 && (flags & AllowAnyExtensionFlag) == 0 && !Path.HasExtension(answer))
+        {
+            answer += "." + extension.TrimStart('.');
+        }
+        return answer;
+    }
+
+    internal static string[] ShowOpenFileDialog(string title, string defaultName, string extension, string dialogName, int flags)
+    {
+        string file = AskFileName(title, defaultName, extension, flags);
+        return file == null ? null : new[] { file };
+    }
+
+    internal static string ShowSaveFileDialog(string title, string defaultName, string extension, string dialogName, int flags)
+    {
+        return AskFileName(title, defaultName, extension, flags);
+    }
+
+    internal static object GetAcadDocument(IntPtr pDoc)
+    {
+        return new global::LanlaZa.Interop.AcadDocument(Native.Obj<HostDocument>(pDoc));
+    }
+
+    internal static object GetApplicationPreferences()
+    {
+        string printStylePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PlotStyles");
+        return new global::LanlaZa.Interop.ApplicationPreferences(new global::LanlaZa.Interop.PreferencesFiles(printStylePath));
+    }
+}

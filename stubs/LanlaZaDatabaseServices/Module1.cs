@@ -1,0 +1,103 @@
+/*
+ * Stand-in for the host's native side of LanlaZaDatabaseServices: the native functions the
+ * advanced-block wrappers call through Module1 (the native structs stand in 004 itself). No job
+ * reaches them yet, so each throws NotSupportedException with its own name.
+ */
+using System;
+
+internal unsafe partial class Module1
+{
+    /// <summary>Creates the native advanced-block reference for the block reference with this id.</summary>
+    internal static OdDbAdvancedBlockReference* OdDbAdvancedBlockReference_Create(OdDbStub* id)
+    {
+        throw new NotSupportedException("OdDbAdvancedBlockReference_Create");
+    }
+
+    internal static void OdDbAdvancedBlockReference_Delete(OdDbAdvancedBlockReference* reference)
+    {
+        throw new NotSupportedException("OdDbAdvancedBlockReference_Delete");
+    }
+
+    /// <summary>A new property array (8 bytes, freed by ln and @delete) of the reference.</summary>
+    internal static PropertyArrayImpl* OdDbAdvancedBlockReference_GetProperties(OdDbAdvancedBlockReference* reference)
+    {
+        throw new NotSupportedException("OdDbAdvancedBlockReference_GetProperties");
+    }
+
+    /// <summary>isAdvancedBlock</summary>
+    internal static bool lu(OdDbAdvancedBlockReference* reference)
+    {
+        throw new NotSupportedException("lu");
+    }
+
+    /// <summary>Length of the property array.</summary>
+    internal static uint nv(PropertyArrayImpl* array)
+    {
+        throw new NotSupportedException("nv");
+    }
+
+    /// <summary>Releases the property array's buffer.</summary>
+    internal static void ln(PropertyArrayImpl* array)
+    {
+        throw new NotSupportedException("ln");
+    }
+
+    internal static void @delete(void* pointer, ulong size)
+    {
+        throw new NotSupportedException("delete");
+    }
+
+    /// <summary>Element of the property array.</summary>
+    internal static OdDbAdvancedBlockReferenceProperty* mg(PropertyArrayImpl* array, uint index)
+    {
+        throw new NotSupportedException("mg");
+    }
+
+    /// <summary>The dynamic-block property of an advanced-block property.</summary>
+    internal static OdDbDynBlockReferenceProperty* mf(OdDbAdvancedBlockReferenceProperty* property)
+    {
+        throw new NotSupportedException("mf");
+    }
+
+    /// <summary>The value slot of an advanced-block property.</summary>
+    internal static OdDbEvalVariant* me(OdDbAdvancedBlockReferenceProperty* property)
+    {
+        throw new NotSupportedException("me");
+    }
+
+    /// <summary>ReadOnly</summary>
+    internal static bool mn(OdDbDynBlockReferenceProperty* property)
+    {
+        throw new NotSupportedException("mn");
+    }
+
+    /// <summary>Show</summary>
+    internal static bool mm(OdDbDynBlockReferenceProperty* property)
+    {
+        throw new NotSupportedException("mm");
+    }
+
+    /// <summary>VisibleInCurrentVisibilityState</summary>
+    internal static bool mk(OdDbDynBlockReferenceProperty* property)
+    {
+        throw new NotSupportedException("mk");
+    }
+
+    /// <summary>UnitsType</summary>
+    internal static int ml(OdDbDynBlockReferenceProperty* property)
+    {
+        throw new NotSupportedException("ml");
+    }
+
+    /// <summary>Writes a managed value into the native variant.</summary>
+    internal static void hq(object value, OdDbEvalVariant* variant)
+    {
+        throw new NotSupportedException("hq");
+    }
+
+    /// <summary>Reads the native variant as a managed value.</summary>
+    internal static object EvalVariantToObject(OdDbEvalVariant* variant)
+    {
+        throw new NotSupportedException("EvalVariantToObject");
+    }
+}

@@ -1,0 +1,51 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class LoaderTests
+    {
+        [Fact]
+        public void NonStaticCommandKeepsOneObjectPerDocument()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExNonStaticMethod", "ExNonStaticMethod");
+            Assert.Single(Regex.Matches(r.Output, @"ExNonStatic::Create   : m=0, l=0"));
+            Assert.Contains("ExNonStatic::Method   : m=1, l=0", r.Output);
+            Assert.Contains("ExNonStatic::Method   : m=2, l=0", r.Output);
+        }
+
+        [Fact]
+        public void CreateIsUsedInsteadOfTheConstructor()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExCreateInsteadConstructor", "ExCreateInsteadConstructor");
+            Assert.Single(Regex.Matches(r.Output, @"ExCreateInsteadConstructorClass::Create\(\)"));
+            Assert.Contains("ExCreateInsteadConstructorClass::Command : c=1", r.Output);
+            Assert.Contains("ExCreateInsteadConstructorClass::Command : c=2", r.Output);
+        }
+
+        [Fact]
+        public void CustomAttributeCommandIsRegistered()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "SPECIAL_COMMAND_PREFIX_PRINT_HELLO");
+            Assert.Contains("Hello from command with custom attribute in the LanlaZa DotNetExamples library", r.Output);
+        }
+
+        [Fact]
+        public void UnknownWordAndMissingAssemblyAreReportedAndTheHostGoesOn()
+        {
+            RunResult r = HostRun.Host("NETLOAD NoSuchPlugin.dll", "ExNonStaticMethod", "NETLOAD DotNetExamples.dll", "ExNonStaticMethod");
+            Assert.Contains("Unable to load NoSuchPlugin.dll", r.Output);
+            Assert.Contains("Unknown command \"EXNONSTATICMETHOD\"", r.Output);
+            Assert.Contains("ExNonStatic::Method   : m=1, l=0", r.Output);
+            Assert.Equal(0, r.ExitCode);
+        }
+    
+        [Fact]
+        public void HelloAndGoodbyeRunByGlobalAndLocalName()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExHello", "_ExGoodbye", "ExGoodbye");
+            Assert.Single(Regex.Matches(r.Output, "Hello from DotNetExamples!"));
+            Assert.Equal(2, Regex.Matches(r.Output, "Goodbye from DotNetExamples!").Count);
+        }
+    }
+}
