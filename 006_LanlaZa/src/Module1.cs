@@ -590,6 +590,27 @@ internal partial class Module1
 
 	internal static unsafe Braratia.ErrorStatus MonitorInputPoint(LanlaZa.EditorInput.InputPointMonitor* a, bool* appendToTooltipStr, IcString* additionalTooltipString, OdGiViewportDraw* drawContext, IcApDocument* document, [MarshalAs(UnmanagedType.U1)] bool pointComputed, int history, OdGePoint3d* lastPoint, OdGePoint3d* rawPoint, OdGePoint3d* grippedPoint, OdGePoint3d* cartesianSnappedPoint, OdGePoint3d* osnappedPoint, IcDb.OsnapMask osnapMask, gn* customOsnapModes, IcDb.OsnapMask osnapOverrides, gn* customOsnapOverrides, w* apertureEntities, go* nestedApertureEntities, eo* gsSelectionMark, w* keyPointEntities, go* nestedKeyPointEntities, eo* keyPointGsSelectionMark, gp* alignmentPaths, OdGePoint3d* computedPoint, char* tooltipString)
 	{
+		LanlaZa.EditorInput.Editor editor = Module1.GetHandleTarget((er*)a);
+		IcEdInputPoint* inputPoint = PointMonitorNative.CreateInputPoint(pointComputed, history, lastPoint, rawPoint, grippedPoint, cartesianSnappedPoint, osnappedPoint, osnapMask, osnapOverrides, computedPoint);
+		IcEdInputPointMonitorResult* result = PointMonitorNative.CreateMonitorResult();
+		try
+		{
+			using (LanlaZa.EditorInput.PointMonitorEventArgs e = new LanlaZa.EditorInput.PointMonitorEventArgs(inputPoint, result, (IcEdInputPointMonitor*)a))
+			{
+				editor?.FirePointMonitor(e);
+			}
+			string text = PointMonitorNative.GetToolTipText(result);
+			if (text.Length > 0)
+			{
+				PointMonitorNative.SetString(additionalTooltipString, text);
+				*appendToTooltipStr = true;
+			}
+		}
+		finally
+		{
+			PointMonitorNative.DeleteMonitorResult(result);
+			PointMonitorNative.DeleteInputPoint(inputPoint);
+		}
 		return Braratia.ErrorStatus.ErrorStatusOk;
 	}
 

@@ -101,7 +101,18 @@ internal static class DotNetAutoStartup
 	{
 		foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 		{
-			foreach (object attribute in method.GetCustomAttributes(false))
+			object[] attributes;
+			try
+			{
+				attributes = method.GetCustomAttributes(false);
+			}
+			catch (System.Exception e) when ((e is TypeLoadException || e is FileNotFoundException) && type.IsVisible)
+			{
+				// A method whose signature uses a library this runtime can't load (WPF under Mono) is no
+				// command, and a public class's other methods still are.
+				continue;
+			}
+			foreach (object attribute in attributes)
 			{
 				if (attribute is ICommandLineCallable callable)
 				{
@@ -219,7 +230,9 @@ internal static class DotNetAutoStartup
 			case bool b:
 				return b ? (object)new Engine.LispSymbol("T") : null;
 			case ObjectId id:
-				return new Engine.EntityName(id.Handle.Value);
+				return id.IsNull ? null : new Engine.EntityName(id.Handle.Value);
+			case LanlaZa.EditorInput.SelectionSet selection:
+				return new Engine.SelectionName(Array.ConvertAll(selection.GetObjectIds(), x => x.Handle.Value));
 			default:
 				return value;
 		}

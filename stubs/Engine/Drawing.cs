@@ -6,7 +6,12 @@
  * in a plain text format of the engine's own (not DWG), whatever the file name's extension says.
  * The values of the entities: every entity Layer, Color (index, 256 ByLayer), Linetype, LineWeight;
  * LINE StartPoint, EndPoint; CIRCLE Center, Normal, Radius; LWPOLYLINE Vertices ((x, y) pairs),
- * Elevation, Closed. A new object (DbObject(string)) joins a drawing when the drawing adopts it.
+ * Elevation, Closed; MTEXT Location, Contents, TextHeight; INSERT BlockTableRecord (a handle),
+ * Position, Scale, Rotation; HATCH PatternType, PatternName, Associative, Loops and LoopTypes (the
+ * boundary objects' handles, which list an associative hatch among their Reactors), Area; 3DSOLID
+ * Faces (Engine.Geometry) placed by Origin and X/Y/ZDirection, Volume. The header holds the current
+ * layer, linetype, colour, lineweight, the units (INSUNITS) and the view (VIEWCTR, VIEWSIZE).
+ * A new object (DbObject(string)) joins a drawing when the drawing adopts it.
  */
 using System;
 using System.Collections.Generic;
@@ -77,6 +82,18 @@ namespace Engine
             return copy;
         }
 
+        /// <summary>A new object with the same class, values and extension data, in no drawing yet.</summary>
+        public DbObject Clone()
+        {
+            DbObject copy = Copy();
+            copy.Drawing = null;
+            copy.Handle = 0;
+            copy.Owner = 0;
+            copy.IsErased = false;
+            copy.Values.Remove("Entries");
+            return copy;
+        }
+
         internal void Restore(DbObject from)
         {
             Owner = from.Owner;
@@ -134,6 +151,7 @@ namespace Engine
             d.Header["CELTYPE"] = "ByLayer";
             d.Header["CECOLOR"] = 256;
             d.Header["CELWEIGHT"] = -1;
+            d.Header["INSUNITS"] = 4;
             d.Header["CurrentSpace"] = d.ModelSpace.Handle;
             return d;
         }
@@ -189,9 +207,19 @@ namespace Engine
             foreach (DbObject o in Owned(ModelSpace))
             {
                 double r = o.Get<double>("Radius");
+                if (o.Class == "3DSOLID")
+                {
+                    double[] faces = Geometry.SolidFaces(o);
+                    if (faces.Length > 0)
+                    {
+                        points.Add(Geometry.Corner(faces, 0));
+                        points.Add(Geometry.Corner(faces, 1));
+                    }
+                    continue;
+                }
                 foreach (var pair in o.Values)
                 {
-                    if (pair.Value is double[] p && p.Length == 3 && pair.Key != "Normal")
+                    if (pair.Value is double[] p && p.Length == 3 && pair.Key != "Normal" && pair.Key != "Scale" && !pair.Key.EndsWith("Direction"))
                     {
                         points.Add(new[] { p[0] - r, p[1] - r, p[2] });
                         points.Add(new[] { p[0] + r, p[1] + r, p[2] });

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the host's Lisp command line: reads a typed expression such as (LispPoint3d) or
- * (ExModelUcsToDcs (list 1 1 1)), evaluates the calls of registered Lisp functions and of list and
- * quote, and prints a value in the plain form a Lisp command line shows. Values: null (nil),
+ * (ExModelUcsToDcs (list 1 1 1)), evaluates the calls of registered Lisp functions and of list,
+ * quote, command (a command of the session's command table with its answers) and getvar (a system
+ * variable), and prints a value in the plain form a Lisp command line shows. Values: null (nil),
  * LispSymbol, int, double, string, List&lt;object&gt; (a list), LispDottedPair, EntityName, SelectionName.
  */
 using System;
@@ -179,12 +180,67 @@ namespace Engine
             {
                 return arguments.Length == 0 ? null : arguments.ToList();
             }
+            if (head.Name == "COMMAND")
+            {
+                return Command(arguments);
+            }
+            if (head.Name == "GETVAR")
+            {
+                return GetVar(arguments.Length == 1 ? arguments[0] as string : null);
+            }
             HostCommand function = Session.FindCommand(head.Name);
             if (function == null || !function.IsLisp)
             {
                 throw new InvalidOperationException("no function definition: " + head.Name);
             }
             return function.Callback(arguments);
+        }
+
+        /// <summary>
+        /// Runs a command of the session's command table ("_.circle": the prefixes _ and . are dropped)
+        /// with the other arguments as its answers, one per line (a point as x,y,z); once they are used
+        /// up, its next prompt is cancelled. (command) alone does nothing.
+        /// </summary>
+        private static object Command(object[] arguments)
+        {
+            if (arguments.Length == 0)
+            {
+                return null;
+            }
+            string name = (arguments[0] as string ?? throw new InvalidOperationException("bad argument type: " + Print(arguments[0]))).TrimStart('_', '.');
+            HostCommand command = Session.FindCommand(name);
+            if (command == null || command.IsLisp)
+            {
+                Session.WriteLine("Unknown command \"" + name.ToUpperInvariant() + "\".  Press F1 for help.");
+                return null;
+            }
+            var answers = new StringBuilder();
+            foreach (object answer in arguments.Skip(1))
+            {
+                answers.Append(answer is List<object> point ? string.Join(",", point.Select(Print)) : answer is string text ? text : Print(answer)).Append('\n');
+            }
+            System.IO.TextReader input = Session.In;
+            bool echo = Session.Echo;
+            Session.In = new System.IO.StringReader(answers.ToString());
+            Session.Echo = true;
+            try
+            {
+                Session.WriteLine("Command: " + arguments[0]);
+                command.Callback(new object[0]);
+            }
+            finally
+            {
+                Session.In = input;
+                Session.Echo = echo;
+            }
+            return null;
+        }
+
+        /// <summary>A system variable (Session.GetVar); nil for one the host doesn't have.</summary>
+        private static object GetVar(string name)
+        {
+            object value = Session.GetVar(name ?? throw new InvalidOperationException("bad argument type"));
+            return value is double[] point ? point.Cast<object>().ToList() : value;
         }
 
         /// <summary>The value as a Lisp command line shows it.</summary>

@@ -1,7 +1,11 @@
 /*
  * Stand-in for the host CAD program: its own commands on the active drawing.
  * SAVEAS <file> saves the drawing in the engine's text format, OPEN <file> opens such a file as the
- * active document's drawing, LIST prints each entity of the current space on one line.
+ * active document's drawing, LIST prints each entity of the current space on one line, EXPLODE
+ * replaces the selected entities by their parts, REGEN draws the current space and tells what it drew
+ * (LIST, EXPLODE and drawing go through the overrules that apply: Engine.Overrules).
+ * CIRCLE draws a circle from its centre and radius (or diameter), or through three points (3P); it
+ * stands in the session's command table, so that Editor.Command runs it too.
  */
 using System;
 using System.Collections.Generic;
@@ -14,6 +18,17 @@ namespace Host
 {
     internal static class DrawingCommands
     {
+        // The host's commands that also run through the session's command table (Editor.Command);
+        // registered before the first command line runs.
+        static DrawingCommands()
+        {
+            Session.AddCommand(new HostCommand("ACAD_MAIN", "_CIRCLE", "CIRCLE", 0, false, args =>
+            {
+                Circle();
+                return null;
+            }));
+        }
+
         /// <summary>Runs the host's own command of that name; false where there is none.</summary>
         internal static bool Run(string word, string rest)
         {
@@ -28,9 +43,142 @@ namespace Host
                 case "LIST":
                     List();
                     return true;
+                case "EXPLODE":
+                    Explode();
+                    return true;
+                case "REGEN":
+                    Session.WriteLine(Overrules.Regen(Session.ActiveDocument.Database));
+                    return true;
                 default:
                     return false;
             }
+        }
+
+        private static void Circle()
+        {
+            double[] center;
+            double radius;
+            while (true)
+            {
+                Session.Write("Specify center point for circle or [3P/2P/Ttr (tan tan radius)]: ");
+                string answer = Session.ReadLine();
+                if (answer == null || answer.Trim().Length == 0)
+                {
+                    return;
+                }
+                if (answer.Trim().Equals("3P", StringComparison.OrdinalIgnoreCase))
+                {
+                    double[] p1 = AskPoint("Specify first point on circle: ");
+                    double[] p2 = p1 == null ? null : AskPoint("Specify second point on circle: ");
+                    double[] p3 = p2 == null ? null : AskPoint("Specify third point on circle: ");
+                    if (p3 == null)
+                    {
+                        return;
+                    }
+                    // The centre is where the perpendicular bisectors of p1p2 and p1p3 meet.
+                    double bx = p2[0] - p1[0], by = p2[1] - p1[1], cx = p3[0] - p1[0], cy = p3[1] - p1[1];
+                    double d = 2 * (bx * cy - by * cx);
+                    if (Math.Abs(d) < 1e-12)
+                    {
+                        Session.WriteLine("Circle does not exist.");
+                        return;
+                    }
+                    double ux = (cy * (bx * bx + by * by) - by * (cx * cx + cy * cy)) / d;
+                    double uy = (bx * (cx * cx + cy * cy) - cx * (bx * bx + by * by)) / d;
+                    center = new[] { p1[0] + ux, p1[1] + uy, p1[2] };
+                    radius = Math.Sqrt(ux * ux + uy * uy);
+                    break;
+                }
+                center = ParsePoint(answer);
+                if (center == null)
+                {
+                    Session.WriteLine("Point or option keyword required.");
+                    continue;
+                }
+                double? r = AskRadius();
+                if (r == null)
+                {
+                    return;
+                }
+                radius = r.Value;
+                break;
+            }
+            Drawing drawing = Session.ActiveDocument.Database;
+            DbObject space = drawing[drawing.Get<long>("CurrentSpace")] ?? drawing.ModelSpace;
+            drawing.StartTransaction();
+            DbObject circle = drawing.Add("CIRCLE", space.Handle);
+            circle.Set("Center", center);
+            circle.Set("Normal", new[] { 0.0, 0.0, 1.0 });
+            circle.Set("Radius", radius);
+            circle.Set("Layer", drawing.Get<string>("CLAYER", "0"));
+            circle.Set("Color", drawing.Get<int>("CECOLOR", 256));
+            circle.Set("Linetype", drawing.Get<string>("CELTYPE", "ByLayer"));
+            circle.Set("LineWeight", drawing.Get<int>("CELWEIGHT", -1));
+            drawing.Commit();
+        }
+
+        private static double[] AskPoint(string prompt)
+        {
+            while (true)
+            {
+                Session.Write(prompt);
+                string answer = Session.ReadLine();
+                if (answer == null || answer.Trim().Length == 0)
+                {
+                    return null;
+                }
+                double[] p = ParsePoint(answer);
+                if (p != null)
+                {
+                    return p;
+                }
+                Session.WriteLine("Invalid point.");
+            }
+        }
+
+        private static double? AskRadius()
+        {
+            bool diameter = false;
+            while (true)
+            {
+                Session.Write(diameter ? "Specify diameter of circle: " : "Specify radius of circle or [Diameter]: ");
+                string answer = Session.ReadLine();
+                if (answer == null || answer.Trim().Length == 0)
+                {
+                    return null;
+                }
+                if (!diameter && answer.Trim().Equals("D", StringComparison.OrdinalIgnoreCase))
+                {
+                    diameter = true;
+                }
+                else if (double.TryParse(answer.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double value) && value > 0)
+                {
+                    return diameter ? value / 2 : value;
+                }
+                else
+                {
+                    Session.WriteLine("Requires a positive numeric distance.");
+                }
+            }
+        }
+
+        /// <summary>A point typed as x,y or x,y,z; null where the answer is none.</summary>
+        private static double[] ParsePoint(string text)
+        {
+            string[] parts = text.Split(',');
+            double[] p = new double[3];
+            if (parts.Length < 2 || parts.Length > 3)
+            {
+                return null;
+            }
+            for (int i = 0; i < parts.Length; i++)
+            {
+                if (!double.TryParse(parts[i].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out p[i]))
+                {
+                    return null;
+                }
+            }
+            return p;
         }
 
         private static string FileName(string rest)
@@ -88,31 +236,72 @@ namespace Host
             Session.WriteLine("Opened " + path + ".");
         }
 
-        /// <summary>One line per entity of the current space: handle, DXF class, values, extension data.</summary>
+        /// <summary>One line per entity of the current space: handle, DXF class, values, extension data; an overrule may list it its way.</summary>
         private static void List()
         {
             Drawing drawing = Session.ActiveDocument.Database;
-            DbObject space = drawing[drawing.Get<long>("CurrentSpace")] ?? drawing.ModelSpace;
             int count = 0;
-            foreach (DbObject entity in drawing.Owned(space))
+            foreach (DbObject entity in Selection.Entities(drawing).ToList())
             {
-                IEnumerable<string> values = entity.Values.Where(p => p.Key != "Entries").Select(p => p.Key + "=" + Format(p.Value));
-                string xdata = entity.XData.Count == 0 ? "" : "  XData=[" + string.Join(" ", entity.XData.Select(p => p.Key + ":" + Format(p.Value))) + "]";
-                Session.WriteLine(entity.Handle.ToString("X") + "  " + entity.Class + "  " + string.Join("  ", values) + xdata);
+                Overrules.List(entity);
                 count++;
             }
             Session.WriteLine(count + " entities.");
         }
 
-        private static string Format(object value)
+        /// <summary>Replaces each selected entity by its parts (through an explode overrule where one applies).</summary>
+        private static void Explode()
         {
-            switch (value)
+            Drawing drawing = Session.ActiveDocument.Database;
+            List<DbObject> selected = new List<DbObject>();
+            while (true)
             {
-                case double[] p: return "(" + string.Join(",", p.Select(x => x.ToString("G10", CultureInfo.InvariantCulture))) + ")";
-                case double d: return d.ToString("G10", CultureInfo.InvariantCulture);
-                case long h: return h.ToString("X");
-                case string s: return "\"" + s + "\"";
-                default: return Convert.ToString(value, CultureInfo.InvariantCulture);
+                Session.Write("Select objects: ");
+                string answer = Session.ReadLine();
+                if (answer == null || answer.Trim().Length == 0)
+                {
+                    break;
+                }
+                List<DbObject> found = Selection.Parse(drawing, answer);
+                if (found == null)
+                {
+                    Session.WriteLine("*Invalid selection*");
+                    continue;
+                }
+                selected.AddRange(found.Where(o => !selected.Contains(o)));
+                Session.WriteLine(found.Count + " found, " + selected.Count + " total");
+            }
+            int failed = 0;
+            foreach (DbObject entity in selected)
+            {
+                drawing.StartTransaction();
+                OverruleEntry overrule = Overrules.Find(entity, e => e.Explode != null);
+                List<DbObject> parts;
+                try
+                {
+                    parts = overrule != null ? overrule.Explode(entity) : Overrules.DefaultExplode(entity);
+                }
+                catch (Exception)
+                {
+                    parts = null;
+                }
+                if (parts == null)
+                {
+                    drawing.Abort();
+                    failed++;
+                    continue;
+                }
+                foreach (DbObject part in parts)
+                {
+                    drawing.Adopt(part, entity.Owner);
+                }
+                drawing.Touch(entity);
+                entity.IsErased = true;
+                drawing.Commit();
+            }
+            if (failed > 0)
+            {
+                Session.WriteLine(failed + (failed == 1 ? " was" : " were") + " not able to be exploded.");
             }
         }
     }

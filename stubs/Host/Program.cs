@@ -31,6 +31,8 @@ namespace Host
             Session.WriteLine("Host started with " + Session.ActiveDocument.Name + ".");
             while (true)
             {
+                // Waiting for a command, the host is idle.
+                Session.OnIdle();
                 Session.Write(Session.AtLineStart ? "Command: " : Environment.NewLine + "Command: ");
                 string line = Session.ReadLine();
                 if (line == null)
@@ -72,7 +74,7 @@ namespace Host
             {
                 NetLoad(rest);
             }
-            else if (!DrawingCommands.Run(word, rest))
+            else if (!DrawingCommands.Run(word, rest) && !DocumentCommands.Run(word, rest) && !WindowCommands.Run(word, rest))
             {
                 Session.Execute(line);
             }

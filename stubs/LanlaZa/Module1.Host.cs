@@ -2,8 +2,7 @@
  * Stand-in for the host's native side: the native functions of the LanlaZa wrappers that a job
  * reaches, doing the plain work on the engine. The host's file dialogs ask on the command line
  * (one answer per line; an empty answer takes the default name, and cancels where there is none),
- * the automation document is made for the engine document behind the native document pointer,
- * and the preferences hold the host's folders.
+ * and the preferences hold the host's folders (the documents' functions: Documents.Native.cs).
  */
 using System;
 using System.IO;
@@ -42,11 +41,6 @@ internal unsafe partial class Module1
     internal static string ShowSaveFileDialog(string title, string defaultName, string extension, string dialogName, int flags)
     {
         return AskFileName(title, defaultName, extension, flags);
-    }
-
-    internal static object GetAcadDocument(IntPtr pDoc)
-    {
-        return new global::LanlaZa.Interop.AcadDocument(Native.Obj<HostDocument>(pDoc));
     }
 
     internal static object GetApplicationPreferences()

@@ -1,6 +1,7 @@
 /*
  * Stand-in for the host's native side: the native functions and data the LanlaZa wrappers call
- * (members of Module1). None is needed by a job yet, so each throws NotSupportedException with its name;
+ * (members of Module1). What no job reaches throws NotSupportedException with its name (what a job
+ * reaches is in the other files of this folder);
  * the raw-memory entries (@new, delete, odrxFree) are real unmanaged memory (Engine.Native).
  */
 using System;
@@ -66,8 +67,6 @@ internal unsafe partial class Module1
     internal static void DestroySharedPtrBlock_2(global::NativeLayout.StringSizeTraits* a0) { throw new NotSupportedException("DestroySharedPtrBlock_2"); }
     internal static void DestroySharedPtrBlock_3(global::NativeLayout.NativeRecord001* a0) { throw new NotSupportedException("DestroySharedPtrBlock_3"); }
     internal static void DestructToolPaletteDialog(global::CMgdBraratiaToolPaletteDialog* a0) { throw new NotSupportedException("DestructToolPaletteDialog"); }
-    internal static void ejs(global::CMgdBraratiaToolPalette* a0, global::CMgdBraratiaToolPalette.MgdBraratiaToolPaletteStyle a1) { throw new NotSupportedException("ejs"); }
-    internal static uint ejt(global::CMgdBraratiaToolPalette* a0) { throw new NotSupportedException("ejt"); }
     internal static void ekw(global::NativeObject* a0) { throw new NotSupportedException("ekw"); }
     internal static void eky(global::NativeBuffer* a0) { throw new NotSupportedException("eky"); }
     internal static global::AFX_MSGMAP* elo() { throw new NotSupportedException("elo"); }
@@ -80,9 +79,6 @@ internal unsafe partial class Module1
     internal static void epg(ulong a0) { throw new NotSupportedException("epg"); }
     internal static void eqo(global::NativeLayout.NativeRecord010* a0) { throw new NotSupportedException("eqo"); }
     internal static void eqq(global::NativeLayout.NativeBlock24_09* a0) { throw new NotSupportedException("eqq"); }
-    internal static global::LanlaZa.Windows.PaletteSetReactorsHolder* erg(global::LanlaZa.Windows.PaletteSetReactorsHolder* a0, global::LanlaZa.Windows.PaletteSet a1) { throw new NotSupportedException("erg"); }
-    internal static void erh(global::LanlaZa.Windows.PaletteSetReactorsHolder* a0) { throw new NotSupportedException("erh"); }
-    internal static void eri(global::LanlaZa.Windows.PaletteSetReactorsHolder* a0) { throw new NotSupportedException("eri"); }
     internal static void erl(ulong a0) { throw new NotSupportedException("erl"); }
     internal static void ery(global::NativeLayout.QueueNode* a0) { throw new NotSupportedException("ery"); }
     internal static void esr(ulong a0) { throw new NotSupportedException("esr"); }
@@ -115,28 +111,13 @@ internal unsafe partial class Module1
     internal static int fky(global::CBraratiaToolPalettePage* a0) { throw new NotSupportedException("fky"); }
     internal static global::CRuntimeClass* fle() { throw new NotSupportedException("fle"); }
     internal static void flh(global::CWnd* a0) { throw new NotSupportedException("flh"); }
-    internal static void fmb(global::ACDialogBarMngr* a0) { throw new NotSupportedException("fmb"); }
-    internal static global::ACDialogBarMngr* fmi() { throw new NotSupportedException("fmi"); }
-    internal static void foo(global::ACDialogBar* a0, bool a1) { throw new NotSupportedException("foo"); }
-    internal static void fop(global::ACDialogBarMngr* a0, global::ACDialogBar* a1, bool a2) { throw new NotSupportedException("fop"); }
-    internal static bool foq(global::ACDialogBarMngr* a0, global::ACDialogBar* a1) { throw new NotSupportedException("foq"); }
     internal static void ForwardContextMenu(global::CBraratiaBaseToolPaletteDialog* a0, int a1, global::CPoint a2) { throw new NotSupportedException("ForwardContextMenu"); }
-    internal static void fov(global::ACDialogBarMngr* a0, bool a1) { throw new NotSupportedException("fov"); }
-    internal static void fpi(global::ACDialogBarMngr* a0, global::ACDialogBar* a1, bool a2, bool a3) { throw new NotSupportedException("fpi"); }
-    internal static void fpk(global::ACDialogBarMngr* a0, global::ACDialogBar* a1, int a2, int a3) { throw new NotSupportedException("fpk"); }
-    internal static void fpl(global::ACDialogBarMngr* a0, global::ACDialogBar* a1, int a2, bool a3) { throw new NotSupportedException("fpl"); }
-    internal static void fpm(global::ACDialogBarMngr* a0, global::ACDialogBar* a1) { throw new NotSupportedException("fpm"); }
-    internal static void fpn(global::ACDialogBarMngr* a0, global::ACDialogBar* a1, bool a2) { throw new NotSupportedException("fpn"); }
     internal static void fpo(global::IcUiTrayItemBubbleWindow* a0) { throw new NotSupportedException("fpo"); }
-    internal static int fpp(global::ACDialogBarMngr* a0, global::ACDialogBar* a1) { throw new NotSupportedException("fpp"); }
-    internal static bool fpq(global::ACDialogBarMngr* a0, global::ACDialogBar* a1) { throw new NotSupportedException("fpq"); }
     internal static string GetCuiNodeName(global::IcCuiObject* a0) { throw new NotSupportedException("GetCuiNodeName"); }
     internal static global::HDC__* GetDC(long a0) { throw new NotSupportedException("GetDC"); }
     internal static int GetDeviceCaps(global::HDC__* a0, int a1) { throw new NotSupportedException("GetDeviceCaps"); }
     internal static global::AFX_MSGMAP* GetDialogBaseMessageMap() { throw new NotSupportedException("GetDialogBaseMessageMap"); }
     internal static global::CRuntimeClass* GetDialogThisClass() { throw new NotSupportedException("GetDialogThisClass"); }
-    internal static global::LanlaZa.Windows.Pane GetPaneAt(global::CStatusBarManager* a0, int a1) { throw new NotSupportedException("GetPaneAt"); }
-    internal static int GetPaneCount(global::CStatusBarManager* a0) { throw new NotSupportedException("GetPaneCount"); }
     internal static global::AFX_MSGMAP* GetToolPaletteBaseMessageMap() { throw new NotSupportedException("GetToolPaletteBaseMessageMap"); }
     internal static global::LanlaZa.Windows.TrayItem GetTrayItemAt(global::CStatusBarManager* a0, int a1) { throw new NotSupportedException("GetTrayItemAt"); }
     internal static int GetTrayItemCount(global::CStatusBarManager* a0) { throw new NotSupportedException("GetTrayItemCount"); }
@@ -159,7 +140,6 @@ internal unsafe partial class Module1
     internal static bool icedIsFullyLoaded(global::IcCuiProfile* a0) { throw new NotSupportedException("icedIsFullyLoaded"); }
     internal static short icedLoadMenuMnlFiles(global::IcCuiProfile* a0) { throw new NotSupportedException("icedLoadMenuMnlFiles"); }
     internal static void icedOnWorkspaceModified(global::IcCuiProfile* a0) { throw new NotSupportedException("icedOnWorkspaceModified"); }
-    internal static void icedRemoveObjectContextMenu(global::OdRxClass* a0, global::IcEdUIContext* a1) { throw new NotSupportedException("icedRemoveObjectContextMenu"); }
     internal static bool icedSaveToDefaultWorkspace(global::IcCuiProfile* a0) { throw new NotSupportedException("icedSaveToDefaultWorkspace"); }
     internal static bool icedSaveToWorkspace(global::IcCuiProfile* a0, global::IcWorkspace* a1) { throw new NotSupportedException("icedSaveToWorkspace"); }
     internal static void icedSetRibbonActiveTab(global::IcWorkspace* a0, int a1) { throw new NotSupportedException("icedSetRibbonActiveTab"); }
@@ -216,53 +196,15 @@ internal unsafe partial class Module1
     internal static void TidyBuffer_9(global::NativeLayout.NativeRecord015* a0) { throw new NotSupportedException("TidyBuffer_9"); }
     internal static void TidySharedRefCount(global::NativeLayout.SharedRefCountBlock* a0) { throw new NotSupportedException("TidySharedRefCount"); }
     internal static ulong WideStringLength(char* a0) { throw new NotSupportedException("WideStringLength"); }
-    internal static void ActivateToolPalettePage(global::CMgdBraratiaToolPalette* a0, int a1) { throw new NotSupportedException("ActivateToolPalettePage"); }
-    internal static global::CMgdBraratiaToolPalettePage* AddToolPalettePage(global::CMgdBraratiaToolPalette* a0, string a1, global::System.Windows.Forms.Control a2) { throw new NotSupportedException("AddToolPalettePage"); }
-    internal static global::CMgdBraratiaToolPalettePage* AddToolPalettePageHTML(global::CMgdBraratiaToolPalette* a0, string a1, string a2) { throw new NotSupportedException("AddToolPalettePageHTML"); }
-    internal static global::CMgdBraratiaToolPalettePage* AddToolPalettePageWPF(global::CMgdBraratiaToolPalette* a0, string a1, global::System.Windows.Media.Visual a2) { throw new NotSupportedException("AddToolPalettePageWPF"); }
-    internal static void CloseDocument(global::LanlaZa.ApplicationServices.Document a0, bool a1, string a2) { throw new NotSupportedException("CloseDocument"); }
-    internal static global::IcMgdMenuContext* CreateMgdMenuContext(global::IIcMgdMenuProvider a0) { throw new NotSupportedException("CreateMgdMenuContext"); }
-    internal static global::CMgdBraratiaToolPalette* CreateToolPalette(global::LanlaZa.Windows.PaletteSet a0, string a1, global::System.Guid a2) { throw new NotSupportedException("CreateToolPalette"); }
     internal static void DestroyToolPalette(global::CMgdBraratiaToolPalette* a0) { throw new NotSupportedException("DestroyToolPalette"); }
-    internal static global::LanlaZa.Windows.Pane GetDefaultPane(global::CStatusBarManager* a0, global::LanlaZa.Windows.DefaultPane a1) { throw new NotSupportedException("GetDefaultPane"); }
-    internal static void GetDialogBarOpacity(global::ACDialogBarMngr* a0, global::ACDialogBar* a1, int* a2, int* a3) { throw new NotSupportedException("GetDialogBarOpacity"); }
-    internal static int GetPaneStyle(global::IcUiPane* a0) { throw new NotSupportedException("GetPaneStyle"); }
-    internal static string GetPaneText(global::IcUiPane* a0) { throw new NotSupportedException("GetPaneText"); }
-    internal static global::CStatusBarManager* GetStatusBarManager() { throw new NotSupportedException("GetStatusBarManager"); }
-    internal static global::System.Drawing.Size GetToolPaletteMinimumSize(global::CMgdBraratiaToolPalette* a0) { throw new NotSupportedException("GetToolPaletteMinimumSize"); }
-    internal static string GetToolPaletteName(global::CMgdBraratiaToolPalette* a0) { throw new NotSupportedException("GetToolPaletteName"); }
-    internal static global::System.Drawing.Size GetToolPaletteSize(global::CMgdBraratiaToolPalette* a0) { throw new NotSupportedException("GetToolPaletteSize"); }
     internal static string GetTrayItemBubbleText(global::IcUiTrayItemBubbleWindow* a0) { throw new NotSupportedException("GetTrayItemBubbleText"); }
     internal static string GetTrayItemBubbleTitle(global::IcUiTrayItemBubbleWindow* a0) { throw new NotSupportedException("GetTrayItemBubbleTitle"); }
-    internal static void icedAddObjectContextMenu(global::OdRxClass* a0, global::IcEdUIContext* a1) { throw new NotSupportedException("icedAddObjectContextMenu"); }
     internal static global::CUI_ITEMS icedImport(global::IcCuiProfile* a0, string a1, global::CUI_ITEMS a2, bool a3) { throw new NotSupportedException("icedImport"); }
     internal static void icedLoad(global::IcCuiProfile* a0, string a1, bool a2) { throw new NotSupportedException("icedLoad"); }
-    internal static bool IsToolPaletteVisible(global::CMgdBraratiaToolPalette* a0) { throw new NotSupportedException("IsToolPaletteVisible"); }
     internal static bool LoadPartialMenu(string a0) { throw new NotSupportedException("LoadPartialMenu"); }
-    internal static bool NeedToSavePreview() { throw new NotSupportedException("NeedToSavePreview"); }
-    internal static global::LanlaZa.ApplicationServices.Document OpenDocument(global::LanlaZa.ApplicationServices.DocumentCollection a0, string a1, bool a2, string a3) { throw new NotSupportedException("OpenDocument"); }
-    internal static global::System.IntPtr RenderBlockPreview(global::OdDbBlockTableRecord* a0, int a1, int a2, int a3) { throw new NotSupportedException("RenderBlockPreview"); }
-    internal static void SaveDocumentAs(global::LanlaZa.ApplicationServices.Document a0, string a1, bool a2) { throw new NotSupportedException("SaveDocumentAs"); }
-    internal static void SetDocSaveType(global::LanlaZa.ApplicationServices.Document a0, global::Teigha.DatabaseServices.SaveType a1, int a2) { throw new NotSupportedException("SetDocSaveType"); }
-    internal static void SetDocVersion(global::LanlaZa.ApplicationServices.Document a0, global::Teigha.DatabaseServices.DwgVersion a1) { throw new NotSupportedException("SetDocVersion"); }
     internal static void SetPaneStyle(global::IcUiPane* a0, int a1) { throw new NotSupportedException("SetPaneStyle"); }
     internal static void SetPaneText(global::IcUiPane* a0, string a1) { throw new NotSupportedException("SetPaneText"); }
-    internal static void SetToolPaletteLocation(global::CMgdBraratiaToolPalette* a0, global::System.Drawing.Point a1) { throw new NotSupportedException("SetToolPaletteLocation"); }
-    internal static void SetToolPaletteMinimumSize(global::CMgdBraratiaToolPalette* a0, global::System.Drawing.Size a1) { throw new NotSupportedException("SetToolPaletteMinimumSize"); }
-    internal static void SetToolPaletteName(global::CMgdBraratiaToolPalette* a0, string a1) { throw new NotSupportedException("SetToolPaletteName"); }
-    internal static void SetToolPaletteSize(global::CMgdBraratiaToolPalette* a0, global::System.Drawing.Size a1) { throw new NotSupportedException("SetToolPaletteSize"); }
     internal static void SetTrayItemBubbleTitle(global::IcUiTrayItemBubbleWindow* a0, string a1, string a2) { throw new NotSupportedException("SetTrayItemBubbleTitle"); }
-    internal static global::Teigha.Colors.Color ShowColorDialog(global::Teigha.Colors.Color a0, bool a1, global::LanlaZa.Windows.ColorDialog.ColorTabs a2) { throw new NotSupportedException("ShowColorDialog"); }
-    internal static bool ShowLinetypeDialog(ref global::Teigha.DatabaseServices.ObjectId a0, bool a1) { throw new NotSupportedException("ShowLinetypeDialog"); }
-    internal static bool ShowLineWeightDialog(ref global::Teigha.DatabaseServices.LineWeight a0, bool a1) { throw new NotSupportedException("ShowLineWeightDialog"); }
-    internal static void ShowToolPalette(global::CMgdBraratiaToolPalette* a0, bool a1) { throw new NotSupportedException("ShowToolPalette"); }
     internal static bool UnloadPartialMenu(string a0) { throw new NotSupportedException("UnloadPartialMenu"); }
-    internal static global::Teigha.DatabaseServices.ObjectId EntFirst() { throw new NotSupportedException("EntFirst"); }
-    internal static global::Teigha.DatabaseServices.ObjectId EntLast() { throw new NotSupportedException("EntLast"); }
-    internal static global::System.IntPtr GetEntitiesThumbnail(global::Teigha.DatabaseServices.ObjectIdCollection a0, global::Teigha.DatabaseServices.Database a1, int a2, int a3, object a4, global::Teigha.Colors.Color a5, global::Teigha.Colors.Color a6) { throw new NotSupportedException("GetEntitiesThumbnail"); }
-    internal static bool GetKeepFocus(global::ACDialogBar* a0) { throw new NotSupportedException("GetKeepFocus"); }
-    internal static void InvokeInplaceTextEditor(global::OdDbMText* a0, global::LanlaZa.ApplicationServices.InplaceTextEditorSettings a1) { throw new NotSupportedException("InvokeInplaceTextEditor"); }
-    internal static void SelectObjects(global::Teigha.DatabaseServices.ObjectId[] a0) { throw new NotSupportedException("SelectObjects"); }
     internal static void SetFocusToDwgView() { throw new NotSupportedException("SetFocusToDwgView"); }
-    internal static global::Teigha.Geometry.Point3d UcsToDisplay(global::Teigha.Geometry.Point3d a0, bool a1) { throw new NotSupportedException("UcsToDisplay"); }
 }

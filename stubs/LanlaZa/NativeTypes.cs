@@ -13,11 +13,12 @@ using System.Runtime.CompilerServices;
 [NativeCppClass] internal struct CDumpContext { }
 [NativeCppClass] internal struct CMgdBraratiaToolPalette
 {
-    // The style flags the palette set combines; each is its own bit.
+    // The style flags the palette set combines; each is its own bit, the dock sides those that
+    // DockEnabled's mask 0xfffffc3f clears.
     internal enum MgdBraratiaToolPaletteStyle : uint
     {
         _FixedHorz = 0x1, _ResizeHorz = 0x2, _FixedVert = 0x4, _AnchorX = 0x8, _MoveButtons = 0x10, _DockNewLine = 0x20,
-        _HideStatusBar = 0x40, _DockLeft = 0x80, _DockTop = 0x100, _DockRight = 0x200, _DockBottom = 0x400,
+        _DockLeft = 0x40, _DockTop = 0x80, _DockRight = 0x100, _DockBottom = 0x200, _HideStatusBar = 0x400,
     }
 }
 

@@ -21,29 +21,103 @@ internal unsafe struct AppEditorReactorsHolder
 	internal static void delete(AppEditorReactorsHolder* p) => throw new NotSupportedException("AppEditorReactorsHolder.delete");
 }
 
+// The activity reactor: the host calls it when it is idle, and it calls the module's OnIdle.
 internal unsafe struct AppActivityTypeReactorHolder
 {
-	internal static AppActivityTypeReactorHolder* createInstance() => throw new NotSupportedException("AppActivityTypeReactorHolder.createInstance");
-	internal static AppActivityTypeReactorHolder* addReactor(AppActivityTypeReactorHolder* p) => throw new NotSupportedException("AppActivityTypeReactorHolder.addReactor");
-	internal static void removeReactor(AppActivityTypeReactorHolder* p) => throw new NotSupportedException("AppActivityTypeReactorHolder.removeReactor");
-	internal static void delete(AppActivityTypeReactorHolder* p) => throw new NotSupportedException("AppActivityTypeReactorHolder.delete");
+	private sealed class Reactor
+	{
+		internal Action Idle;
+	}
+
+	internal static AppActivityTypeReactorHolder* createInstance()
+	{
+		Reactor reactor = new Reactor();
+		AppActivityTypeReactorHolder* p = Native.Ptr<AppActivityTypeReactorHolder>(reactor);
+		reactor.Idle = () => Module1.OnIdle((LanlaZa.ApplicationServices.Core.AppActivityTypeReactor*)p);
+		return p;
+	}
+
+	internal static AppActivityTypeReactorHolder* addReactor(AppActivityTypeReactorHolder* p)
+	{
+		Session.IdleCallbacks.Add(Native.Obj<Reactor>(p).Idle);
+		return p;
+	}
+
+	internal static void removeReactor(AppActivityTypeReactorHolder* p) => Session.IdleCallbacks.Remove(Native.Obj<Reactor>(p).Idle);
+	internal static void delete(AppActivityTypeReactorHolder* p) => Native.Free(new IntPtr(p));
 }
 
+// The message filter: the host passes it each message before handling it, and it calls the
+// module's PreTranslateMessage with the native message, which the handlers may change.
 internal unsafe struct AppMessageFilterCallbackHolder
 {
-	internal static AppMessageFilterCallbackHolder* createInstance() => throw new NotSupportedException("AppMessageFilterCallbackHolder.createInstance");
-	internal static AppMessageFilterCallbackHolder* addReactor(AppMessageFilterCallbackHolder* p) => throw new NotSupportedException("AppMessageFilterCallbackHolder.addReactor");
-	internal static void removeReactor(AppMessageFilterCallbackHolder* p) => throw new NotSupportedException("AppMessageFilterCallbackHolder.removeReactor");
-	internal static void delete(AppMessageFilterCallbackHolder* p) => throw new NotSupportedException("AppMessageFilterCallbackHolder.delete");
+	private sealed class Filter
+	{
+		internal Func<int[], bool> Callback = message =>
+		{
+			tagMSG msg = new tagMSG { message = (uint)message[0], wParam = new IntPtr(message[1]) };
+			bool handled = Module1.PreTranslateMessage(&msg) != 0;
+			message[0] = (int)msg.message;
+			message[1] = msg.wParam.ToInt32();
+			return handled;
+		};
+	}
+
+	internal static AppMessageFilterCallbackHolder* createInstance() => Native.Ptr<AppMessageFilterCallbackHolder>(new Filter());
+
+	internal static AppMessageFilterCallbackHolder* addReactor(AppMessageFilterCallbackHolder* p)
+	{
+		Session.MessageFilters.Add(Native.Obj<Filter>(p).Callback);
+		return p;
+	}
+
+	internal static void removeReactor(AppMessageFilterCallbackHolder* p) => Session.MessageFilters.Remove(Native.Obj<Filter>(p).Callback);
+	internal static void delete(AppMessageFilterCallbackHolder* p) => Native.Free(new IntPtr(p));
+}
+
+// A document's reactors: the host tells them of the document's close and xref sub-commands, and
+// they raise the Document's events. The holder's memory keeps the reactor's pointer.
+internal sealed class DocumentEditorReactors : DocumentReactor
+{
+	internal DocumentEditorReactors(Document document, HostDocument hostDocument)
+	{
+		Document = document;
+		HostDocument = hostDocument;
+	}
+
+	internal Document Document { get; }
+	internal HostDocument HostDocument { get; }
+
+	public override void BeginClose() => Document.FireBeginDocumentClose(new DocumentBeginCloseEventArgs(Document));
+	public override void CloseAborted() => Document.FireCloseAborted(EventArgs.Empty);
+	public override void CloseWillStart() => Document.FireCloseWillStart(EventArgs.Empty);
+
+	public override void XrefSubcommand(string subcommand, int activity, DbObject block, string path)
+	{
+		XrefSubcommandActivity a = (XrefSubcommandActivity)activity;
+		Teigha.DatabaseServices.ObjectId id = block == null ? Teigha.DatabaseServices.ObjectId.Null : new Teigha.DatabaseServices.ObjectId(Native.Ptr(block));
+		switch (subcommand)
+		{
+			case "ATTACH": Document.FireXrefSubcommandAttachItem(new XrefSubcommandPathEventArgs(a, path)); break;
+			case "OVERLAY": Document.FireXrefSubcommandOverlayItem(new XrefSubcommandPathEventArgs(a, path)); break;
+			case "BIND": Document.FireXrefSubcommandBindItem(new XrefSubcommandBlockIdEventArgs(a, id)); break;
+			case "DETACH": Document.FireXrefSubcommandDetachItem(new XrefSubcommandBlockIdEventArgs(a, id)); break;
+			case "RELOAD": Document.FireXrefSubcommandReloadItem(new XrefSubcommandBlockIdEventArgs(a, id)); break;
+			case "UNLOAD": Document.FireXrefSubcommandUnloadItem(new XrefSubcommandBlockIdEventArgs(a, id)); break;
+			case "PATH": Document.FireXrefSubcommandPathItem(new XrefSubcommandBlockIdPathEventArgs(a, id, path)); break;
+		}
+	}
 }
 
 internal static unsafe class Acad
 {
-	internal static void* icedGetHwndAcad() => throw new NotSupportedException("icedGetHwndAcad");
+	internal static void* icedGetHwndAcad() => Module1.MainWindow();
 	internal static int icedUpdateDisplay() => throw new NotSupportedException("icedUpdateDisplay");
-	internal static object icedGetVar(string name) => throw new NotSupportedException("icedGetVar");
+	// A system variable of the host (Session.GetVar); a point as a Point3d.
+	internal static object icedGetVar(string name) => Session.GetVar(name) is double[] p ? new Teigha.Geometry.Point3d(p[0], p[1], p[2]) : Session.GetVar(name);
 	internal static void icedAlert(string message) => Session.WriteLine(message);
-	internal static int icedGetScreenDpi() => throw new NotSupportedException("icedGetScreenDpi");
+	// The host's screen: 96 pixels per inch, one pixel per device-independent unit.
+	internal static int icedGetScreenDpi() => 96;
 	// The host's automation (COM) application object.
 	internal static object icedGetAcadApplication() => new LanlaZa.Interop.AcadApplication();
 }
@@ -57,20 +131,37 @@ internal partial class Module1
 	internal static unsafe void aow(DocManagerReactorsHolder* holder) => throw new NotSupportedException("aow");
 
 	// A document's editor reactors.
-	internal static unsafe EditorReactorsHolder* InitializeEditorReactors(EditorReactorsHolder* holder, Document doc) => throw new NotSupportedException("InitializeEditorReactors");
-	internal static unsafe void DisposeOfEditorReactors(EditorReactorsHolder* holder) => throw new NotSupportedException("DisposeOfEditorReactors");
-	internal static unsafe void MarkReactorsAsVetoed(EditorReactorsHolder* holder) => throw new NotSupportedException("MarkReactorsAsVetoed");
+	internal static unsafe EditorReactorsHolder* InitializeEditorReactors(EditorReactorsHolder* holder, Document doc)
+	{
+		HostDocument hostDocument = Native.Obj<HostDocument>(doc.GetImpObj());
+		DocumentEditorReactors reactors = new DocumentEditorReactors(doc, hostDocument);
+		hostDocument.Reactors.Add(reactors);
+		*(IntPtr*)holder = Native.Ptr(reactors);
+		return holder;
+	}
+
+	internal static unsafe void DisposeOfEditorReactors(EditorReactorsHolder* holder)
+	{
+		DocumentEditorReactors reactors = Native.Obj<DocumentEditorReactors>(*(IntPtr*)holder);
+		reactors.HostDocument.Reactors.Remove(reactors);
+		Native.Free(*(IntPtr*)holder);
+		*(IntPtr*)holder = IntPtr.Zero;
+	}
+
+	// A handler vetoes the close the reactors are telling of.
+	internal static unsafe void MarkReactorsAsVetoed(EditorReactorsHolder* holder) => Native.Obj<DocumentEditorReactors>(*(IntPtr*)holder).Vetoed = true;
 
 	// The host's documents.
 	internal static unsafe int documentCount() => Session.Documents.Count;
 	internal static unsafe IcApDocument* document(int index) => Native.Ptr<IcApDocument>(Session.Documents[index]);
-	internal static unsafe string docFileName(IcApDocument* pDoc) => Native.Obj<HostDocument>(pDoc).Name;
+	// A saved drawing's document is named by its full path; a new one by its name.
+	internal static unsafe string docFileName(IcApDocument* pDoc) => Native.Obj<HostDocument>(pDoc).Database.FileName ?? Native.Obj<HostDocument>(pDoc).Name;
 	internal static unsafe void* docDatabase(IcApDocument* pDoc) => Native.Ptr(Native.Obj<HostDocument>(pDoc).Database).ToPointer();
 	internal static unsafe int docLockMode(IcApDocument* pDoc, bool includeMyLocks) => throw new NotSupportedException("docLockMode");
 	// The engine's documents have one user: a lock is always granted (0 is eOk).
 	internal static unsafe int lockDocument(IcApDocument* pDoc, int lockMode, string globalCommandName, string localCommandName, bool promptIfFails) => 0;
 	internal static unsafe int unlockDocument(IcApDocument* pDoc) => 0;
-	internal static unsafe void* docWindow(IcApDocument* pDoc) => throw new NotSupportedException("docWindow");
+	internal static unsafe void* docWindow(IcApDocument* pDoc) => Native.Ptr(Native.Obj<HostDocument>(pDoc).Window).ToPointer();
 
 	// The document service: a position is the 1-based index of a document, 0 is the end.
 	internal static unsafe IBraratiaDocMgmtService* docMgmtService() => null;

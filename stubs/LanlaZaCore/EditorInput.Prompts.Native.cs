@@ -1,12 +1,17 @@
 /*
  * Stand-in for the host's native side: the editor's get-functions and selection entry points as the
  * Editor of 006 calls them. A prompt writes its message and reads one answer per line from the
- * engine's command line; the status codes are the host's: 5100 normal, 5000 none (empty answer),
- * -5002 cancel (end of input), -5005 keyword (an answer that is not a value). What no job needs
- * yet throws NotSupportedException with its own name.
+ * engine's command line: a number, a point "x,y[,z]", an angle in degrees, a word (keyword or text),
+ * an entity by its handle (hex, as LIST prints it), a selection by handles or ALL / LAST (one answer
+ * per line, an empty line ends it). The status codes are the host's: 5100 normal, 5000 none (empty
+ * answer), -5002 cancel (end of input, or ESC / *Cancel* typed), -5005 an answer that is no value
+ * (Editor.DoPrompt takes it as a keyword or refuses it). What no job needs yet throws
+ * NotSupportedException with its own name.
  */
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using Engine;
 using LanlaZa.EditorInput;
 using Teigha.DatabaseServices;
@@ -17,11 +22,15 @@ using PromptSelectionOptions = LanlaZa.EditorInput.PromptSelectionOptions;
 
 internal partial class Module1
 {
+	// What the user types for the Esc key: ESC or *Cancel* (any case).
+	internal static bool IsCancelWord(string answer) =>
+		answer.Trim().Equals("ESC", StringComparison.OrdinalIgnoreCase) || answer.Trim().Equals("*Cancel*", StringComparison.OrdinalIgnoreCase);
+
 	private static int ReadAnswer(string prompt, out string answer)
 	{
 		Session.Write(prompt);
 		answer = Session.ReadLine();
-		if (answer == null)
+		if (answer == null || IsCancelWord(answer))
 		{
 			answer = "";
 			return -5002;
@@ -39,8 +48,7 @@ internal partial class Module1
 
 	internal static int icedGetKword(string prompt, out string result)
 	{
-		int retcode = ReadAnswer(prompt, out result);
-		return retcode == 5100 ? -5005 : retcode;
+		return ReadAnswer(prompt, out result);
 	}
 
 	internal static int icedGetInt(string prompt, out int value, out string text)
@@ -73,26 +81,175 @@ internal partial class Module1
 			&& double.TryParse(parts[0].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out x)
 			&& double.TryParse(parts[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out y)
 			&& (parts.Length == 2 || double.TryParse(parts[2].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out z)))
+		{
+			// The point monitors see the point given.
+			Session.PointGiven(new[] { x, y, z });
 			return 5100;
+		}
 		return -5005;
 	}
 
-	internal static PromptEntityResult icedEntSel(PromptEntityOptions options, Editor editor) => throw new NotSupportedException("icedEntSel");
-	internal static PromptNestedEntityResult icedNEntSelP(PromptNestedEntityOptions options, Editor editor) => throw new NotSupportedException("icedNEntSelP");
-	internal static PromptSelectionResult icedSSGet(PromptSelectionOptions options, SelectionFilter filter, Editor editor) => throw new NotSupportedException("icedSSGet");
-	internal static PromptSelectionResult icedSSGetMode(string mode, Point3dCollection points, SelectionFilter filter, Editor editor) => throw new NotSupportedException("icedSSGetMode");
-	internal static void icedSSSetFirst(SelectionSet selectionSet, Editor editor) => throw new NotSupportedException("icedSSSetFirst");
-	internal static Matrix3d icedGetCurrentUCS(Editor editor) => throw new NotSupportedException("icedGetCurrentUCS");
+	// An angle is typed in degrees; the host answers in radians.
+	internal static int icedGetAngle(string prompt, out double value, out string text)
+	{
+		int retcode = icedGetReal(prompt, out value, out text);
+		value = value * Math.PI / 180.0;
+		return retcode;
+	}
+
+	// An entity is typed as its handle (hex, as LIST prints it); the picked point is the entity's
+	// first point. -5005: the answer names no entity of the current space.
+	internal static int icedEntSel(string prompt, out string text, out ObjectId id, out Point3d pickedPoint)
+	{
+		id = ObjectId.Null;
+		pickedPoint = Point3d.Origin;
+		int retcode = ReadAnswer(prompt, out text);
+		if (retcode != 5100)
+			return retcode;
+		DbObject entity = Selection.ByHandle(Session.ActiveDocument.Database, text);
+		if (entity == null)
+			return -5005;
+		id = new ObjectId(Native.Ptr(entity));
+		foreach (string name in new[] { "StartPoint", "Center", "Position", "Location" })
+		{
+			double[] p = entity.Get<double[]>(name);
+			if (p != null)
+			{
+				pickedPoint = new Point3d(p[0], p[1], p.Length > 2 ? p[2] : 0.0);
+				break;
+			}
+		}
+		return 5100;
+	}
+
+	private static List<KeyValuePair<int, object>> FilterPairs(SelectionFilter filter) =>
+		filter?.GetFilter().Select(v => new KeyValuePair<int, object>(v.TypeCode, v.Value)).ToList();
+
+	private static PromptSelectionResult SelectionResult(List<DbObject> entities) =>
+		entities.Count == 0
+			? new PromptSelectionResult(PromptStatus.Error, null)
+			: new PromptSelectionResult(PromptStatus.OK, new LanlaZa.EditorInput.SelectionSetDelayMarshalled(entities.Select(o => new ObjectId(Native.Ptr(o))).ToArray()));
+
+	// "Select objects": each answer adds entities (handles, ALL or LAST) until an empty answer;
+	// the filter keeps those that match.
+	internal static PromptSelectionResult icedSSGet(PromptSelectionOptions options, SelectionFilter filter, Editor editor)
+	{
+		Drawing drawing = Session.ActiveDocument.Database;
+		List<KeyValuePair<int, object>> pairs = FilterPairs(filter);
+		string message = string.IsNullOrEmpty(options.MessageForAdding) ? "\nSelect objects" : options.MessageForAdding;
+		List<DbObject> picked = new List<DbObject>();
+		while (true)
+		{
+			string answer;
+			int retcode = ReadAnswer(message.TrimEnd(' ', ':') + ": ", out answer);
+			if (retcode == -5002)
+				return new PromptSelectionResult(PromptStatus.Cancel, null);
+			if (retcode == 5000)
+				break;
+			List<DbObject> found = Selection.Parse(drawing, answer);
+			if (found == null)
+			{
+				Session.WriteLine("*Invalid selection*");
+				Session.Write("Expects entity handles, ALL or LAST");
+				continue;
+			}
+			List<DbObject> kept = found.Where(o => Selection.Matches(o, pairs)).ToList();
+			int added = 0;
+			foreach (DbObject o in kept)
+			{
+				if (options.AllowDuplicates || !picked.Contains(o))
+				{
+					picked.Add(o);
+					added++;
+				}
+			}
+			Session.Write(found.Count + " found" + (kept.Count < found.Count ? ", " + (found.Count - kept.Count) + " filtered out" : "")
+				+ (added < kept.Count ? ", " + (kept.Count - added) + " duplicate" : "") + ", " + picked.Count + " total");
+			if (options.SingleOnly && picked.Count > 0)
+				break;
+		}
+		return SelectionResult(picked);
+	}
+
+	// "_A": every entity of the current space that the filter keeps.
+	internal static PromptSelectionResult icedSSGetMode(string mode, Point3dCollection points, SelectionFilter filter, Editor editor)
+	{
+		if (mode != "_A")
+			throw new NotSupportedException("icedSSGetMode " + mode);
+		List<KeyValuePair<int, object>> pairs = FilterPairs(filter);
+		return SelectionResult(Selection.Entities(Session.ActiveDocument.Database).Where(o => Selection.Matches(o, pairs)).ToList());
+	}
+
+	// The pickfirst set of the active document becomes the given selection.
+	internal static void icedSSSetFirst(SelectionSet selectionSet, Editor editor)
+	{
+		List<long> pickFirst = Session.ActiveDocument.PickFirst;
+		pickFirst.Clear();
+		if (selectionSet != null)
+			pickFirst.AddRange(selectionSet.GetObjectIds().Select(id => Native.Obj<DbObject>(id.OldIdPtr).Handle));
+	}
+
 	internal static void icedSetCurrentUCS(Matrix3d ucs, Editor editor) => throw new NotSupportedException("icedSetCurrentUCS");
-	internal static Point3d icedOsnap(Point3d point, string snapMode) => throw new NotSupportedException("icedOsnap");
-	internal static void icedCmd(object[] parameter, Editor editor) => throw new NotSupportedException("icedCmd");
-	internal static DBObjectCollection icedTraceBoundary(Point3d seedPoint, bool detectIslands, Editor editor) => throw new NotSupportedException("icedTraceBoundary");
+	// Object snap "near": the nearest point on a line, circle or polyline of the current space within
+	// the aperture (10 drawing units about the point); 5100 found, -5001 none.
+	internal static int icedOsnap(Point3d point, string snapMode, out Point3d result)
+	{
+		string mode = snapMode.Trim().TrimStart('_').ToLowerInvariant();
+		if (mode.Length < 3 || !"nearest".StartsWith(mode))
+			throw new NotSupportedException("icedOsnap " + snapMode);
+		result = point;
+		double best = 10.0;
+		bool found = false;
+		double[] q = { point.X, point.Y, point.Z };
+		foreach (DbObject entity in Selection.Entities(Session.ActiveDocument.Database))
+		{
+			List<double[]> candidates = new List<double[]>();
+			switch (entity.Class)
+			{
+				case "LINE":
+					candidates.Add(NearestOnSegment(q, entity.Get<double[]>("StartPoint"), entity.Get<double[]>("EndPoint")));
+					break;
+				case "CIRCLE":
+					double[] c = entity.Get<double[]>("Center");
+					double r = entity.Get<double>("Radius"), dx = q[0] - c[0], dy = q[1] - c[1], d = Math.Sqrt(dx * dx + dy * dy);
+					if (d > 0)
+						candidates.Add(new[] { c[0] + dx * r / d, c[1] + dy * r / d, c[2] });
+					break;
+				case "LWPOLYLINE":
+					double[] v = entity.Get<double[]>("Vertices") ?? new double[0];
+					double z = entity.Get<double>("Elevation");
+					int n = v.Length / 2;
+					for (int i = 0; i < (entity.Get<bool>("Closed") ? n : n - 1); i++)
+						candidates.Add(NearestOnSegment(q, new[] { v[2 * i], v[2 * i + 1], z }, new[] { v[2 * ((i + 1) % n)], v[2 * ((i + 1) % n) + 1], z }));
+					break;
+			}
+			foreach (double[] p in candidates)
+			{
+				double d = Math.Sqrt((p[0] - q[0]) * (p[0] - q[0]) + (p[1] - q[1]) * (p[1] - q[1]) + (p[2] - q[2]) * (p[2] - q[2]));
+				if (d <= best)
+				{
+					best = d;
+					result = new Point3d(p[0], p[1], p[2]);
+					found = true;
+				}
+			}
+		}
+		return found ? 5100 : -5001;
+	}
+
+	private static double[] NearestOnSegment(double[] q, double[] a, double[] b)
+	{
+		double[] ab = { b[0] - a[0], b[1] - a[1], b[2] - a[2] };
+		double len2 = ab[0] * ab[0] + ab[1] * ab[1] + ab[2] * ab[2];
+		double t = len2 == 0 ? 0 : Math.Max(0, Math.Min(1, ((q[0] - a[0]) * ab[0] + (q[1] - a[1]) * ab[1] + (q[2] - a[2]) * ab[2]) / len2));
+		return new[] { a[0] + t * ab[0], a[1] + t * ab[1], a[2] + t * ab[2] };
+	}
 
 	internal static int icedGetWinNum(int x, int y) => throw new NotSupportedException("icedGetWinNum");
-	internal static unsafe void* bpj() => throw new NotSupportedException("bpj");
-	internal static unsafe void bpk(void* p) => throw new NotSupportedException("bpk");
-	internal static unsafe int icedRegen(void* p) => throw new NotSupportedException("icedRegen");
-	internal static unsafe int icedSetCurrentView(OdDbViewTableRecord* view, void* viewport) => throw new NotSupportedException("icedSetCurrentView");
+	// The host's command line (bpj) and showing its command prompt again (bpk, PostCommandPrompt).
+	private static readonly object s_commandLine = new object();
+	internal static unsafe void* bpj() => Native.Ptr(s_commandLine).ToPointer();
+	internal static unsafe void bpk(void* p) => Session.Write(Session.AtLineStart ? "Command: " : Environment.NewLine + "Command: ");
 	internal static int icedMspace() => throw new NotSupportedException("icedMspace");
 	internal static int icedPspace() => throw new NotSupportedException("icedPspace");
 	internal static int icedUpdateDisplay() => throw new NotSupportedException("icedUpdateDisplay");

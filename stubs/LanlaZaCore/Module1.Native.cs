@@ -1,8 +1,8 @@
 /*
  * Stand-in for the host's native side: the native functions and data of the LanlaZa core module
- * that 006's Module1, the window wrapper and the configuration classes call (the C++/CLI start-up
- * state and helpers, the toolkit's string and object helpers, the jig and reactor constructors,
- * the Win32 device-context calls). None is needed by a job yet, so each function throws
+ * that 006's Module1 and the configuration classes call (the C++/CLI start-up state and helpers,
+ * the toolkit's string and object helpers, the jig and reactor constructors). None is needed by a
+ * job yet, so each function throws
  * NotSupportedException with its name; the data fields hold the module's start-up state.
  */
 using System;
@@ -98,16 +98,8 @@ internal unsafe partial class Module1
 	internal static void bhu() { throw new NotSupportedException("bhu"); }
 
 	// The host's unit conversions.
-	internal static string icedRToS(double value, int unit, int precision) { throw new NotSupportedException("icedRToS"); }
 	internal static string icedAngToS(double value, int unit, int precision) { throw new NotSupportedException("icedAngToS"); }
 	internal static double icedDistOF(string value, int unit) { throw new NotSupportedException("icedDistOF"); }
 	internal static double icedAngToF(string value, int unit) { throw new NotSupportedException("icedAngToF"); }
 	internal static double icedRawAngToF(string value, int unit) { throw new NotSupportedException("icedRawAngToF"); }
-
-	// Windows and device contexts.
-	internal static CWnd* bvr(HWND__* a0) { throw new NotSupportedException("bvr"); }
-	internal static void bvp(CWnd* a0, long a1, int a2, int a3, int a4, int a5, uint a6) { throw new NotSupportedException("bvp"); }
-	internal static HDC__* GetWindowDC(HWND__* a0) { throw new NotSupportedException("GetWindowDC"); }
-	internal static int GetDeviceCaps(HDC__* a0, int a1) { throw new NotSupportedException("GetDeviceCaps"); }
-	internal static int ReleaseDC(HWND__* a0, HDC__* a1) { throw new NotSupportedException("ReleaseDC"); }
 }

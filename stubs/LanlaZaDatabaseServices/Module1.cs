@@ -1,7 +1,8 @@
 /*
  * Stand-in for the host's native side of LanlaZaDatabaseServices: the native functions the
- * advanced-block wrappers call through Module1 (the native structs stand in 004 itself). No job
- * reaches them yet, so each throws NotSupportedException with its own name.
+ * advanced-block wrappers call through Module1 (the native structs stand in 004 itself). The native
+ * advanced-block reference holds the engine's block reference; the engine's blocks have no
+ * parameters, so none is an advanced block. What no job reaches throws NotSupportedException.
  */
 using System;
 
@@ -10,12 +11,15 @@ internal unsafe partial class Module1
     /// <summary>Creates the native advanced-block reference for the block reference with this id.</summary>
     internal static OdDbAdvancedBlockReference* OdDbAdvancedBlockReference_Create(OdDbStub* id)
     {
-        throw new NotSupportedException("OdDbAdvancedBlockReference_Create");
+        Engine.DbObject insert = Engine.Native.Obj<Engine.DbObject>(id);
+        if (insert == null || insert.Class != "INSERT")
+            throw new Teigha.Runtime.Exception(Teigha.Runtime.ErrorStatus.WrongObjectType);
+        return Engine.Native.Ptr<OdDbAdvancedBlockReference>(new AdvancedBlockNode { Insert = insert });
     }
 
     internal static void OdDbAdvancedBlockReference_Delete(OdDbAdvancedBlockReference* reference)
     {
-        throw new NotSupportedException("OdDbAdvancedBlockReference_Delete");
+        Engine.Native.Free(new IntPtr(reference));
     }
 
     /// <summary>A new property array (8 bytes, freed by ln and @delete) of the reference.</summary>
@@ -27,7 +31,7 @@ internal unsafe partial class Module1
     /// <summary>isAdvancedBlock</summary>
     internal static bool lu(OdDbAdvancedBlockReference* reference)
     {
-        throw new NotSupportedException("lu");
+        return false;
     }
 
     /// <summary>Length of the property array.</summary>
@@ -100,4 +104,10 @@ internal unsafe partial class Module1
     {
         throw new NotSupportedException("EvalVariantToObject");
     }
+}
+
+// The native advanced-block reference: the block reference it was made for.
+internal sealed class AdvancedBlockNode
+{
+    internal Engine.DbObject Insert;
 }

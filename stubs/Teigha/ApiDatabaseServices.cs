@@ -6,13 +6,13 @@ using Teigha.Geometry;
 
 internal unsafe partial class Module1
 {
-    internal static Block23* RxObjectPtrArrayNew() => throw new NotSupportedException("RxObjectPtrArrayNew");
-    internal static int RxObjectPtrArrayLength(Block23* array) => throw new NotSupportedException("RxObjectPtrArrayLength");
-    internal static OdRxObject* RxObjectPtrArrayGetAt(Block23* array, int index) => throw new NotSupportedException("RxObjectPtrArrayGetAt");
-    internal static void RxObjectPtrArraySetAt(Block23* array, int index, OdDbObject* value) => throw new NotSupportedException("RxObjectPtrArraySetAt");
-    internal static void RxObjectPtrArrayInsertAt(Block23* array, int index, OdDbObject* value) => throw new NotSupportedException("RxObjectPtrArrayInsertAt");
-    internal static void RxObjectPtrArrayRemoveAt(Block23* array, int index) => throw new NotSupportedException("RxObjectPtrArrayRemoveAt");
-    internal static void RxObjectPtrArrayClear(Block23* array) => throw new NotSupportedException("RxObjectPtrArrayClear");
+    internal static Block23* RxObjectPtrArrayNew() => Engine.Native.Ptr<Block23>(new PtrArrayNode());
+    internal static int RxObjectPtrArrayLength(Block23* array) => Engine.Native.Obj<PtrArrayNode>(array).Items.Count;
+    internal static OdRxObject* RxObjectPtrArrayGetAt(Block23* array, int index) => (OdRxObject*)Engine.Native.Obj<PtrArrayNode>(array).Items[index].ToPointer();
+    internal static void RxObjectPtrArraySetAt(Block23* array, int index, OdDbObject* value) => Engine.Native.Obj<PtrArrayNode>(array).Items[index] = new IntPtr(value);
+    internal static void RxObjectPtrArrayInsertAt(Block23* array, int index, OdDbObject* value) => Engine.Native.Obj<PtrArrayNode>(array).Items.Insert(index, new IntPtr(value));
+    internal static void RxObjectPtrArrayRemoveAt(Block23* array, int index) => Engine.Native.Obj<PtrArrayNode>(array).Items.RemoveAt(index);
+    internal static void RxObjectPtrArrayClear(Block23* array) => Engine.Native.Obj<PtrArrayNode>(array).Items.Clear();
 
     internal static OdDbTransactionManager* DbDatabaseTransactionManager(OdDbDatabase* db) => Engine.Native.Ptr<OdDbTransactionManager>(EngineBridge.Manager(EngineBridge.Db(db)));
     internal static ObjectId DbDatabaseBlockTableId(OdDbDatabase* db) => EngineBridge.Id(EngineBridge.Db(db).Table("BLOCK_RECORD"));
@@ -43,8 +43,6 @@ internal unsafe partial class Module1
     internal static int DbEntityColorIndex(OdDbEntity* entity) => EngineBridge.Obj(entity).Get<int>("Color", 256);
     internal static void DbEntitySetColorIndex(OdDbEntity* entity, int value) => EngineBridge.Obj(entity).Set("Color", value);
     internal static ObjectId DbEntityBlockId(OdDbEntity* entity) => EngineBridge.Id(EngineBridge.Obj(entity).Drawing?[EngineBridge.Obj(entity).Owner]);
-    internal static void DbEntityTransformBy(OdDbEntity* entity, Matrix3d transform) => throw new NotSupportedException("DbEntityTransformBy");
-    internal static void DbEntityHighlight(OdDbEntity* entity, bool highlight) => throw new NotSupportedException("DbEntityHighlight");
     internal static OdDbObjectIterator* DbEntityVertexIterator(void* entity) => throw new NotSupportedException("DbEntityVertexIterator");
 
     internal static Point3d DbCurveStartPoint(OdDbCurve* curve) => EngineBridge.CurvePoint(EngineBridge.Obj(curve), true);
@@ -63,8 +61,8 @@ internal unsafe partial class Module1
     internal static void DbCircleSetRadius(OdDbCircle* circle, double value) => EngineBridge.Obj(circle).Set("Radius", value);
 
 
-    internal static ObjectId DbBlockReferenceBlockTableRecord(OdDbBlockReference* blockRef) => throw new NotSupportedException("DbBlockReferenceBlockTableRecord");
-    internal static bool DbBlockReferenceIsDynamicBlock(OdDbBlockReference* blockRef) => throw new NotSupportedException("DbBlockReferenceIsDynamicBlock");
+    internal static ObjectId DbBlockReferenceBlockTableRecord(OdDbBlockReference* blockRef) => EngineBridge.Id(EngineBridge.Obj(blockRef).Drawing?[EngineBridge.Obj(blockRef).Get<long>("BlockTableRecord")]);
+    internal static bool DbBlockReferenceIsDynamicBlock(OdDbBlockReference* blockRef) => false; // the engine's blocks have no parameters
     internal static OdDbDynBlockReferencePropertyArray* DbBlockReferenceDynamicProperties(OdDbBlockReference* blockRef) => throw new NotSupportedException("DbBlockReferenceDynamicProperties");
     internal static int DbBlockReferenceAttributeCount(OdDbBlockReference* blockRef) => throw new NotSupportedException("DbBlockReferenceAttributeCount");
     internal static ObjectId DbBlockReferenceAttributeAt(OdDbBlockReference* blockRef, int index) => throw new NotSupportedException("DbBlockReferenceAttributeAt");
@@ -88,9 +86,6 @@ internal unsafe partial class Module1
 
     internal static OdResBuf* ResBufNext(OdResBuf* resbuf) => (OdResBuf*)Engine.Native.Obj<ResBufNode>(resbuf).Next;
 
-    internal static OdDbObjectContext* DbObjectContextCollectionIteratorGetContext(OdDbObjectContextCollectionIterator* it) => throw new NotSupportedException("DbObjectContextCollectionIteratorGetContext");
-    internal static void DbObjectContextCollectionIteratorNext(OdDbObjectContextCollectionIterator* it) => throw new NotSupportedException("DbObjectContextCollectionIteratorNext");
-    internal static bool DbObjectContextCollectionIteratorDone(OdDbObjectContextCollectionIterator* it) => throw new NotSupportedException("DbObjectContextCollectionIteratorDone");
 
     internal static ObjectId DbIdMappingIterKey(OdDbIdMappingIter* it) => throw new NotSupportedException("DbIdMappingIterKey");
     internal static ObjectId DbIdMappingIterValue(OdDbIdMappingIter* it) => throw new NotSupportedException("DbIdMappingIterValue");
@@ -168,7 +163,7 @@ internal unsafe partial class Module1
     internal static OdDbObject* DbObjectIdOpenObject(long id, OpenMode mode, bool openErased, bool forceOpenOnLockedLayer) => (OdDbObject*)EngineBridge.Open(id, mode, openErased);
     internal static OdRxClass* DbObjectIdObjectClass(long id) => Engine.Native.Ptr<OdRxClass>(EngineBridge.ClassOf(EngineBridge.Obj(id).Class));
     internal static OdDbDatabase* DbObjectIdDatabase(long id) => Engine.Native.Ptr<OdDbDatabase>(EngineBridge.Obj(id).Drawing);
-    internal static long DbObjectIdHandle(long id) => EngineBridge.Obj(id).Handle;
+    internal static long DbObjectIdHandle(long id) => id == 0 ? 0 : EngineBridge.Obj(id).Handle;
     internal static bool DbObjectIdIsErased(long id) => EngineBridge.Obj(id).IsErased;
     internal static bool DbObjectIdIsValid(long id) => Engine.Native.Obj(new IntPtr(id)) is Engine.DbObject o && o.Drawing != null;
     internal static OdDbDatabase* DbHostAppWorkingDatabase() => Engine.Native.Ptr<OdDbDatabase>(Engine.Session.WorkingDatabase);
@@ -296,7 +291,6 @@ internal unsafe partial class Module1
 internal unsafe partial class Module1
 {
     internal static void DbMlineStyleElementAt(OdDbMlineStyle* style, int index, out double offset, out IntPtr color, out ObjectId linetypeId) => throw new NotSupportedException("DbMlineStyleElementAt");
-    internal static OdDbObjectContextCollectionIterator* DbObjectContextCollectionNewIterator(OdDbObjectContextCollection* collection) => throw new NotSupportedException("DbObjectContextCollectionNewIterator");
     internal static void DbXrefFullSubentPathDxfOut(OdDbXrefFullSubentPath* path, OdDbDxfFiler* filer, int groupCodeOffset) => throw new NotSupportedException("DbXrefFullSubentPathDxfOut");
     internal static string DbUnderlayDefinitionSourceFileName(OdDbUnderlayDefinition* definition) => throw new NotSupportedException("DbUnderlayDefinitionSourceFileName");
     internal static string DbUnderlayDefinitionItemName(OdDbUnderlayDefinition* definition) => throw new NotSupportedException("DbUnderlayDefinitionItemName");
@@ -328,34 +322,32 @@ internal unsafe partial class Module1
     internal static OdDbLine* DbLineNew() => Engine.Native.Ptr<OdDbLine>(new Engine.DbObject("LINE"));
     internal static int DbPolylineNumVerts(OdDbPolyline* polyline) => EngineBridge.Vertices(EngineBridge.Obj(polyline)).Length / 2;
     internal static Point3d DbPolylineGetPoint3dAt(OdDbPolyline* polyline, int index) => EngineBridge.Vertex(EngineBridge.Obj(polyline), index);
-    internal static OdDbHatch* DbHatchNew() => throw new NotSupportedException("DbHatchNew");
-    internal static void DbHatchSetPattern(OdDbHatch* hatch, HatchPatternType patternType, string patternName) => throw new NotSupportedException("DbHatchSetPattern");
-    internal static bool DbHatchAssociative(OdDbHatch* hatch) => throw new NotSupportedException("DbHatchAssociative");
-    internal static void DbHatchSetAssociative(OdDbHatch* hatch, bool value) => throw new NotSupportedException("DbHatchSetAssociative");
-    internal static void DbHatchAppendLoop(OdDbHatch* hatch, int loopType, ObjectId[] ids) => throw new NotSupportedException("DbHatchAppendLoop");
-    internal static void DbHatchEvaluate(OdDbHatch* hatch, bool underEstimateNumLines) => throw new NotSupportedException("DbHatchEvaluate");
-    internal static OdDb3dSolid* Db3dSolidNew() => throw new NotSupportedException("Db3dSolidNew");
-    internal static int Db3dSolidCreateBox(OdDb3dSolid* solid, double xLen, double yLen, double zLen) => throw new NotSupportedException("Db3dSolidCreateBox");
-    internal static int Db3dSolidCreateFrustum(OdDb3dSolid* solid, double height, double xRadius, double yRadius, double topXRadius) => throw new NotSupportedException("Db3dSolidCreateFrustum");
-    internal static bool Db3dSolidCheckInterference(OdDb3dSolid* solid, OdDb3dSolid* other) => throw new NotSupportedException("Db3dSolidCheckInterference");
-    internal static int Db3dSolidBooleanOper(OdDb3dSolid* solid, BooleanOperationType operation, OdDb3dSolid* other) => throw new NotSupportedException("Db3dSolidBooleanOper");
-    internal static OdDbViewTableRecord* DbViewTableRecordNew() => throw new NotSupportedException("DbViewTableRecordNew");
-    internal static Point2d DbViewTableRecordCenterPoint(OdDbViewTableRecord* record) => throw new NotSupportedException("DbViewTableRecordCenterPoint");
-    internal static void DbViewTableRecordSetCenterPoint(OdDbViewTableRecord* record, Point2d value) => throw new NotSupportedException("DbViewTableRecordSetCenterPoint");
-    internal static double DbViewTableRecordWidth(OdDbViewTableRecord* record) => throw new NotSupportedException("DbViewTableRecordWidth");
-    internal static void DbViewTableRecordSetWidth(OdDbViewTableRecord* record, double value) => throw new NotSupportedException("DbViewTableRecordSetWidth");
-    internal static double DbViewTableRecordHeight(OdDbViewTableRecord* record) => throw new NotSupportedException("DbViewTableRecordHeight");
-    internal static void DbViewTableRecordSetHeight(OdDbViewTableRecord* record, double value) => throw new NotSupportedException("DbViewTableRecordSetHeight");
+    internal static OdDbHatch* DbHatchNew() => Engine.Native.Ptr<OdDbHatch>(new Engine.DbObject("HATCH"));
+    internal static void DbHatchSetPattern(OdDbHatch* hatch, HatchPatternType patternType, string patternName) => EngineBridge.SetHatchPattern(EngineBridge.Obj(hatch), patternType, patternName);
+    internal static bool DbHatchAssociative(OdDbHatch* hatch) => EngineBridge.Obj(hatch).Get<bool>("Associative");
+    internal static void DbHatchSetAssociative(OdDbHatch* hatch, bool value) => EngineBridge.Obj(hatch).Set("Associative", value);
+    internal static void DbHatchAppendLoop(OdDbHatch* hatch, int loopType, ObjectId[] ids) => EngineBridge.AppendLoop(EngineBridge.Obj(hatch), loopType, ids);
+    internal static void DbHatchEvaluate(OdDbHatch* hatch, bool underEstimateNumLines) => EngineBridge.EvaluateHatch(EngineBridge.Obj(hatch));
+    internal static OdDb3dSolid* Db3dSolidNew() => Engine.Native.Ptr<OdDb3dSolid>(new Engine.DbObject("3DSOLID"));
+    internal static int Db3dSolidCreateBox(OdDb3dSolid* solid, double xLen, double yLen, double zLen) => EngineBridge.SetSolid(EngineBridge.Obj(solid), xLen > 0 && yLen > 0 && zLen > 0 ? Engine.Geometry.Box(xLen, yLen, zLen) : null);
+    internal static int Db3dSolidCreateFrustum(OdDb3dSolid* solid, double height, double xRadius, double yRadius, double topXRadius) => EngineBridge.SetSolid(EngineBridge.Obj(solid), height > 0 && xRadius > 0 && yRadius > 0 && topXRadius >= 0 ? Engine.Geometry.Frustum(height, xRadius, yRadius, topXRadius) : null);
+    internal static bool Db3dSolidCheckInterference(OdDb3dSolid* solid, OdDb3dSolid* other) => Engine.Geometry.Interferes(Engine.Geometry.SolidFaces(EngineBridge.Obj(solid)), Engine.Geometry.SolidFaces(EngineBridge.Obj(other)));
+    internal static int Db3dSolidBooleanOper(OdDb3dSolid* solid, BooleanOperationType operation, OdDb3dSolid* other) => EngineBridge.BooleanOperation(EngineBridge.Obj(solid), operation, EngineBridge.Obj(other));
+    internal static OdDbViewTableRecord* DbViewTableRecordNew() => Engine.Native.Ptr<OdDbViewTableRecord>(new Engine.DbObject("VIEW"));
+    internal static Point2d DbViewTableRecordCenterPoint(OdDbViewTableRecord* record) => new Point2d(EngineBridge.Obj(record).Get<double[]>("CenterPoint", new double[2])[0], EngineBridge.Obj(record).Get<double[]>("CenterPoint", new double[2])[1]);
+    internal static void DbViewTableRecordSetCenterPoint(OdDbViewTableRecord* record, Point2d value) => EngineBridge.Obj(record).Set("CenterPoint", new[] { value.X, value.Y });
+    internal static double DbViewTableRecordWidth(OdDbViewTableRecord* record) => EngineBridge.Obj(record).Get<double>("Width");
+    internal static void DbViewTableRecordSetWidth(OdDbViewTableRecord* record, double value) => EngineBridge.Obj(record).Set("Width", value);
+    internal static double DbViewTableRecordHeight(OdDbViewTableRecord* record) => EngineBridge.Obj(record).Get<double>("Height");
+    internal static void DbViewTableRecordSetHeight(OdDbViewTableRecord* record, double value) => EngineBridge.Obj(record).Set("Height", value);
 }
 
 internal unsafe partial class Module1
 {
-    internal static int DbDatabaseInsunits(OdDbDatabase* db) => throw new NotSupportedException("DbDatabaseInsunits");
-    internal static ObjectId DbDatabaseCeltype(OdDbDatabase* db) => throw new NotSupportedException("DbDatabaseCeltype");
-    internal static int DbDatabaseCelweight(OdDbDatabase* db) => throw new NotSupportedException("DbDatabaseCelweight");
-    internal static OdCmColor* DbDatabaseCecolor(OdDbDatabase* db) => throw new NotSupportedException("DbDatabaseCecolor");
-    internal static OdDbAnnotationScale* DbDatabaseCannoscale(OdDbDatabase* db) => throw new NotSupportedException("DbDatabaseCannoscale");
-    internal static void DbDatabaseSetCannoscale(OdDbDatabase* db, OdDbAnnotationScale* scale) => throw new NotSupportedException("DbDatabaseSetCannoscale");
-    internal static OdDbObjectContextManager* DbDatabaseObjectContextManager(OdDbDatabase* db) => throw new NotSupportedException("DbDatabaseObjectContextManager");
+    internal static int DbDatabaseInsunits(OdDbDatabase* db) => EngineBridge.Db(db).Get<int>("INSUNITS");
+    // The current linetype (header CELTYPE, a name), lineweight (CELWEIGHT) and colour (CECOLOR, a colour index).
+    internal static ObjectId DbDatabaseCeltype(OdDbDatabase* db) => EngineBridge.Id(EngineBridge.Db(db).Record("LTYPE", EngineBridge.Db(db).Get<string>("CELTYPE", "ByLayer")));
+    internal static int DbDatabaseCelweight(OdDbDatabase* db) => EngineBridge.Db(db).Get<int>("CELWEIGHT", -1);
+    internal static OdCmColor* DbDatabaseCecolor(OdDbDatabase* db) => Engine.Native.Ptr<OdCmColor>(new[] { EngineBridge.Db(db).Get<int>("CECOLOR", 256) });
     internal static void DbDatabaseSaveAs(OdDbDatabase* db, string fileName, SaveType fileType, DwgVersion version, bool bakAndRename, int precision) => EngineBridge.Db(db).Save(fileName);
 }

@@ -5,15 +5,6 @@ using Teigha.Geometry;
 
 internal unsafe partial class Module1
 {
-    internal static OdGiWorldGeometry* GiWorldDrawGeometry(OdGiWorldDraw* wd) => throw new NotSupportedException("GiWorldDrawGeometry");
-    internal static bool GiWorldGeometryWorldLine(OdGiWorldGeometry* geom, Point3d startPoint, Point3d endPoint) => throw new NotSupportedException("GiWorldGeometryWorldLine");
-    internal static bool GiWorldGeometryDraw(OdGiWorldGeometry* geom, OdGiDrawable* drawable) => throw new NotSupportedException("GiWorldGeometryDraw");
-    internal static bool GiWorldGeometryPushModelTransform(OdGiWorldGeometry* geom, Matrix3d matrix) => throw new NotSupportedException("GiWorldGeometryPushModelTransform");
-    internal static bool GiWorldGeometryPopModelTransform(OdGiWorldGeometry* geom) => throw new NotSupportedException("GiWorldGeometryPopModelTransform");
-}
-
-internal unsafe partial class Module1
-{
     internal static OdGiMaterialColorNet* GiMaterialColorNetNew(OdGiMaterialColor* color) => throw new NotSupportedException("GiMaterialColorNetNew");
     internal static OdGiMaterialMapNet* GiMaterialMapNetNew(OdGiMaterialMap* map) => throw new NotSupportedException("GiMaterialMapNetNew");
 }

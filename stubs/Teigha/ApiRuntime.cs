@@ -15,13 +15,13 @@ internal unsafe partial class Module1
         {
             ResBufNode.FreeChain(obj);
         }
-        else if (target is TransactionNode || target is IdIteratorNode)
+        else if (target is TransactionNode || target is IdIteratorNode || target is PtrArrayNode)
         {
             Engine.Native.Free(obj);
         }
     }
     internal static OdRxClass* RxObjectIsA(OdRxObject* obj) => EngineBridge.IsA(obj);
-    internal static OdRxObject* RxObjectClone(OdRxObject* obj) => throw new NotSupportedException("RxObjectClone");
+    internal static OdRxObject* RxObjectClone(OdRxObject* obj) => Engine.Native.Ptr<OdRxObject>(EngineBridge.Obj(obj).Clone());
     internal static void RxObjectRelease(OdRxObject* obj) => DeleteUnmanagedObject(new IntPtr(obj));
     internal static OdRxClass* RxClassFind(string name) => EngineBridge.FindClass(name);
     internal static string RxClassName(OdRxClass* cls) => EngineBridge.Class(cls).Name;
@@ -30,17 +30,17 @@ internal unsafe partial class Module1
 
 internal unsafe partial class Module1
 {
-    internal static OdRxOverrule* RxOverruleNew(Teigha.Runtime.Overrule managed) => throw new NotSupportedException("RxOverruleNew");
-    internal static void RxOverruleSetCustomFilter(OdRxOverrule* overrule) => throw new NotSupportedException("RxOverruleSetCustomFilter");
+    internal static OdRxOverrule* RxOverruleNew(Teigha.Runtime.Overrule managed) => Engine.Native.Ptr<OdRxOverrule>(OverruleNode.New(managed));
+    internal static void RxOverruleSetCustomFilter(OdRxOverrule* overrule) => Engine.Native.Obj<OverruleNode>(overrule).SetCustomFilter();
     internal static void RxOverruleSetExtensionDictionaryEntryFilter(OdRxOverrule* overrule, string entryName) => throw new NotSupportedException("RxOverruleSetExtensionDictionaryEntryFilter");
-    internal static void RxOverruleSetNoFilter(OdRxOverrule* overrule) => throw new NotSupportedException("RxOverruleSetNoFilter");
-    internal static void RxOverruleSetXDataFilter(OdRxOverrule* overrule, string registeredApplicationName) => throw new NotSupportedException("RxOverruleSetXDataFilter");
+    internal static void RxOverruleSetNoFilter(OdRxOverrule* overrule) => Engine.Native.Obj<OverruleNode>(overrule).SetNoFilter();
+    internal static void RxOverruleSetXDataFilter(OdRxOverrule* overrule, string registeredApplicationName) => Engine.Native.Obj<OverruleNode>(overrule).Entry.XDataApplication = registeredApplicationName;
 }
 
 internal unsafe partial class Module1
 {
     internal static void RxOverruleSetIdFilter(OdRxOverrule* overrule, Teigha.DatabaseServices.ObjectId[] ids) => throw new NotSupportedException("RxOverruleSetIdFilter");
-    internal static void DbTransformOverruleExplode(OdDbTransformOverrule* overrule, OdDbEntity* entity, Block23* entitySet) => throw new NotSupportedException("DbTransformOverruleExplode");
+    internal static void DbTransformOverruleExplode(OdDbTransformOverrule* overrule, OdDbEntity* entity, Block23* entitySet) => OverruleNode.DefaultExplode(EngineBridge.Obj(entity), entitySet);
 }
 
 // The native transform overrule, opaque: managed code only passes its pointer on.

@@ -28,6 +28,12 @@ internal sealed class TransactionNode
     internal Drawing Drawing;
 }
 
+// A native array of object pointers (a DBObjectCollection's).
+internal sealed class PtrArrayNode
+{
+    internal List<IntPtr> Items = new List<IntPtr>();
+}
+
 // A walk over the ids a table or block owns.
 internal sealed class IdIteratorNode
 {
@@ -52,12 +58,15 @@ internal static unsafe class EngineBridge
         Class("AcDbSymbolTableRecord", null, "AcDbObject");
         Class("AcDbAbstractViewTableRecord", null, "AcDbSymbolTableRecord");
         Class("AcDbDictionary", "DICTIONARY", "AcDbObject");
+        Class("OdDbObjectContext", null, "OdRxObject");
+        Class("OdDbAnnotationScale", null, "OdDbObjectContext");
         foreach (string[] c in new[]
         {
             new[] { "AcDbLine", "LINE", "AcDbCurve" }, new[] { "AcDbCircle", "CIRCLE", "AcDbCurve" }, new[] { "AcDbArc", "ARC", "AcDbCurve" },
             new[] { "AcDbPolyline", "LWPOLYLINE", "AcDbCurve" }, new[] { "AcDbText", "TEXT", "AcDbEntity" }, new[] { "AcDbMText", "MTEXT", "AcDbEntity" },
             new[] { "AcDbPoint", "POINT", "AcDbEntity" }, new[] { "AcDbBlockReference", "INSERT", "AcDbEntity" }, new[] { "AcDbHatch", "HATCH", "AcDbEntity" },
-            new[] { "AcDb3dSolid", "3DSOLID", "AcDbEntity" },
+            new[] { "AcDb3dSolid", "3DSOLID", "AcDbEntity" }, new[] { "AcDbViewport", "VIEWPORT", "AcDbEntity" },
+            new[] { "AcDbPlotSettings", "PLOTSETTINGS", "AcDbObject" }, new[] { "AcDbLayout", "LAYOUT", "AcDbPlotSettings" },
             new[] { "AcDbBlockTable", "BLOCK_TABLE", "AcDbSymbolTable" }, new[] { "AcDbBlockTableRecord", "BLOCK_RECORD", "AcDbSymbolTableRecord" },
             new[] { "AcDbLayerTable", "LAYER_TABLE", "AcDbSymbolTable" }, new[] { "AcDbLayerTableRecord", "LAYER", "AcDbSymbolTableRecord" },
             new[] { "AcDbLinetypeTable", "LTYPE_TABLE", "AcDbSymbolTable" }, new[] { "AcDbLinetypeTableRecord", "LTYPE", "AcDbSymbolTableRecord" },
@@ -95,11 +104,28 @@ internal static unsafe class EngineBridge
         {
             case Drawing _: return FindClass("AcDbDatabase");
             case DbObject o: return Native.Ptr<OdRxClass>(ClassOf(o.Class));
+            case Engine.AnnotationScale _: return FindClass("OdDbAnnotationScale");
             default: throw new NotSupportedException("RxObjectIsA");
         }
     }
 
     internal static RxClassNode Class(OdRxClass* cls) => Native.Obj<RxClassNode>(cls);
+
+    /// <summary>The DXF names of a class and of the classes derived from it.</summary>
+    internal static IEnumerable<string> DxfNames(RxClassNode cls)
+    {
+        foreach (RxClassNode c in s_byDxf.Values)
+        {
+            for (RxClassNode p = c; p != null; p = p.Parent)
+            {
+                if (p == cls)
+                {
+                    yield return c.DxfName;
+                    break;
+                }
+            }
+        }
+    }
 
     internal static DbObject Obj(void* ptr) => Native.Obj<DbObject>(ptr);
 
@@ -305,6 +331,115 @@ internal static unsafe class EngineBridge
             throw new Teigha.Runtime.Exception(Teigha.Runtime.ErrorStatus.InvalidIndex);
         }
         return new Point3d(vertices[2 * index], vertices[2 * index + 1], polyline.Get<double>("Elevation"));
+    }
+
+    /// <summary>The layer, colour, linetype and lineweight of another entity.</summary>
+    internal static void SetPropertiesFrom(DbObject entity, DbObject source)
+    {
+        foreach (string name in new[] { "Layer", "Color", "Linetype", "LineWeight" })
+        {
+            if (source.Values.TryGetValue(name, out object value))
+            {
+                entity.Set(name, value);
+            }
+        }
+    }
+
+    /// <summary>A line moved sideways by the distance (positive to the right of its direction), a circle grown by it; new objects.</summary>
+    internal static int OffsetCurves(DbObject curve, double distance, PtrArrayNode result)
+    {
+        DbObject copy = curve.Clone();
+        switch (curve.Class)
+        {
+            case "LINE":
+                Point3d a = Point(curve, "StartPoint"), b = Point(curve, "EndPoint");
+                Vector3d side = new Vector3d(b.Y - a.Y, a.X - b.X, 0.0);
+                if (side.Length == 0)
+                {
+                    return (int)Teigha.Runtime.ErrorStatus.DegenerateGeometry;
+                }
+                side = side * (distance / side.Length);
+                copy.Set("StartPoint", Array(a + side));
+                copy.Set("EndPoint", Array(b + side));
+                break;
+            case "CIRCLE":
+                if (curve.Get<double>("Radius") + distance <= 0)
+                {
+                    return (int)Teigha.Runtime.ErrorStatus.InvalidInput;
+                }
+                copy.Set("Radius", curve.Get<double>("Radius") + distance);
+                break;
+            default:
+                throw new NotSupportedException("DbCurveGetOffsetCurves");
+        }
+        result.Items.Add(Native.Ptr(copy));
+        return 0;
+    }
+
+    internal static void SetHatchPattern(DbObject hatch, HatchPatternType type, string name)
+    {
+        hatch.Set("PatternType", type.ToString());
+        hatch.Set("PatternName", name);
+    }
+
+    /// <summary>A loop of boundary objects; an associative hatch is told to its boundary objects (their Reactors).</summary>
+    internal static void AppendLoop(DbObject hatch, int loopType, ObjectId[] ids)
+    {
+        List<long> loops = new List<long>(hatch.Get<List<long>>("Loops") ?? new List<long>());
+        foreach (ObjectId id in ids)
+        {
+            DbObject curve = Obj((long)id.OldIdPtr);
+            loops.Add(curve.Handle);
+            if (hatch.Get<bool>("Associative"))
+            {
+                List<long> reactors = new List<long>(curve.Get<List<long>>("Reactors") ?? new List<long>()) { hatch.Handle };
+                curve.Set("Reactors", reactors);
+            }
+        }
+        hatch.Set("Loops", loops);
+        hatch.Set("LoopTypes", new List<long>(hatch.Get<List<long>>("LoopTypes") ?? new List<long>()) { loopType });
+    }
+
+    /// <summary>A hatch's fill: the area inside its polyline loops, a loop inside an odd number of others leaving a hole.</summary>
+    internal static void EvaluateHatch(DbObject hatch)
+    {
+        List<double[]> loops = (hatch.Get<List<long>>("Loops") ?? new List<long>()).Select(h => hatch.Drawing[h])
+            .Where(c => c != null && c.Class == "LWPOLYLINE").Select(Vertices).Where(v => v.Length >= 6).ToList();
+        double area = 0;
+        foreach (double[] loop in loops)
+        {
+            int around = loops.Count(other => other != loop && Engine.Geometry.Contains(other, loop[0], loop[1]));
+            area += (around % 2 == 0 ? 1 : -1) * Math.Abs(Engine.Geometry.Area(loop));
+        }
+        hatch.Set("Area", area);
+    }
+
+    /// <summary>A solid's shape: its faces about its own origin, placed at the origin along the axes; eInvalidInput without one.</summary>
+    internal static int SetSolid(DbObject solid, double[] faces)
+    {
+        if (faces == null)
+        {
+            return (int)Teigha.Runtime.ErrorStatus.InvalidInput;
+        }
+        solid.Set("Faces", faces);
+        solid.Set("Origin", new double[3]);
+        solid.Set("XDirection", new[] { 1.0, 0, 0 });
+        solid.Set("YDirection", new[] { 0, 1.0, 0 });
+        solid.Set("ZDirection", new[] { 0, 0, 1.0 });
+        solid.Set("Volume", Engine.Geometry.Volume(faces));
+        return 0;
+    }
+
+    /// <summary>The common part of two solids (the other one is left empty, as the toolkit consumes it).</summary>
+    internal static int BooleanOperation(DbObject solid, BooleanOperationType operation, DbObject other)
+    {
+        if (operation != BooleanOperationType.BoolIntersect)
+        {
+            throw new NotSupportedException("Db3dSolidBooleanOper");
+        }
+        SetSolid(solid, Engine.Geometry.Intersection(Engine.Geometry.SolidFaces(solid), Engine.Geometry.SolidFaces(other)));
+        SetSolid(other, new double[0]);
+        return 0;
     }
 
     /// <summary>An extension-data value as the drawing keeps it: points as arrays, the rest as they are.</summary>

@@ -421,7 +421,7 @@ internal partial class Module1
     internal static unsafe int ataj(global::OdDbMlineStyle* a0) => throw new global::System.NotSupportedException("ataj");
     internal static unsafe void atam(global::OdDbMlineStyle* a0, int a1) => throw new global::System.NotSupportedException("atam");
     internal static unsafe global::OdResult atcx(global::OdDbPropertiesOverrule* a0, global::OdDbObject* a1, void* a2) => throw new global::System.NotSupportedException("atcx");
-    internal static unsafe void atcy(global::OdDbPropertiesOverrule* a0, global::OdDbEntity* a1) => throw new global::System.NotSupportedException("atcy");
+    internal static unsafe void atcy(global::OdDbPropertiesOverrule* a0, global::OdDbEntity* a1) => Engine.Session.WriteLine(Engine.Overrules.Listing(EngineBridge.Obj(a1)));
     internal static unsafe global::OdResult atda(global::OdDbObjectOverrule* a0, global::OdDbObject* a1, global::OdDb.OpenMode a2) => throw new global::System.NotSupportedException("atda");
     internal static unsafe global::OdResult atdb(global::OdDbObjectOverrule* a0, global::OdDbObject* a1) => throw new global::System.NotSupportedException("atdb");
     internal static unsafe global::OdResult atdc(global::OdDbObjectOverrule* a0, global::OdDbObject* a1, bool a2) => throw new global::System.NotSupportedException("atdc");

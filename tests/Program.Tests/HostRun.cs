@@ -3,6 +3,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 
+// The tests share one X display and close windows by title, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Program.Tests
 {
     internal sealed class RunResult
@@ -48,6 +51,59 @@ namespace Program.Tests
                     throw new TimeoutException(exe + " did not end: " + output);
                 }
                 return new RunResult { Output = output + error.Result, ExitCode = process.ExitCode };
+            }
+        }
+
+        /// <summary>
+        /// Runs the host with these command lines under the X display of the test run, and closes each window
+        /// with the given title, with the Return key, as it shows; counts the windows it closed.
+        /// </summary>
+        public static RunResult HostClosingWindow(string title, out int closed, params string[] lines)
+        {
+            closed = 0;
+            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(BinDir, "Host.exe") + "\"")
+            {
+                WorkingDirectory = BinDir,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            using (Process process = Process.Start(info))
+            {
+                var output = process.StandardOutput.ReadToEndAsync();
+                var error = process.StandardError.ReadToEndAsync();
+                process.StandardInput.Write(string.Join("\n", lines) + "\n");
+                process.StandardInput.Close();
+                var deadline = DateTime.Now.AddSeconds(60);
+                while (!process.HasExited && DateTime.Now < deadline)
+                {
+                    string window = Xdotool("search --name \"" + title + "\"").Trim().Split('\n')[0];
+                    if (window.Length > 0)
+                    {
+                        System.Threading.Thread.Sleep(500);
+                        Xdotool("key --window " + window + " Return");
+                        closed++;
+                        System.Threading.Thread.Sleep(500);
+                    }
+                    System.Threading.Thread.Sleep(250);
+                }
+                if (!process.WaitForExit(5000))
+                {
+                    process.Kill();
+                }
+                return new RunResult { Output = output.Result + error.Result, ExitCode = process.ExitCode };
+            }
+        }
+
+        private static string Xdotool(string arguments)
+        {
+            var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (Process process = Process.Start(info))
+            {
+                string text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return text;
             }
         }
 

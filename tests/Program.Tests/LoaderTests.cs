@@ -47,5 +47,13 @@ namespace Program.Tests
             Assert.Single(Regex.Matches(r.Output, "Hello from DotNetExamples!"));
             Assert.Equal(2, Regex.Matches(r.Output, "Goodbye from DotNetExamples!").Count);
         }
+    
+        [Fact]
+        public void LoadedAssembliesAreShownInAMessageBox()
+        {
+            RunResult r = HostRun.HostClosingWindow("Loaded assemblies", out int closed, "NETLOAD DotNetExamples.dll", "ExLoadedAssemblies", "ExHello");
+            Assert.Equal(1, closed);
+            Assert.Contains("Hello from DotNetExamples!", r.Output);
+        }
     }
 }

@@ -1,8 +1,11 @@
 /*
  * The Editor members the tree calls that the wrapper file lacks: messages on the command line, the
- * prompts behind the Get* methods (DoPrompt: the native get-functions answer with a status code
- * and a value, which the typed results take), the selection methods with a filter, the current
- * UCS, object snap, the implied selection, running a command and tracing a boundary.
+ * prompts behind the Get* methods (DoPrompt: the native get-functions read an answer and answer with
+ * a status code and a value; DoPrompt checks it as the options say (AllowNone, AllowZero,
+ * AllowNegative, AllowArbitraryInput, keywords, defaults, limits, allowed entity classes), asks again
+ * after saying why where it refuses, and raises PromptingForX before and PromptedForX after the
+ * prompt), the selection methods with a filter, the current UCS, object snap, the implied
+ * selection, running a command and tracing a boundary.
  */
 using System;
 using Teigha.DatabaseServices;
@@ -29,55 +32,176 @@ namespace LanlaZa.EditorInput
             return new PromptResult(retcode, null).Status;
         }
 
+        // The global name of the keyword an answer names (by its global, local or display name, in
+        // any case); null when it names none.
+        private static string MatchKeyword(KeywordCollection keywords, string answer)
+        {
+            foreach (Keyword keyword in keywords)
+            {
+                if (String.Equals(answer, keyword.GlobalName, StringComparison.OrdinalIgnoreCase)
+                    || String.Equals(answer, keyword.LocalName, StringComparison.OrdinalIgnoreCase)
+                    || String.Equals(answer, keyword.DisplayName, StringComparison.OrdinalIgnoreCase))
+                    return keyword.GlobalName;
+            }
+            return null;
+        }
+
+        // What the answer to a value prompt comes to when it is not a value: a keyword (-5005 with the
+        // keyword's global name), arbitrary text where that is allowed (-5005 with the text), or a
+        // refusal (0) after saying why.
+        private int CheckText(PromptOptions options, bool allowArbitraryInput, string requires, ref string text)
+        {
+            string keyword = MatchKeyword(options.Keywords, text);
+            if (keyword != null)
+            {
+                text = keyword;
+                return -5005;
+            }
+            if (allowArbitraryInput)
+                return -5005;
+            WriteMessage(options.Keywords.Count == 0 ? "\n" + requires + "." : "\n" + requires + " or option keyword.");
+            return 0;
+        }
+
+        // The empty answer: the default where one is used, else none where that is allowed, else a
+        // refusal (0) after saying why.
+        private int CheckNone(bool allowNone, bool useDefault, string requires)
+        {
+            if (useDefault)
+                return 5100;
+            if (allowNone)
+                return 5000;
+            WriteMessage("\n" + requires + ".");
+            return 0;
+        }
+
+        // A number the options refuse: zero or negative where they are not allowed.
+        private bool RefuseNumber(double value, bool allowZero, bool allowNegative)
+        {
+            if (value == 0.0 && !allowZero)
+            {
+                WriteMessage(allowNegative ? "\nValue must be nonzero." : "\nValue must be positive and nonzero.");
+                return true;
+            }
+            if (value < 0.0 && !allowNegative)
+            {
+                WriteMessage(allowZero ? "\nValue must be positive." : "\nValue must be positive and nonzero.");
+                return true;
+            }
+            return false;
+        }
+
         internal PromptResult DoPrompt(PromptStringOptions options)
         {
+            FirePromptingForString(new PromptStringOptionsEventArgs(options));
             string value;
-            int retcode = Module1.icedGetString(options.AllowSpaces, options.Message, out value);
+            int retcode = Module1.icedGetString(options.AllowSpaces, options.FormatPrompt(), out value);
             if (retcode == 5000 && options.UseDefaultValue)
             {
                 retcode = 5100;
                 value = options.DefaultValue;
             }
-            GC.KeepAlive(this);
-            return new PromptResult(retcode, value);
-        }
-
-        internal PromptResult DoPrompt(PromptKeywordOptions options)
-        {
-            string value;
-            int retcode = Module1.icedGetKword(options.Message, out value);
-            GC.KeepAlive(this);
-            return new PromptResult(retcode, value);
-        }
-
-        internal PromptIntegerResult DoPrompt(PromptIntegerOptions options)
-        {
-            string text;
-            int value;
-            int retcode = Module1.icedGetInt(options.Message, out value, out text);
-            if (retcode == 5000 && options.UseDefaultValue)
-            {
-                retcode = 5100;
-                value = options.DefaultValue;
-            }
-            PromptIntegerResult result = new PromptIntegerResult();
-            result.Status = ToStatus(retcode);
-            result.StringResult = text;
-            result.Value = value;
+            PromptResult result = new PromptResult(retcode, value);
+            FirePromptedForString(new PromptStringResultEventArgs(result));
             GC.KeepAlive(this);
             return result;
         }
 
-        private PromptDoubleResult DoPromptDouble(string message, bool useDefaultValue, double defaultValue)
+        internal PromptResult DoPrompt(PromptKeywordOptions options)
+        {
+            FirePromptingForKeyword(new PromptKeywordOptionsEventArgs(options));
+            string value;
+            int retcode;
+            do
+            {
+                retcode = Module1.icedGetKword(options.FormatPrompt(), out value);
+                if (retcode == 5000)
+                {
+                    if (options.Keywords.Default != null)
+                    {
+                        retcode = 5100;
+                        value = options.Keywords.Default;
+                    }
+                    else
+                        retcode = CheckNone(options.AllowNone, false, "Requires an option keyword");
+                }
+                else if (retcode == 5100)
+                {
+                    string keyword = MatchKeyword(options.Keywords, value);
+                    if (keyword != null)
+                        value = keyword;
+                    else if (!options.AllowArbitraryInput)
+                    {
+                        WriteMessage("\nInvalid option keyword.");
+                        retcode = 0;
+                    }
+                }
+            } while (retcode == 0);
+            PromptResult result = new PromptResult(retcode, value);
+            FirePromptedForKeyword(new PromptStringResultEventArgs(result));
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        internal PromptIntegerResult DoPrompt(PromptIntegerOptions options)
+        {
+            FirePromptingForInteger(new PromptIntegerOptionsEventArgs(options));
+            string text;
+            int value;
+            int retcode;
+            do
+            {
+                retcode = Module1.icedGetInt(options.FormatPrompt(), out value, out text);
+                if (retcode == 5000)
+                {
+                    retcode = CheckNone(options.AllowNone, options.UseDefaultValue, "Requires an integer value");
+                    if (retcode == 5100)
+                        value = options.DefaultValue;
+                }
+                else if (retcode == -5005)
+                    retcode = CheckText(options, options.AllowArbitraryInput, "Requires an integer value", ref text);
+                else if (retcode == 5100)
+                {
+                    if (RefuseNumber(value, options.AllowZero, options.AllowNegative))
+                        retcode = 0;
+                    else if ((options.LowerLimit != 0 || options.UpperLimit != 0) && (value < options.LowerLimit || value > options.UpperLimit))
+                    {
+                        WriteMessage("\nValue must be between " + options.LowerLimit + " and " + options.UpperLimit + ".");
+                        retcode = 0;
+                    }
+                }
+            } while (retcode == 0);
+            PromptIntegerResult result = new PromptIntegerResult();
+            result.Status = ToStatus(retcode);
+            result.StringResult = text;
+            result.Value = value;
+            FirePromptedForInteger(new PromptIntegerResultEventArgs(result));
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        // The number prompts: the native get-function reads the answer (an angle in degrees comes back
+        // in radians), the options check it.
+        private PromptDoubleResult DoPromptDouble(PromptOptions options, bool angle, bool allowNone, bool allowArbitraryInput, bool allowZero, bool allowNegative, bool useDefaultValue, double defaultValue)
         {
             string text;
             double value;
-            int retcode = Module1.icedGetReal(message, out value, out text);
-            if (retcode == 5000 && useDefaultValue)
+            int retcode;
+            string requires = angle ? "Requires valid numeric angle or second point" : "Requires numeric value";
+            do
             {
-                retcode = 5100;
-                value = defaultValue;
-            }
+                retcode = angle ? Module1.icedGetAngle(options.FormatPrompt(), out value, out text) : Module1.icedGetReal(options.FormatPrompt(), out value, out text);
+                if (retcode == 5000)
+                {
+                    retcode = CheckNone(allowNone, useDefaultValue, requires);
+                    if (retcode == 5100)
+                        value = defaultValue;
+                }
+                else if (retcode == -5005)
+                    retcode = CheckText(options, allowArbitraryInput, requires, ref text);
+                else if (retcode == 5100 && RefuseNumber(value, allowZero, allowNegative))
+                    retcode = 0;
+            } while (retcode == 0);
             PromptDoubleResult result = new PromptDoubleResult();
             result.Status = ToStatus(retcode);
             result.StringResult = text;
@@ -88,42 +212,127 @@ namespace LanlaZa.EditorInput
 
         internal PromptDoubleResult DoPrompt(PromptDoubleOptions options)
         {
-            return DoPromptDouble(options.Message, options.UseDefaultValue, options.DefaultValue);
+            FirePromptingForDouble(new PromptDoubleOptionsEventArgs(options));
+            PromptDoubleResult result = DoPromptDouble(options, false, options.AllowNone, options.AllowArbitraryInput, options.AllowZero, options.AllowNegative,
+                options.UseDefaultValue, options.UseDefaultValue ? options.DefaultValue : 0.0);
+            FirePromptedForDouble(new PromptDoubleResultEventArgs(result));
+            return result;
         }
 
         internal PromptDoubleResult DoPrompt(PromptDistanceOptions options)
         {
-            return DoPromptDouble(options.Message, options.UseDefaultValue, options.DefaultValue);
+            FirePromptingForDistance(new PromptDistanceOptionsEventArgs(options));
+            PromptDoubleResult result = DoPromptDouble(options, false, options.AllowNone, options.AllowArbitraryInput, options.AllowZero, options.AllowNegative,
+                options.UseDefaultValue, options.DefaultValue);
+            FirePromptedForDistance(new PromptDoubleResultEventArgs(result));
+            return result;
         }
 
         internal PromptDoubleResult DoPrompt(PromptAngleOptions options)
         {
-            return DoPromptDouble(options.Message, options.UseDefaultValue, options.DefaultValue);
+            FirePromptingForAngle(new PromptAngleOptionsEventArgs(options));
+            PromptDoubleResult result = DoPromptDouble(options, true, options.AllowNone, options.AllowArbitraryInput, options.AllowZero, true,
+                options.UseDefaultValue, options.DefaultValue);
+            FirePromptedForAngle(new PromptDoubleResultEventArgs(result));
+            return result;
         }
 
+        // A point or a corner: "x,y" or "x,y,z"; "@dx,dy[,dz]" is taken from the base point.
         internal PromptPointResult DoPrompt(PromptCornerOptions options)
         {
+            PromptPointOptions pointOptions = options as PromptPointOptions;
+            if (pointOptions != null)
+                FirePromptingForPoint(new PromptPointOptionsEventArgs(pointOptions));
+            else
+                FirePromptingForCorner(new PromptPointOptionsEventArgs(null));
             string text;
             double x, y, z;
-            int retcode = Module1.icedGetPoint(options.Message, out x, out y, out z, out text);
+            int retcode;
+            do
+            {
+                retcode = Module1.icedGetPoint(options.FormatPrompt(), out x, out y, out z, out text);
+                if (retcode == 5000)
+                    retcode = CheckNone(options.AllowNone, false, "Requires a point");
+                else if (retcode == -5005)
+                    retcode = CheckText(options, options.AllowArbitraryInput, "Invalid point", ref text);
+            } while (retcode == 0);
             PromptPointResult result = new PromptPointResult();
             result.Status = ToStatus(retcode);
             result.StringResult = text;
             result.Value = new Point3d(x, y, z);
+            if (pointOptions != null)
+                FirePromptedForPoint(new PromptPointResultEventArgs(result));
+            else
+                FirePromptedForCorner(new PromptPointResultEventArgs(result));
             GC.KeepAlive(this);
             return result;
+        }
+
+        // An entity is answered by its handle; the options' allowed classes check its class.
+        private int DoPromptEntity(PromptEntityOptions options, out string text, out ObjectId id, out Point3d pickedPoint)
+        {
+            int retcode;
+            do
+            {
+                retcode = Module1.icedEntSel(options.FormatPrompt(), out text, out id, out pickedPoint);
+                string keyword = (retcode == 5100 || retcode == -5005) ? MatchKeyword(options.Keywords, text) : null;
+                if (keyword != null)
+                {
+                    text = keyword;
+                    retcode = -5005;
+                }
+                else if (retcode == 5000)
+                {
+                    if (options.Keywords.Default != null)
+                    {
+                        text = options.Keywords.Default;
+                        retcode = -5005;
+                    }
+                    else
+                        retcode = CheckNone(options.AllowNone, false, "Nothing selected");
+                }
+                else if (retcode == -5005)
+                {
+                    WriteMessage("\n*Invalid selection*\nExpects an entity handle" + (options.Keywords.Count == 0 ? "." : " or option keyword."));
+                    retcode = 0;
+                }
+                else if (retcode == 5100 && !options.AllowsClass(id.ObjectClass))
+                {
+                    WriteMessage(options.RejectMessage);
+                    retcode = 0;
+                }
+            } while (retcode == 0);
+            return retcode;
         }
 
         internal PromptEntityResult DoPrompt(PromptEntityOptions options)
         {
-            PromptEntityResult result = Module1.icedEntSel(options, this);
+            FirePromptingForEntity(new PromptEntityOptionsEventArgs(options));
+            string text;
+            ObjectId id;
+            Point3d pickedPoint;
+            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint);
+            PromptEntityResult result = new PromptEntityResult(ToStatus(retcode), text, id, pickedPoint);
+            FirePromptedForEntity(new PromptEntityResultEventArgs(result));
             GC.KeepAlive(this);
             return result;
         }
 
+        // A nested entity picked by its handle lies in the current space itself: its transform is the identity.
         internal PromptNestedEntityResult DoPrompt(PromptNestedEntityOptions options)
         {
-            PromptNestedEntityResult result = Module1.icedNEntSelP(options, this);
+            FirePromptingForNestedEntity(new PromptNestedEntityOptionsEventArgs());
+            string text;
+            ObjectId id;
+            Point3d pickedPoint;
+            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint);
+            PromptNestedEntityResult result = new PromptNestedEntityResult();
+            result.SetStatus(ToStatus(retcode));
+            result.SetStringResult(text);
+            result.ObjectId = id;
+            result.PickedPoint = pickedPoint;
+            result.Transform = Matrix3d.Identity;
+            FirePromptedForNestedEntity(new PromptNestedEntityResultEventArgs());
             GC.KeepAlive(this);
             return result;
         }
@@ -142,7 +351,9 @@ namespace LanlaZa.EditorInput
 
         public PromptSelectionResult GetSelection(PromptSelectionOptions options, SelectionFilter filter)
         {
+            FirePromptingForSelection(new PromptSelectionOptionsEventArgs(options));
             PromptSelectionResult result = Module1.icedSSGet(options, filter, this);
+            FirePromptedForSelection(new PromptSelectionResultEventArgs(result));
             GC.KeepAlive(this);
             return result;
         }
@@ -200,7 +411,9 @@ namespace LanlaZa.EditorInput
 
         public Point3d Snap(string snapMode, Point3d input)
         {
-            Point3d result = Module1.icedOsnap(input, snapMode);
+            Point3d result;
+            if (Module1.icedOsnap(input, snapMode, out result) != 5100)
+                throw new Teigha.Runtime.Exception(Teigha.Runtime.ErrorStatus.PointNotOnEntity);
             GC.KeepAlive(this);
             return result;
         }

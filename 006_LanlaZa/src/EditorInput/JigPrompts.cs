@@ -116,7 +116,7 @@ namespace LanlaZa.EditorInput
             PromptDoubleResult result = new PromptDoubleResult();
             m_options = options;
             m_result = result;
-            m_dragStatus = Module1.icedJigAcquireDouble(m_jig, options.FormatPrompt(), out value);
+            m_dragStatus = Module1.icedJigAcquireAngle(m_jig, options.FormatPrompt(), out value);
             result.Value = value;
             options.CalculateResult(m_dragStatus, result);
             GC.KeepAlive(this);

@@ -99,6 +99,13 @@ namespace LanlaZa.EditorInput
             }
         }
 
+        protected internal override PromptResult DoIt()
+        {
+            PromptResult result = Module1.icedDragGen(this);
+            GC.KeepAlive(this);
+            return result;
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] Boolean A_0) 
         {

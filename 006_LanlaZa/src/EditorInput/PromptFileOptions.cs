@@ -39,7 +39,7 @@ namespace LanlaZa.EditorInput
         internal PromptFileNameResult DoIt()
         {
             String fileName;
-            Int32 retcode = Module1.icedGetFileName(m_message, m_initialFileName, m_filter, m_flags, out fileName);
+            Int32 retcode = Module1.icedGetFileName(GetDialogCaption(), GetDialogName(), m_initialDirectory, m_initialFileName, GetExtensions(), m_filterIndex, m_flags, out fileName);
             return new PromptFileNameResult(new PromptResult(retcode, null).Status, fileName, false);
         }
 

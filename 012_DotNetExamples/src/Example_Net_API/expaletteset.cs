@@ -40,7 +40,10 @@ namespace Example_Net_API
         /// Content of the first WPF tab; WpfApply_Click reads its controls through this field, so
         /// it must be assigned before btApply is wired.
         /// </summary>
-        static private UserControlWPF objWPF = null;
+        /// The field stands in a nested class, so that a runtime without WPF (Mono) can still load
+        /// this class and run the Windows Forms palette.
+        static private UserControlWPF objWPF { get => WpfFields.objWPF; set => WpfFields.objWPF = value; }
+        private static class WpfFields { internal static UserControlWPF objWPF = null; }
         /// <summary>
         /// Assigned during palette setup; btApply_Click does not use this field and finds the
         /// control through the clicked button instead.
@@ -223,7 +226,9 @@ namespace Example_Net_API
 
                     // Index 0 is the None item, which matches the Dock = None set above.
                     objWPF.cbDock.SelectedIndex = 0;
-                    objWPF.btApply.Click += WpfApply_Click;
+                    // An explicit delegate: a cached method-group delegate would put a WPF type into
+                    // the class that caches the Windows Forms palette's handlers too.
+                    objWPF.btApply.Click += new RoutedEventHandler(WpfApply_Click);
 
                     // Activate the PaletteSet
                     mobjPaletteSetWPF.Visible = true;
@@ -318,13 +323,11 @@ namespace Example_Net_API
 
                     // Add a user control
                     System.Uri webUri = null;
-                    // The control and the URI are both created in one dispatcher call; both
-                    // captured locals are set before Invoke returns and are then passed to Add.
-                    mobjPaletteSet.Dispatcher.Invoke(() =>
-                    {
-                        objForm = new UserControlForm();
-                        webUri = new System.Uri("https://www.lanlaza.org/");
-                    });
+                    // The palette's dispatcher is this thread's (Dispatcher.CurrentDispatcher), so the
+                    // work runs here directly: Mono's dispatcher has no Invoke(Action) and its
+                    // Invoke(priority, Delegate) does not return.
+                    objForm = new UserControlForm();
+                    webUri = new System.Uri("https://www.lanlaza.org/");
 
                     mobjPaletteSet.Add("Forms Control Example", objForm);
                     // The second tab is given a Uri, not a control.
@@ -359,7 +362,7 @@ namespace Example_Net_API
             }
             else
             {
-                mobjPaletteSet.Dispatcher.Invoke(() => mobjPaletteSet.Visible = !mobjPaletteSet.Visible);
+                mobjPaletteSet.Visible = !mobjPaletteSet.Visible;
             }
         }
 

@@ -70,6 +70,11 @@ namespace Teigha.Colors
       }
     }
 
+    public override string ToString()
+    {
+      return ToString(null);
+    }
+
     public unsafe string ToString(IFormatProvider provider)
     {
       string ret = string.Format(provider, "{0}", Module1.CmColorToString(GetImpObj()));

@@ -192,7 +192,7 @@ namespace LanlaZa.EditorInput
   {
     bool m_AllowArbitraryInput;
     bool m_AllowNone;
-    bool m_AllowZero;
+    bool m_AllowZero = true;
     Point3d m_BasePoint;
     double m_DefaultValue;
     bool m_UseAngleBase;
@@ -257,9 +257,9 @@ namespace LanlaZa.EditorInput
   public class PromptNumericalOptions : PromptEditorOptions
   {
     bool m_AllowArbitraryInput;
-    bool m_AllowNegative;
+    bool m_AllowNegative = true;
     bool m_AllowNone;
-    bool m_AllowZero;
+    bool m_AllowZero = true;
     bool m_UseDefaultValue;
 
     unsafe internal PromptNumericalOptions(char* promptString, int initGetFlags, char* pKeywords, object defaultValue)
@@ -487,6 +487,32 @@ namespace LanlaZa.EditorInput
     {
       throwIfReadOnly();
       m_rejectMessage = message;
+    }
+
+    /// <summary>
+    /// Whether an entity of the given class may be picked: any class when none was added, else a
+    /// class added, or one derived from a class added without exactMatch.
+    /// </summary>
+    internal bool AllowsClass(RXClass objectClass)
+    {
+      if (m_allowedClasses == null || m_allowedClasses.Count == 0)
+        return true;
+      foreach (AllowedClass curr in m_allowedClasses)
+      {
+        for (RXClass c = objectClass; c.UnmanagedObject != IntPtr.Zero; c = c.MyParent)
+        {
+          if (c.UnmanagedObject == curr.ClassToMatch.UnmanagedObject)
+            return true;
+          if (curr.ExactMatch)
+            break;
+        }
+      }
+      return false;
+    }
+
+    internal string RejectMessage
+    {
+      get { return m_rejectMessage; }
     }
 
     public bool AllowNone

@@ -1,0 +1,33 @@
+/*
+ * Stand-in for the host's native side behind LanlaZa.Internal.Utils: the first and last entity of
+ * the current space, selecting objects (they become the active document's pickfirst set) and the
+ * UCS-to-display transform. The host's UCS is the world and its view the plan view onto the
+ * origin, so a UCS point is the same point in display coordinates.
+ */
+using System.Linq;
+using Engine;
+using Teigha.DatabaseServices;
+using Teigha.Geometry;
+
+internal unsafe partial class Module1
+{
+    internal static ObjectId EntFirst()
+    {
+        DbObject first = Selection.Entities(Session.ActiveDocument.Database).FirstOrDefault();
+        return first == null ? ObjectId.Null : new ObjectId(Native.Ptr(first));
+    }
+
+    internal static ObjectId EntLast()
+    {
+        DbObject last = Selection.Entities(Session.ActiveDocument.Database).LastOrDefault();
+        return last == null ? ObjectId.Null : new ObjectId(Native.Ptr(last));
+    }
+
+    internal static void SelectObjects(ObjectId[] objectIds)
+    {
+        Session.ActiveDocument.PickFirst.Clear();
+        Session.ActiveDocument.PickFirst.AddRange(objectIds.Where(id => !id.IsNull).Select(id => Native.Obj<DbObject>(id.OldIdPtr).Handle));
+    }
+
+    internal static Point3d UcsToDisplay(Point3d point, bool displacement) => point;
+}

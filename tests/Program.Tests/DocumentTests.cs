@@ -1,0 +1,340 @@
+// The document jobs and the document events, run through the host as a user types them, and the
+// host's document commands they rest on (NEW, CLOSE, SWITCH, XREF, KEY, ZOOM, Lisp's command and getvar).
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class DocumentTests
+    {
+        private static string TempFile(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), "DocumentTests-" + Guid.NewGuid().ToString("N") + extension);
+        }
+
+        /// <summary>
+        /// Runs the host with these command lines under the X display of the test run; each window with the
+        /// given title gets the text typed and Return, or where there is no text, a click (an OK button).
+        /// </summary>
+        private static RunResult HostAnsweringWindow(string title, string text, params string[] lines)
+        {
+            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(HostRun.BinDir, "Host.exe") + "\"")
+            {
+                WorkingDirectory = HostRun.BinDir,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            using (Process process = Process.Start(info))
+            {
+                var output = process.StandardOutput.ReadToEndAsync();
+                var error = process.StandardError.ReadToEndAsync();
+                process.StandardInput.Write(string.Join("\n", lines) + "\n");
+                process.StandardInput.Close();
+                var deadline = DateTime.Now.AddSeconds(90);
+                while (!process.HasExited && DateTime.Now < deadline)
+                {
+                    string window = Xdotool("search --onlyvisible --name \"" + title + "\"").Trim().Split('\n')[0];
+                    if (window.Length > 0)
+                    {
+                        System.Threading.Thread.Sleep(1000);
+                        if (text == null)
+                        {
+                            Xdotool("mousemove --window " + window + " 5 5 click 1");
+                        }
+                        else
+                        {
+                            Xdotool("windowactivate --sync " + window);
+                            Xdotool("type --delay 30 \"" + text + "\"");
+                            Xdotool("key Return");
+                        }
+                        System.Threading.Thread.Sleep(1000);
+                    }
+                    System.Threading.Thread.Sleep(250);
+                }
+                if (!process.WaitForExit(5000))
+                {
+                    process.Kill();
+                }
+                return new RunResult { Output = output.Result + error.Result, ExitCode = process.ExitCode };
+            }
+        }
+
+        private static string Xdotool(string arguments)
+        {
+            var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (Process process = Process.Start(info))
+            {
+                string text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return text;
+            }
+        }
+
+        // The jobs.
+
+        [Fact]
+        public void ExLoopDocListsTheOpenDocumentsAndMarksTheActiveOne()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "NEW", "ExLoopDoc");
+            Assert.Contains("Following Documents are open:\n  Drawing1.dwg:\n  *Drawing2.dwg:", r.Output.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void ExDocTestKeepsUserDataOnTheActiveDocument()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDocTest");
+            Assert.Contains("From MdiActiveDocument:\nTest Data by Sample0", r.Output.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void ExCrashTestLocksAndUnlocksTheDocument()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExCrashTest", "ExCrashTest", "ExHello");
+            Assert.DoesNotContain("Error", r.Output);
+            Assert.Contains("Hello from DotNetExamples!", r.Output);
+        }
+
+        [Fact]
+        public void ExOpenTestOpensTheDrawingItNamesWhereItExists()
+        {
+            // On Linux the Windows path is a plain file name in the host's working directory.
+            string file = Path.Combine(HostRun.BinDir, @"F:\OsnapHell.dwg");
+            string saved = TempFile(".dwg");
+            try
+            {
+                HostRun.Host("(command \"circle\" \"2,2\" \"3\")", "SAVEAS " + saved);
+                RunResult missing = HostRun.Host("NETLOAD DotNetExamples.dll", "ExOpenTest");
+                Assert.Contains(@"File F:\OsnapHell.dwg does not exist.", missing.Output);
+                File.Copy(saved, file, true);
+                RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExOpenTest", "ExLoopDoc", "LIST");
+                Assert.Contains(@"*" + file + ":", r.Output);
+                Assert.Contains("Center=(2,2,0)", r.Output);
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(saved);
+            }
+        }
+
+        [Fact]
+        public void ExDocWindowTitleChangesTheTitle()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDocWindowTitle", "Plan", "ExDocWindowTitle", "");
+            Assert.Contains("Enter new title for window <Drawing1.dwg>: Plan", r.Output);
+            Assert.Contains("Enter new title for window <Plan>:", r.Output);
+        }
+
+        [Fact]
+        public void ExDocWindowLocationMovesTheWindow()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDocWindowLocation", "10", "20", "ExDocWindowLocation");
+            Assert.Contains("Enter new location for window <X=0  Y=0>", r.Output);
+            Assert.Contains("Enter new location for window <X=10  Y=20>", r.Output);
+        }
+
+        [Fact]
+        public void ExDocWindowSizeResizesTheWindow()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDocWindowSize", "300", "200", "ExDocWindowSize");
+            Assert.Contains("Enter new size for window <W=800  H=600>", r.Output);
+            Assert.Contains("Enter new size for window <W=300  H=200>", r.Output);
+        }
+
+        [Fact]
+        public void ExDocXrefEventsPrintsTheXrefSubcommandEvents()
+        {
+            string xref = TempFile(".dwg"), overlay = TempFile(".dwg");
+            try
+            {
+                File.WriteAllText(xref, "");
+                File.WriteAllText(overlay, "");
+                string name = Path.GetFileNameWithoutExtension(xref);
+                RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDocXrefEvents", "XREF Attach", xref, "XREF Unload", name, "XREF Reload", "*",
+                    "XREF Path", name, "/tmp/other.dwg", "XREF Bind", name, "XREF Overlay", overlay, "XREF Detach", Path.GetFileNameWithoutExtension(overlay));
+                string output = r.Output.Replace("\r", "");
+                Assert.Contains("XrefSubcommandAttachItem: Start " + xref + "\n", output);
+                Assert.Contains("XrefSubcommandAttachItem: End " + xref + "\n", output);
+                Assert.Contains("XrefSubcommandOverlayItem: StartItem " + overlay + "\n", output);
+                Assert.Contains("XrefSubcommandOverlayItem: EndItem " + overlay + "\n", output);
+                foreach (string item in new[] { "Unload", "Reload", "Path", "Bind", "Detach" })
+                {
+                    Assert.Matches("XrefSubcommand" + item + @"Item: StartItem [0-9A-F]+\n", output);
+                    Assert.Matches("XrefSubcommand" + item + @"Item: EndItem [0-9A-F]+\n", output);
+                }
+            }
+            finally
+            {
+                File.Delete(xref);
+                File.Delete(overlay);
+            }
+        }
+
+        [Fact]
+        public void ExSaveDatabaseSavesWhereTheDialogSays()
+        {
+            string file = TempFile(".dxf");
+            try
+            {
+                HostAnsweringWindow("Save As", file, "NETLOAD DotNetExamples.dll", "(command \"circle\" \"1,1\" \"2\")", "ExSaveDatabase");
+                Assert.Contains("Center p:1,1,0", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ExSaveSavesTheDrawingUnderItsName()
+        {
+            string file = TempFile(".dwg");
+            try
+            {
+                RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExSave", "SAVEAS " + file, "(command \"circle\" \"4,4\" \"1\")", "ExSave");
+                Assert.Contains("eNoFileName", r.Output);
+                Assert.Contains("Center p:4,4,0", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ExDocSaveAsSavesTheDocumentWhereTheDialogSays()
+        {
+            string file = TempFile(".dwg");
+            try
+            {
+                RunResult r = HostAnsweringWindow("Save As", file, "NETLOAD DotNetExamples.dll", "(command \"circle\" \"6,6\" \"1\")", "ExDocSaveAs", "ExLoopDoc");
+                Assert.Contains("*" + file + ":", r.Output);
+                Assert.Contains("Center p:6,6,0", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ExDocSaveAsksForANameOnceThenSavesInPlace()
+        {
+            string file = TempFile(".dwg");
+            try
+            {
+                HostAnsweringWindow("Save As", file, "NETLOAD DotNetExamples.dll", "(command \"circle\" \"7,7\" \"1\")", "ExDocSave", "(command \"circle\" \"8,8\" \"1\")", "ExDocSave");
+                string saved = File.ReadAllText(file);
+                Assert.Contains("Center p:7,7,0", saved);
+                Assert.Contains("Center p:8,8,0", saved);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ExDocComInterfaceDrawsACircleInTheViewAndZooms()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDocComInterface", "LIST", "(getvar \"viewsize\")");
+            Assert.Contains("CIRCLE  Center=(6.2224,4.5,0)  Normal=(0,0,1)  Radius=9", r.Output);
+            Assert.Contains("(getvar \"viewsize\")\n18.0", r.Output.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void ExVetoDocCloseVetoesClosingTheBoundDocumentWithAMessageBox()
+        {
+            RunResult r = HostAnsweringWindow("^OK$", null, "NETLOAD DotNetExamples.dll", "ExVetoDocClose", "1", "CLOSE", "ExVetoDocClose", "0", "CLOSE");
+            Assert.Contains("EVENT HANDLER: CloseAborted for document 'Drawing1.dwg'", r.Output);
+            Assert.Contains("Drawing1.dwg stays open.", r.Output);
+            Assert.Contains("EVENT HANDLER: CloseWillStart for document 'Drawing1.dwg'", r.Output);
+            Assert.Contains("Closed Drawing1.dwg; the active document is Drawing2.dwg.", r.Output);
+        }
+
+        [Fact]
+        public void ExPointMonitorShowsTheInputPointContextAsTooltip()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExPointMonitor", "1", "ExGetPoint", "1,2,3", "ExGetPoint", "4,5", "ExPointMonitor", "0", "ExGetPoint", "7,7");
+            string output = r.Output.Replace("\r", "");
+            Assert.Equal(2, Regex.Matches(output, "Tooltip:\nDotNetExamples :: InputPointContext").Count);
+            Assert.Contains("Last point :\n(1,2,3)\n\nRaw point :\n(4,5,0)", output);
+        }
+
+        [Fact]
+        public void ExIdleSubscribesAndUnsubscribesTheIdleHandler()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExIdle", "1", "ExHello", "ExIdle", "0", "ExIdle", "");
+            Assert.DoesNotContain("Error", r.Output);
+            Assert.Contains("Enter new value for Idle <1>: 0", r.Output);
+        }
+
+        [Fact(Skip = "Mono's WindowsBase: every member of System.Windows.Interop.MSG throws NotImplementedException")]
+        public void ExStartCatchingEscKeyReportsTheEscKey()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCatchingEscKey", "KEY ESC", "ExStopCatchingEscKey", "KEY ESC");
+            Assert.Single(Regex.Matches(r.Output, "Esc key pressed."));
+        }
+
+        [Fact(Skip = "Mono's WindowsBase: every member of System.Windows.Interop.MSG throws NotImplementedException")]
+        public void ExStartCapsTurnsTypedLettersToUpperCase()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCaps", "KEY hello", "ExStopCaps", "KEY hello");
+            Assert.Contains("Typed: HELLO", r.Output);
+            Assert.Contains("Typed: hello", r.Output);
+        }
+
+        // The host's document commands the jobs rest on.
+
+        [Fact]
+        public void KeysComeThroughUnchangedOnceTheFiltersAreRemoved()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCaps", "ExStopCaps", "ExStartCatchingEscKey", "ExStopCatchingEscKey", "KEY ESC", "KEY hello");
+            Assert.Contains("*Cancel*", r.Output);
+            Assert.Contains("Typed: hello", r.Output);
+        }
+
+        [Fact]
+        public void TheActiveDocumentAndItsDatabaseFollowNewSwitchAndClose()
+        {
+            RunResult r = HostRun.Host("(command \"circle\" \"1,1\" \"1\")", "NEW", "LIST", "SWITCH 1", "LIST", "SWITCH 9", "CLOSE", "CLOSE", "DOCS");
+            string output = r.Output.Replace("\r", "");
+            Assert.Contains("New drawing Drawing2.dwg.\nCommand: LIST\n0 entities.", output);
+            Assert.Contains("The active document is Drawing1.dwg.\nCommand: LIST\n", output);
+            Assert.Contains("Center=(1,1,0)", output);
+            Assert.Contains("No open document 9.", output);
+            Assert.Contains("Closed Drawing1.dwg; the active document is Drawing2.dwg.", output);
+            // The last document gives way to a new one.
+            Assert.Contains("Closed Drawing2.dwg; the active document is Drawing3.dwg.", output);
+            Assert.Contains("* 1 Drawing3.dwg", output);
+        }
+
+        [Fact]
+        public void AnXrefSubcommandThatFindsNothingIsAborted()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDocXrefEvents", "XREF Attach", "/no/such/file.dwg", "XREF Detach", "nothing", "XREF Q");
+            string output = r.Output.Replace("\r", "");
+            Assert.Contains("Cannot find the file /no/such/file.dwg.\n\nXrefSubcommandAttachItem: Aborted /no/such/file.dwg", output);
+            Assert.Contains("No matching xref names found.\n\nXrefSubcommandDetachItem: Aborted 0", output);
+            Assert.Contains("Invalid option keyword.", output);
+        }
+
+        [Fact]
+        public void LispCommandGivesItsArgumentsAsAnswersAndGetvarReadsTheDrawing()
+        {
+            RunResult r = HostRun.Host("(command \"_.circle\" (list 0 0 0) 5)", "(command \"_.zoom\" \"e\")", "(getvar \"viewctr\")", "(getvar \"nosuch\")",
+                "(command \"nosuch\")", "(command \"_.zoom\" \"w\")");
+            string output = r.Output.Replace("\r", "");
+            Assert.Contains("Specify center point for circle or [3P/2P/Ttr (tan tan radius)]: 0,0,0", output);
+            Assert.Contains("(getvar \"viewctr\")\n(0.0 0.0 0.0)", output);
+            Assert.Contains("(getvar \"nosuch\")\nnil", output);
+            Assert.Contains("Unknown command \"NOSUCH\".", output);
+            Assert.Contains("Only Extents is supported.", output);
+        }
+    }
+}

@@ -1,0 +1,368 @@
+// The drawing jobs of the examples typed into the host, read back with LIST or a saved drawing, and
+// the rules of the engine they rest on (transactions, boundaries, solids).
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Program.Tests
+{
+    // The tests that close windows on the shared X display by title ("OK") run one at a time with the
+    // other tests of this collection.
+    [Collection("X display")]
+    public class DrawingTests
+    {
+        private static readonly string TraceBoundaryDrawing = Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "TraceBoundary.dwg"));
+
+        private static int Count(string output, string pattern) => Regex.Matches(output, pattern).Count;
+
+        [Fact]
+        public void ExDrawLineAddsOneLinePerAnsweredPoint()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDrawLine", "0,0", "10,0", "oops", "10,5", "", "LIST");
+            Assert.Contains("LINE  StartPoint=(0,0,0)  EndPoint=(10,0,0)", r.Output);
+            Assert.Contains("LINE  StartPoint=(10,0,0)  EndPoint=(10,5,0)", r.Output);
+            Assert.Contains("2 entities.", r.Output);
+        }
+
+        [Fact]
+        public void ExDrawCircleFromStringsRunsCircle3P()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDrawCircleFromStrings", "LIST");
+            Assert.Contains("CIRCLE  Center=(9.5,5,0)  Normal=(0,0,1)  Radius=5.024937811", r.Output);
+        }
+
+        [Fact]
+        public void ExDrawCircleFromPointsRunsCircle3P()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDrawCircleFromPoints", "LIST");
+            Assert.Contains("Specify first point on circle: 10,10,0", r.Output);
+            Assert.Contains("CIRCLE  Center=(9.5,5,0)  Normal=(0,0,1)  Radius=5.024937811", r.Output);
+        }
+
+        [Fact]
+        public void ExDrawCircleExceptionShowsTheErrorAndDrawsNothing()
+        {
+            RunResult r = HostRun.HostClosingWindow("^OK$", out int closed, "NETLOAD DotNetExamples.dll", "ExDrawCircleException", "LIST");
+            Assert.Equal(1, closed);
+            Assert.DoesNotContain("Specify center point", r.Output);
+            Assert.Contains("0 entities.", r.Output);
+        }
+
+        [Fact]
+        public void CircleAsksAgainAfterAWrongAnswerAndRefusesCollinearPoints()
+        {
+            RunResult r = HostRun.Host("CIRCLE", "abc", "1,2", "D", "-3", "10", "CIRCLE", "3P", "0,0", "1,1", "2,2", "LIST");
+            Assert.Contains("Point or option keyword required.", r.Output);
+            Assert.Contains("Requires a positive numeric distance.", r.Output);
+            Assert.Contains("Circle does not exist.", r.Output);
+            Assert.Contains("CIRCLE  Center=(1,2,0)  Normal=(0,0,1)  Radius=5  ", r.Output);
+            Assert.Contains("1 entities.", r.Output);
+        }
+
+        [Fact]
+        public void ExNetZoomFitsTheViewToTheExtents()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "jdraw-zoom-" + Guid.NewGuid().ToString("N") + ".dwg");
+            try
+            {
+                HostRun.Host("NETLOAD DotNetExamples.dll", "CIRCLE", "1,2", "5", "ExDrawLine", "0,0", "30,0", "", "ExNetZoom", "SAVEAS " + file);
+                string saved = File.ReadAllText(file);
+                Assert.Contains("HEADER VIEWCTR p:13,2,0", saved);
+                Assert.Contains("HEADER VIEWSIZE d:10", saved);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TraceBoundaryLispTestPassesOnItsDrawingAndFailsWithoutIt()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "OPEN " + TraceBoundaryDrawing, "(DotNet_UnitTest_TraceBoundary)");
+            Assert.Contains("(DotNet_UnitTest_TraceBoundary)" + Environment.NewLine + "0" + Environment.NewLine, r.Output);
+            // Only lines and polylines bound a region: around a circle there is none (1, plus 100 for the first seed).
+            r = HostRun.Host("NETLOAD DotNetExamples.dll", "CIRCLE", "0,10", "3", "(DotNet_UnitTest_TraceBoundary)");
+            Assert.Contains("(DotNet_UnitTest_TraceBoundary)" + Environment.NewLine + "101" + Environment.NewLine, r.Output);
+        }
+
+        [Fact]
+        public void HatchFromPointAppendsTheBoundaryAndAnAssociativeSolidHatch()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "OPEN " + TraceBoundaryDrawing, "HatchFromPoint", "80,18", "HatchFromPoint", "200,200", "LIST");
+            Match hatch = Regex.Match(r.Output, @"(\w+)  HATCH  .*PatternName=""SOLID""  Associative=True  Loops=\[(\w+)\]  LoopTypes=\[0\]  Area=605.119");
+            Assert.True(hatch.Success, r.Output);
+            Assert.Matches(hatch.Groups[2].Value + @"  LWPOLYLINE  Vertices=\(16 numbers\)  Elevation=0  Closed=True.*Reactors=\[" + hatch.Groups[1].Value + @"\]", r.Output);
+            Assert.Equal(1, Count(r.Output, "  HATCH  "));
+        }
+
+        [Fact]
+        public void BoundaryWithIslandsLeavesThemOutOfTheHatch()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "OPEN " + TraceBoundaryDrawing, "HatchFromPoint", "50,38", "LIST");
+            // The frame (105 x 45) less the octagon and the triangle inside it.
+            Assert.Matches(@"HATCH  .*Loops=\[\w+,\w+,\w+\]  LoopTypes=\[0,0,0\]  Area=4119.538", r.Output);
+        }
+
+        [Fact]
+        public void ExFindInterferenceBetweenSolidsKeepsTheCommonPartInRed()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExFindInterferenceBetweenSolids", "LIST");
+            Assert.Matches(@"3DSOLID  .*Origin=\(5,5,0\).*Volume=350  Color=7", r.Output);
+            Assert.Matches(@"3DSOLID  .*Volume=1570\.\d+  Color=4", r.Output);
+            // The box x 2.5..7.5, y 1.5..8.5, z -5..5 within the cylinder of radius 5: 40.41 (the cylinder has 128 sides).
+            Match common = Regex.Match(r.Output, @"3DSOLID  .*Volume=(40\.\d+)  Color=1");
+            Assert.True(common.Success, r.Output);
+            Assert.InRange(double.Parse(common.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 40.3, 40.42);
+        }
+
+        private static readonly string BlocksDrawing = Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "Blocks.dwg"));
+
+        [Fact]
+        public void SetWidthStoresTheWidthAndRegistersTheApplicationOnce()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "jdraw-width-" + Guid.NewGuid().ToString("N") + ".dwg");
+            try
+            {
+                RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDrawLine", "0,0", "10,0", "10,10", "", "CIRCLE", "0,0", "1",
+                    "SetWidth", "ALL", "", "2", "SetWidth", "15", "", "-1", "", "LIST", "SAVEAS " + file);
+                Assert.Contains("3 found, 1 filtered out, 2 total", r.Output);
+                Assert.Contains("Value must be positive and nonzero.", r.Output);
+                Assert.Matches(@"LINE  StartPoint=\(0,0,0\)  EndPoint=\(10,0,0\).*XData=\[1001:""LINE_OVERRULE"" 1040:2\]", r.Output);
+                Assert.Matches(@"LINE  StartPoint=\(10,0,0\)  EndPoint=\(10,10,0\).*XData=\[1001:""LINE_OVERRULE"" 1040:2\]", r.Output);
+                Assert.Single(Regex.Matches(File.ReadAllText(file), @"OBJECT \w+ APPID \w+\s+Name s:LINE_OVERRULE"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TloListsDrawsAndExplodesWideLinesThroughItsOverrules()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDrawLine", "0,0", "10,0", "", "ExDrawLine", "0,5", "10,5", "", "SetWidth", "LAST", "", "2",
+                "TLO", "LIST", "EXPLODE", "ALL", "", "LIST", "TLO", "REGEN");
+            // The wide line draws as two lines and a circle; the other one as itself.
+            Assert.Contains("Regenerating model: drawn 3 LINE, 1 CIRCLE.", r.Output);
+            Assert.Contains("     Double Line:" + Environment.NewLine + "       Width: 2", r.Output);
+            Assert.Single(Regex.Matches(r.Output, "Double Line:"));
+            // A plain line cannot be exploded; the wide one becomes its two sides, without the width.
+            Assert.Contains("1 was not able to be exploded.", r.Output);
+            Assert.Contains("LINE  StartPoint=(0,4,0)  EndPoint=(10,4,0)  Layer=\"0\"  Color=256  Linetype=\"ByLayer\"  LineWeight=-1" + Environment.NewLine, r.Output);
+            Assert.Contains("LINE  StartPoint=(0,6,0)  EndPoint=(10,6,0)  Layer=\"0\"  Color=256  Linetype=\"ByLayer\"  LineWeight=-1" + Environment.NewLine, r.Output);
+            // Overruling off again: every entity draws as itself.
+            Assert.Contains("Regenerating model: drawn 3 LINE.", r.Output);
+        }
+
+        [Fact]
+        public void ExEditMTextAsksForTheNewContentsOfThePickedMText()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "OPEN " + BlocksDrawing, "ExEditMText", "1F", "20", "Hello world", "ExEditMText", "20", "", "LIST");
+            Assert.Contains("Please, select MText.", r.Output);
+            Assert.Contains("Enter new text <Hello>: Hello world", r.Output);
+            Assert.Contains("Enter new text <Hello world>: ", r.Output);
+            Assert.Contains("MTEXT  Location=(5,5,0)  Contents=\"Hello world\"", r.Output);
+        }
+
+        [Fact]
+        public void ExAdvancedBlockTellsTheBlockIsStatic()
+        {
+            RunResult r = HostRun.HostClosingWindow("^OK$", out int closed, "NETLOAD DotNetExamples.dll", "OPEN " + BlocksDrawing, "ExAdvancedBlock", "1F", "1D", "ExHello");
+            Assert.Contains("Select only a BLOCK.", r.Output);
+            Assert.Equal(1, closed);
+            Assert.Contains("Regenerating model: drawn 2 INSERT, 1 LINE, 1 MTEXT.", r.Output);
+            Assert.Contains("Hello from DotNetExamples!", r.Output);
+        }
+
+        [Fact]
+        public void ExCreateBlockImageSavesOneImagePerBlockReference()
+        {
+            string[] images = { Path.Combine(HostRun.BinDir, "Door_14.bmp"), Path.Combine(HostRun.BinDir, "Window_15.bmp") };
+            try
+            {
+                RunResult r = HostRun.HostClosingWindow("Save Block Image", out int closed, "NETLOAD DotNetExamples.dll", "OPEN " + BlocksDrawing,
+                    "ExCreateBlockImage", "1F", "", "ExCreateBlockImage", "ALL", "");
+                Assert.Contains("1 found, 1 filtered out, 0 total", r.Output);
+                Assert.Equal(2, closed);
+                foreach (string image in images)
+                {
+                    // The code saves the image in its own format (PNG), 100 by 100.
+                    byte[] bytes = File.ReadAllBytes(image);
+                    Assert.Equal(0x89, bytes[0]);
+                    Assert.Equal(100, bytes[19] | bytes[18] << 8);
+                    Assert.Equal(100, bytes[23] | bytes[22] << 8);
+                }
+            }
+            finally
+            {
+                Array.ForEach(images, File.Delete);
+            }
+        }
+
+        [Fact]
+        public void ExSelectionThumbnailShowsTheImageInAModalForm()
+        {
+            RunResult r = HostClosingForm("^ExSelectionThumbnail$", out int closed, "NETLOAD DotNetExamples.dll", "OPEN " + BlocksDrawing,
+                "ExSelectionThumbnail", "", "ExSelectionThumbnail", "ALL", "", "ExHello");
+            Assert.Equal(1, closed);
+            Assert.Contains("4 found, 4 total", r.Output);
+            Assert.Contains("Hello from DotNetExamples!", r.Output);
+        }
+
+        // A form without buttons closes as a window manager would close it: WM_DELETE_WINDOW (X11).
+        [StructLayout(LayoutKind.Sequential)]
+        private struct XClientMessageEvent
+        {
+            public int Type;
+            public IntPtr Serial;
+            public int SendEvent;
+            public IntPtr Display;
+            public IntPtr Window;
+            public IntPtr MessageType;
+            public int Format;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 17)]
+            public IntPtr[] Data;
+        }
+
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(string display);
+
+        [DllImport("libX11")]
+        private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+
+        [DllImport("libX11")]
+        private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref XClientMessageEvent e);
+
+        [DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        private static RunResult HostClosingForm(string title, out int closed, params string[] lines)
+        {
+            closed = 0;
+            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(HostRun.BinDir, "Host.exe") + "\"")
+            {
+                WorkingDirectory = HostRun.BinDir,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            using (Process process = Process.Start(info))
+            {
+                var output = process.StandardOutput.ReadToEndAsync();
+                var error = process.StandardError.ReadToEndAsync();
+                process.StandardInput.Write(string.Join("\n", lines) + "\n");
+                process.StandardInput.Close();
+                DateTime deadline = DateTime.Now.AddSeconds(60);
+                while (!process.HasExited && DateTime.Now < deadline)
+                {
+                    var search = new ProcessStartInfo("xdotool", "search --onlyvisible --name \"" + title + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+                    string window;
+                    using (Process xdotool = Process.Start(search))
+                    {
+                        window = xdotool.StandardOutput.ReadToEnd().Trim().Split('\n')[0];
+                        xdotool.WaitForExit();
+                    }
+                    if (window.Length > 0)
+                    {
+                        Thread.Sleep(500);
+                        IntPtr display = XOpenDisplay(null);
+                        var e = new XClientMessageEvent
+                        {
+                            Type = 33,
+                            Window = new IntPtr(long.Parse(window)),
+                            MessageType = XInternAtom(display, "WM_PROTOCOLS", false),
+                            Format = 32,
+                            Data = new IntPtr[17],
+                        };
+                        e.Data[0] = XInternAtom(display, "WM_DELETE_WINDOW", false);
+                        XSendEvent(display, e.Window, false, IntPtr.Zero, ref e);
+                        XCloseDisplay(display);
+                        closed++;
+                        Thread.Sleep(500);
+                    }
+                    Thread.Sleep(250);
+                }
+                if (!process.WaitForExit(5000))
+                {
+                    process.Kill();
+                }
+                return new RunResult { Output = output.Result + error.Result, ExitCode = process.ExitCode };
+            }
+        }
+
+        // ---- the rules of the engine, called in Engine.dll ------------------------------------------
+
+        private static readonly Assembly EngineAssembly = Assembly.LoadFrom(Path.Combine(HostRun.BinDir, "Engine.dll"));
+
+        private static object Call(string type, string method, params object[] args) =>
+            EngineAssembly.GetType("Engine." + type, true).GetMethod(method).Invoke(null, args);
+
+        private static object Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method).Invoke(target, args);
+
+        private static object Get(object target, string property) => target.GetType().GetProperty(property).GetValue(target);
+
+        [Fact]
+        public void AbortRestoresChangesAndDropsAddedObjectsWhileCommitKeepsThem()
+        {
+            object d = Call("Drawing", "CreateDefault");
+            long space = (long)Get(Call(d, "get_ModelSpace"), "Handle");
+            Call(d, "StartTransaction");
+            object kept = Call(d, "Add", "LINE", space);
+            Call(kept, "Set", "Color", 1);
+            Call(d, "Commit");
+
+            Call(d, "StartTransaction");
+            Call(kept, "Set", "Color", 3);
+            Call(d, "StartTransaction");
+            object inner = Call(d, "Add", "CIRCLE", space);
+            Call(d, "Commit");
+            Assert.False((bool)Get(inner, "IsErased"));
+            Call(d, "Abort");
+
+            Assert.Equal(1, ((Dictionary<string, object>)Get(kept, "Values"))["Color"]);
+            Assert.True((bool)Get(inner, "IsErased"));
+            Assert.Single((IEnumerable<long>)Get(Call(d, "get_ModelSpace"), "Entries"));
+        }
+
+        [Fact]
+        public void SolidsInterfereOnlyWhenTheyShareVolume()
+        {
+            double[] box = (double[])Call("Geometry", "Box", 2.0, 2.0, 2.0);
+            Func<double, double[]> moved = dx => (double[])Call("Geometry", "TransformFaces", new double[] { 1, 0, 0, dx, 0, 1, 0, 0, 0, 0, 1, 0 }, box);
+            Assert.True((bool)Call("Geometry", "Interferes", box, moved(1.5)));
+            Assert.Equal(2.0, (double)Call("Geometry", "Volume", Call("Geometry", "Intersection", box, moved(1.5))), 9);
+            // Touching faces share no volume; apart they share nothing.
+            Assert.False((bool)Call("Geometry", "Interferes", box, moved(2.0)));
+            Assert.False((bool)Call("Geometry", "Interferes", box, moved(5.0)));
+            double[] cone = (double[])Call("Geometry", "Frustum", 3.0, 1.0, 1.0, 0.0);
+            Assert.Equal(Math.PI, (double)Call("Geometry", "Volume", cone), 2);
+        }
+
+        [Fact]
+        public void BoundaryIsTheSmallestClosedRegionAroundThePoint()
+        {
+            // A square cut by a diagonal, with a dangling line inside; a point in each half, one outside.
+            var segments = new List<double[]>
+            {
+                new double[] { 0, 0, 4, 0 }, new double[] { 4, 0, 4, 4 }, new double[] { 4, 4, 0, 4 }, new double[] { 0, 4, 0, 0 },
+                new double[] { -1, -1, 5, 5 }, new double[] { 1, 3, 1.5, 3.5 },
+            };
+            var lower = (List<double[]>)Call("Geometry", "TraceBoundary", segments, 3.0, 1.0, true);
+            Assert.Single(lower);
+            Assert.Equal(6, lower[0].Length);
+            Assert.Equal(8.0, (double)Call("Geometry", "Area", lower[0]), 9);
+            var upper = (List<double[]>)Call("Geometry", "TraceBoundary", segments, 1.0, 2.0, true);
+            Assert.Equal(8.0, (double)Call("Geometry", "Area", upper[0]), 9);
+            Assert.Empty((List<double[]>)Call("Geometry", "TraceBoundary", segments, 9.0, 9.0, true));
+        }
+    }
+}

@@ -1,0 +1,309 @@
+// The application's windows, dialogs, palettes and automation (issue 12), through the host.
+// The Windows Forms jobs open real windows: they need a display (xvfb-run) and xdotool, which finds
+// the windows and clicks their buttons; a window is closed as a window manager would (WM_DELETE_WINDOW).
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class WindowTests
+    {
+        [Fact]
+        public void RegisteredCircleMenuIsShownAndRunsThePickedItem()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExRegisterContextMenu", "CONTEXTMENU CIRCLE", "2", "CONTEXTMENU AcDbCircle", "4",
+                "CONTEXTMENU LINE", "CONTEXTMENU CIRCLE", "1");
+            Assert.Contains("  1 Test 1 submenu >\n    2 Test 1-1\n    3 Test 1-2\n  4 Test 2", r.Output.Replace("\r", ""));
+            Assert.Contains("Item number: 2\n\nTest 1-1", r.Output.Replace("\r", ""));
+            Assert.Contains("Item number: 4\n\nTest 2", r.Output.Replace("\r", ""));
+            Assert.Contains("No context menu for LINE.", r.Output);
+            // A submenu's own number runs nothing.
+            Assert.Contains("Item number: 1\nNo such item.", r.Output.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void UnregisteredCircleMenuIsGone()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExUnregisterContextMenu", "ExRegisterContextMenu", "ExUnregisterContextMenu", "CONTEXTMENU CIRCLE");
+            Assert.DoesNotContain("Error in command", r.Output);
+            Assert.Contains("No context menu for CIRCLE.", r.Output);
+        }
+
+        [Fact]
+        public void StatusBarListsItsPanesAndMarksTheCoordinates()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStatusBarCheck");
+            Assert.Contains("Pane count = 9", r.Output);
+            Assert.Contains("Pane 1/9 \"0.0000, 0.0000, 0.0000\" style = 0 << coordinates", r.Output);
+            Assert.Contains("Pane 2/9 \"SNAP\" style = 0\n", r.Output.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void PrinterStyleSheetDirIsTheHostsPlotStyleFolder()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExPrinterStyleSheetDir");
+            Assert.Contains("PrinterStyleSheetDir is \"" + Path.Combine(HostRun.BinDir, "PlotStyles") + "\"", r.Output);
+        }
+
+        [Fact]
+        public void LinetypeDialogStartsFromTheCurrentLinetype()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExLinetypeDialog", "Dashed", "Continuous", "ExLinetypeDialog", "", "ExLinetypeDialog");
+            string output = r.Output.Replace("\r", "");
+            Assert.Contains("Linetype <ByLayer>: Dashed\nNo such linetype.\nLinetype <ByLayer>: Continuous\n\nSelected linetype Id: ", output);
+            // An empty answer keeps the preset; the end of input cancels.
+            Assert.Equal(2, output.Split(new[] { "Selected linetype Id: " }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("Dialog canceled.", output);
+        }
+
+        [Fact]
+        public void LineWeightDialogStartsFromTheCurrentLineWeight()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExLineWeightDialog", "thick", "24", "25", "ExLineWeightDialog", "ByBlock");
+            string output = r.Output.Replace("\r", "");
+            Assert.Contains("<ByLayer>: thick\nNot a lineweight.", output);
+            Assert.Contains("<ByLayer>: 24\nNot a lineweight.", output);
+            Assert.Contains("Selected LineWeight: 25", output);
+            Assert.Contains("Selected LineWeight: -2", output);
+        }
+
+        [Fact]
+        public void ColorDialogStartsFromTheCurrentColor()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExColorDialog", "1", "ExColorDialog", "300", "10,20,30", "ExColorDialog", "");
+            string output = r.Output.Replace("\r", "");
+            Assert.Contains("<BYLAYER>: 1\n\nSelected color: 1", output);
+            Assert.Contains("<BYLAYER>: 300\nNot a colour.", output);
+            Assert.Contains("Selected color: 10,20,30", output);
+            Assert.Contains("Selected color: BYLAYER", output);
+        }
+
+        [Fact]
+        public void OpenFileDialogAddsTheDefaultExtension()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExOpenFileDialog", "my drawing", "ExOpenFileDialog", "");
+            string output = r.Output.Replace("\r", "");
+            Assert.Contains("Selected Files:\n  my drawing.dwg", output);
+            Assert.Contains("Title: \n\nDialog canceled.", output);
+        }
+
+        [Fact]
+        public void SaveFileDialogAllowsAnyExtension()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExSaveFileDialog", "out.txt", "ExSaveFileDialog", "plan");
+            Assert.Contains("Selected File: out.txt", r.Output);
+            Assert.Contains("Selected File: plan\n", r.Output.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void ComInterfacePromptsOnTheCommandLine()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExComInterface");
+            Assert.Contains("\nThis message is printed from .NET command via COM interface\n", r.Output.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void MainWindowTitleIsShownInAMessageBox()
+        {
+            using (var host = new LiveHost())
+            {
+                host.Send("NETLOAD DotNetExamples.dll");
+                host.Send("ExNetTestMainWindow");
+                // The message box's OK button ends the command.
+                Xdo("mousemove --window " + FindWindow("^OK$") + " 40 11 click 1");
+                host.Send("ExComInterface");
+                host.WaitFor("via COM interface");
+            }
+        }
+
+        [Fact]
+        public void FormRetryPicksAnEntityAndReopens()
+        {
+            using (var host = new LiveHost())
+            {
+                host.Send("NETLOAD DotNetExamples.dll");
+                host.Send("ExDrawLine");
+                host.Send("0,0");
+                host.Send("10,10");
+                host.Send("");
+                host.Send("ExForm");
+                string form = FindWindow("ExWindowForm");
+                // "Select Entity (closing dialog)" closes with Retry: the command prompts, then shows the form again.
+                Xdo("mousemove --window " + form + " 120 25 click 1");
+                host.Send("14");
+                Thread.Sleep(1500);
+                // The form shows again. (Under Mono a closed dialog keeps its last result, Retry, so
+                // closing it would only loop; the test ends here.)
+                FindWindow("ExWindowForm");
+                Assert.Contains("Select Entity: 14", host.Output);
+                Assert.DoesNotContain("Error in command", host.Output);
+                host.Kill();
+                Assert.DoesNotContain("Error in command", host.Output);
+            }
+        }
+
+        [Fact]
+        public void PaletteAppliesAndAsksBeforeClosing()
+        {
+            using (var host = new LiveHost())
+            {
+                host.Send("NETLOAD DotNetExamples.dll");
+                host.Send("ExPaletteSet");
+                string palette = FindWindow("Palette Set Example");
+                // Docked left: at the screen's left edge.
+                Assert.Contains("Position: 0,0", Xdo("getwindowgeometry " + palette));
+                Xdo("mousemove --window " + palette + " 121 372 click 1");
+                host.WaitFor("Palette settings applied.");
+                // No vetoes the close; Yes hides the palette and tells its Close handler.
+                CloseWindow(palette);
+                Xdo("mousemove --window " + FindWindow("Confirm") + " 150 50 click 1");
+                Thread.Sleep(1000);
+                Assert.Contains(palette, Xdo("search --onlyvisible --name \"Palette Set Example\""));
+                CloseWindow(palette);
+                Xdo("mousemove --window " + FindWindow("Confirm") + " 57 50 click 1");
+                host.WaitFor("PaletteSet closed");
+                Assert.Equal("", Xdo("search --onlyvisible --name \"Palette Set Example\"").Trim());
+                // The next run shows it again.
+                host.Send("ExPaletteSet");
+                Assert.Equal(palette, FindWindow("Palette Set Example"));
+            }
+        }
+
+        // The window of that name once it shows (and has had a moment to draw itself).
+        private static string FindWindow(string name)
+        {
+            string window = Xdo("search --sync --onlyvisible --name \"" + name + "\"").Trim().Split('\n')[0];
+            Thread.Sleep(1000);
+            return window;
+        }
+
+        private static string Xdo(string arguments)
+        {
+            var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process process = Process.Start(info))
+            {
+                string output = process.StandardOutput.ReadToEndAsync().Result;
+                if (!process.WaitForExit(20000))
+                {
+                    process.Kill();
+                    throw new TimeoutException("xdotool " + arguments);
+                }
+                return output;
+            }
+        }
+
+        // Asks a window to close, as a window manager's close button does.
+        private static void CloseWindow(string window)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            var e = new XClientMessageEvent
+            {
+                type = 33,
+                window = new IntPtr(long.Parse(window)),
+                message_type = XInternAtom(display, "WM_PROTOCOLS", false),
+                format = 32,
+                data0 = XInternAtom(display, "WM_DELETE_WINDOW", false),
+            };
+            XSendEvent(display, e.window, false, IntPtr.Zero, ref e);
+            XFlush(display);
+            XCloseDisplay(display);
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct XClientMessageEvent
+        {
+            public int type;
+            public IntPtr serial;
+            public int send_event;
+            public IntPtr display;
+            public IntPtr window;
+            public IntPtr message_type;
+            public int format;
+            public IntPtr data0, data1, data2, data3, data4;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 12)]
+            public IntPtr[] pad;
+        }
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")]
+        private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref XClientMessageEvent e);
+        [DllImport("libX11.so.6")]
+        private static extern int XFlush(IntPtr display);
+        [DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        // The host as a process that is typed into line by line while its windows are open.
+        private sealed class LiveHost : IDisposable
+        {
+            private readonly Process m_process;
+            private readonly StringBuilder m_output = new StringBuilder();
+
+            public LiveHost()
+            {
+                var info = new ProcessStartInfo("mono", "\"" + Path.Combine(HostRun.BinDir, "Host.exe") + "\"")
+                {
+                    WorkingDirectory = HostRun.BinDir,
+                    UseShellExecute = false,
+                    RedirectStandardInput = true,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                };
+                m_process = Process.Start(info);
+                m_process.OutputDataReceived += (s, e) => { lock (m_output) m_output.Append(e.Data).Append('\n'); };
+                m_process.ErrorDataReceived += (s, e) => { lock (m_output) m_output.Append(e.Data).Append('\n'); };
+                m_process.BeginOutputReadLine();
+                m_process.BeginErrorReadLine();
+            }
+
+            public string Output
+            {
+                get { lock (m_output) return m_output.ToString(); }
+            }
+
+            public void Send(string line)
+            {
+                m_process.StandardInput.WriteLine(line);
+                m_process.StandardInput.Flush();
+                Thread.Sleep(300);
+            }
+
+            // Waits for text that a whole line holds (the output is read a line at a time).
+            public void WaitFor(string text)
+            {
+                for (int i = 0; i < 200 && !Output.Contains(text); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.Contains(text, Output);
+            }
+
+            public void Kill()
+            {
+                m_process.Kill();
+                m_process.WaitForExit();
+            }
+
+            public void Dispose()
+            {
+                if (m_process.HasExited)
+                {
+                    return;
+                }
+                m_process.StandardInput.Close();
+                if (!m_process.WaitForExit(20000))
+                {
+                    m_process.Kill();
+                    throw new TimeoutException("the host did not end: " + Output);
+                }
+            }
+        }
+    }
+}
