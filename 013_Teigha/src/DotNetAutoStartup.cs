@@ -5,7 +5,8 @@
  * ICommandLineCallable attribute (CommandMethod, LispFunction, or any other such attribute) is
  * registered with the host's command table under its global and local names. When a registered
  * command runs, the host calls back and the method is invoked on the object CMD_METHOD keeps for the
- * active document. Assemblies beside a loaded one resolve through LoadFromSameFolder. When the host
+ * active document, until that document closes. Assemblies beside a loaded one resolve through
+ * LoadFromSameFolder. When the host
  * quits it calls Terminate, which terminates the extension applications. A Lisp function gets its
  * arguments as a ResultBuffer (null when there are none), and its value goes back to the host's Lisp.
  */
@@ -30,6 +31,7 @@ internal static class DotNetAutoStartup
 		Handlers handlers = new Handlers(pCommands);
 		AppDomain.CurrentDomain.AssemblyResolve += handlers.LoadFromSameFolder;
 		AppDomain.CurrentDomain.AssemblyLoad += handlers.NetLoadEvent;
+		Module1.OnDocumentClosed(document => CMD_METHOD.destroyDocumentDictionary((IcApDocument*)document.ToPointer()));
 	}
 
 	internal static void Terminate()

@@ -111,6 +111,9 @@ namespace Engine
         /// <summary>Raised when the host quits.</summary>
         public static event EventHandler Quitting;
 
+        /// <summary>Raised when a document has closed.</summary>
+        public static event Action<HostDocument> DocumentClosed;
+
         public static void Start()
         {
             if (ActiveDocument == null)
@@ -166,6 +169,7 @@ namespace Engine
                 reactor.CloseWillStart();
             }
             Documents.Remove(doc);
+            DocumentClosed?.Invoke(doc);
             if (ActiveDocument == doc)
             {
                 if (Documents.Count > 0)

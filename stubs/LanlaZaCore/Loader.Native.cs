@@ -21,6 +21,12 @@ internal partial class Module1
 		Session.AddCommand(new HostCommand(group, globalName, localName, (int)flags, (flags & CommandFlags.Defun) != 0, callback));
 	}
 
+	/// <summary>Has the host tell the loader of each document that closes.</summary>
+	internal static void OnDocumentClosed(Action<IntPtr> callback)
+	{
+		Session.DocumentClosed += document => callback(Native.Ptr(document));
+	}
+
 	/// <summary>The host's active document.</summary>
 	internal unsafe static IcApDocument* GetActiveDocument()
 	{
