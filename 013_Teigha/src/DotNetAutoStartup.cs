@@ -6,9 +6,9 @@
  * registered with the host's command table under its global and local names. When a registered
  * command runs, the host calls back and the method is invoked on the object CMD_METHOD keeps for the
  * active document, until that document closes. Assemblies beside a loaded one resolve through
- * LoadFromSameFolder. When the host
- * quits it calls Terminate, which terminates the extension applications. A Lisp function gets its
- * arguments as a ResultBuffer (null when there are none), and its value goes back to the host's Lisp.
+ * LoadFromSameFolder. When the host quits it calls Terminate, which terminates the extension
+ * applications. A Lisp function gets its arguments as a ResultBuffer (null when there are none), and
+ * its value goes back to the host's Lisp.
  */
 using System;
 using System.Collections.Generic;
