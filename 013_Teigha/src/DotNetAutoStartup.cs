@@ -8,7 +8,8 @@
  * active document, until that document closes. Assemblies beside a loaded one resolve through
  * LoadFromSameFolder. When the host quits it calls Terminate, which terminates the extension
  * applications. A Lisp function gets its arguments as a ResultBuffer (null when there are none), and
- * its value goes back to the host's Lisp.
+ * its value goes back to the host as a ResultBuffer (null for nil). An assembly loaded again is not
+ * scanned again.
  */
 using System;
 using System.Collections.Generic;
@@ -24,6 +25,8 @@ internal static class DotNetAutoStartup
 	private static readonly List<IExtensionApplication> s_applications = new List<IExtensionApplication>();
 
 	private static readonly List<string> s_folders = new List<string>();
+
+	private static readonly List<Assembly> s_assemblies = new List<Assembly>();
 
 	internal unsafe static void Initialize()
 	{
@@ -64,10 +67,11 @@ internal static class DotNetAutoStartup
 
 	internal unsafe static void OnNetLoadEvent(DotNetCommands* pCommands, Assembly assembly)
 	{
-		if (assembly.IsDynamic || assembly.GlobalAssemblyCache)
+		if (assembly.IsDynamic || assembly.GlobalAssemblyCache || s_assemblies.Contains(assembly))
 		{
 			return;
 		}
+		s_assemblies.Add(assembly);
 		string folder = Path.GetDirectoryName(assembly.Location);
 		if (!s_folders.Contains(folder))
 		{
@@ -121,7 +125,7 @@ internal static class DotNetAutoStartup
 					CMD_METHOD command = new CMD_METHOD(assembly, type, method);
 					if ((callable.Flags & CommandFlags.Defun) != 0)
 					{
-						Module1.AddCommand(callable.GroupName, callable.GlobalName, callable.LocalizedNameId, callable.Flags, arguments => DotNetAutoStartup.ToLisp(DotNetAutoStartup.Invoke(command, new object[] { DotNetAutoStartup.ToResultBuffer(arguments) })));
+						Module1.AddLispFunction(callable.GroupName, callable.GlobalName, callable.LocalizedNameId, callable.Flags, arguments => DotNetAutoStartup.ToResultBuffer(DotNetAutoStartup.Invoke(command, new object[] { arguments })));
 					}
 					else
 					{
@@ -159,114 +163,47 @@ internal static class DotNetAutoStartup
 		}
 	}
 
-	/// <summary>The host's Lisp values as a ResultBuffer: a list of two or three numbers is a point.</summary>
-	private static ResultBuffer ToResultBuffer(object[] arguments)
-	{
-		if (arguments == null || arguments.Length == 0)
-		{
-			return null;
-		}
-		ResultBuffer buffer = new ResultBuffer();
-		foreach (object argument in arguments)
-		{
-			DotNetAutoStartup.AddLisp(buffer, argument);
-		}
-		return buffer;
-	}
-
-	private static void AddLisp(ResultBuffer buffer, object value)
+	/// <summary>A Lisp function's value as the host takes it back: null for nil, else a ResultBuffer.</summary>
+	private static ResultBuffer ToResultBuffer(object value)
 	{
 		switch (value)
 		{
 			case null:
-				buffer.Add(new TypedValue(5019));
-				break;
-			case int n:
-				buffer.Add(n >= short.MinValue && n <= short.MaxValue ? new TypedValue(5003, (short)n) : new TypedValue(5010, n));
-				break;
-			case double d:
-				buffer.Add(new TypedValue(5001, d));
-				break;
-			case string s:
-				buffer.Add(new TypedValue((int)LispDataType.Text, s));
-				break;
-			case List<object> list when (list.Count == 2 || list.Count == 3) && list.TrueForAll(x => x is int || x is double):
-				double[] c = list.ConvertAll(x => Convert.ToDouble(x)).ToArray();
-				buffer.Add(c.Length == 2 ? new TypedValue(5002, new Point2d(c[0], c[1])) : new TypedValue((int)LispDataType.Point3d, new Point3d(c[0], c[1], c[2])));
-				break;
-			case List<object> list:
-				buffer.Add(new TypedValue((int)LispDataType.ListBegin));
-				list.ForEach(x => DotNetAutoStartup.AddLisp(buffer, x));
-				buffer.Add(new TypedValue((int)LispDataType.ListEnd));
-				break;
-			case Engine.LispDottedPair pair:
-				buffer.Add(new TypedValue((int)LispDataType.ListBegin));
-				DotNetAutoStartup.AddLisp(buffer, pair.Car);
-				DotNetAutoStartup.AddLisp(buffer, pair.Cdr);
-				buffer.Add(new TypedValue((int)LispDataType.DottedPair));
-				break;
+			case false:
+				return null;
+			case ObjectId id when id.IsNull:
+				return null;
+			case ResultBuffer buffer:
+				return buffer;
+			case TypedValue typed:
+				return new ResultBuffer(typed);
 			default:
-				buffer.Add(new TypedValue(5021));
-				break;
+				return new ResultBuffer(new TypedValue((int)DotNetAutoStartup.GetLispDataType(value), value));
 		}
 	}
 
-	/// <summary>A Lisp function's value as the host's Lisp holds it.</summary>
-	private static object ToLisp(object value)
+	private static LispDataType GetLispDataType(object value)
 	{
 		switch (value)
 		{
-			case ResultBuffer buffer:
-				TypedValue[] values = buffer.AsArray();
-				int i = 0;
-				List<object> items = DotNetAutoStartup.ReadLisp(values, ref i);
-				return items.Count == 1 ? items[0] : items.Count == 0 ? null : items;
-			case TypedValue typed:
-				return DotNetAutoStartup.ToLisp(typed.Value);
-			case Point3d p:
-				return new List<object> { p.X, p.Y, p.Z };
-			case Point2d p:
-				return new List<object> { p.X, p.Y };
-			case short n:
-				return (int)n;
-			case bool b:
-				return b ? (object)new Engine.LispSymbol("T") : null;
-			case ObjectId id:
-				return id.IsNull ? null : new Engine.EntityName(id.Handle.Value);
-			case LanlaZa.EditorInput.SelectionSet selection:
-				return new Engine.SelectionName(Array.ConvertAll(selection.GetObjectIds(), x => x.Handle.Value));
+			case true:
+				return LispDataType.T_atom;
+			case short _:
+				return LispDataType.Int16;
+			case int _:
+				return LispDataType.Int32;
+			case double _:
+				return LispDataType.Double;
+			case Point2d _:
+				return LispDataType.Point2d;
+			case Point3d _:
+				return LispDataType.Point3d;
+			case ObjectId _:
+				return LispDataType.ObjectId;
+			case LanlaZa.EditorInput.SelectionSet _:
+				return LispDataType.SelectionSet;
 			default:
-				return value;
+				return LispDataType.Text;
 		}
-	}
-
-	/// <summary>Reads TypedValues up to a list's end: list begin and end nest, a dotted pair closes a pair.</summary>
-	private static List<object> ReadLisp(TypedValue[] values, ref int i)
-	{
-		List<object> items = new List<object>();
-		while (i < values.Length)
-		{
-			TypedValue value = values[i++];
-			switch ((int)value.TypeCode)
-			{
-				case (int)LispDataType.ListBegin:
-					List<object> inner = DotNetAutoStartup.ReadLisp(values, ref i);
-					items.Add(values[i - 1].TypeCode == (int)LispDataType.DottedPair && inner.Count == 2 ? new Engine.LispDottedPair(inner[0], inner[1]) : (object)inner);
-					break;
-				case (int)LispDataType.ListEnd:
-				case (int)LispDataType.DottedPair:
-					return items;
-				case 5019:
-					items.Add(null);
-					break;
-				case 5021:
-					items.Add(new Engine.LispSymbol("T"));
-					break;
-				default:
-					items.Add(DotNetAutoStartup.ToLisp(value.Value));
-					break;
-			}
-		}
-		return items;
 	}
 }

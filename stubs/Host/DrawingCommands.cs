@@ -4,7 +4,7 @@
  * active document's drawing, LIST prints each entity of the current space on one line, EXPLODE
  * replaces the selected entities by their parts, REGEN draws the current space and tells what it drew
  * (LIST, EXPLODE and drawing go through the overrules that apply: Engine.Overrules).
- * CIRCLE draws a circle from its centre and radius (or diameter), or through three points (3P); it
+ * CIRCLE draws a circle from its centre and radius, or through three points (3P); it
  * stands in the session's command table, so that Editor.Command runs it too.
  */
 using System;
@@ -138,27 +138,19 @@ namespace Host
 
         private static double? AskRadius()
         {
-            bool diameter = false;
             while (true)
             {
-                Session.Write(diameter ? "Specify diameter of circle: " : "Specify radius of circle or [Diameter]: ");
+                Session.Write("Specify radius of circle: ");
                 string answer = Session.ReadLine();
                 if (answer == null || answer.Trim().Length == 0)
                 {
                     return null;
                 }
-                if (!diameter && answer.Trim().Equals("D", StringComparison.OrdinalIgnoreCase))
+                if (double.TryParse(answer.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double value) && value > 0)
                 {
-                    diameter = true;
+                    return value;
                 }
-                else if (double.TryParse(answer.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double value) && value > 0)
-                {
-                    return diameter ? value / 2 : value;
-                }
-                else
-                {
-                    Session.WriteLine("Requires a positive numeric distance.");
-                }
+                Session.WriteLine("Requires a positive numeric distance.");
             }
         }
 

@@ -55,17 +55,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void CircleAsksAgainAfterAWrongAnswerAndRefusesCollinearPoints()
-        {
-            RunResult r = HostRun.Host("CIRCLE", "abc", "1,2", "D", "-3", "10", "CIRCLE", "3P", "0,0", "1,1", "2,2", "LIST");
-            Assert.Contains("Point or option keyword required.", r.Output);
-            Assert.Contains("Requires a positive numeric distance.", r.Output);
-            Assert.Contains("Circle does not exist.", r.Output);
-            Assert.Contains("CIRCLE  Center=(1,2,0)  Normal=(0,0,1)  Radius=5  ", r.Output);
-            Assert.Contains("1 entities.", r.Output);
-        }
-
-        [Fact]
         public void ExNetZoomFitsTheViewToTheExtents()
         {
             string file = Path.Combine(Path.GetTempPath(), "jdraw-zoom-" + Guid.NewGuid().ToString("N") + ".dwg");

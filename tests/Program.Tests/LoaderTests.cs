@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -28,6 +30,25 @@ namespace Program.Tests
         {
             RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "SPECIAL_COMMAND_PREFIX_PRINT_HELLO");
             Assert.Contains("Hello from command with custom attribute in the LanlaZa DotNetExamples library", r.Output);
+        }
+
+        [Fact]
+        public void AssemblyLoadedTwiceIsInitializedAndTerminatedOnce()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "loadertests-" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(dir);
+            string src = Path.Combine(dir, "TwiceLoaded.cs"), dll = Path.Combine(dir, "TwiceLoaded.dll");
+            File.WriteAllText(src, "public class TwiceLoaded : Teigha.Runtime.IExtensionApplication {\n" +
+                "  public void Initialize() { System.Console.WriteLine(\"TwiceLoaded.Initialize\"); }\n" +
+                "  public void Terminate() { System.Console.WriteLine(\"TwiceLoaded.Terminate\"); }\n}\n");
+            using (Process mcs = Process.Start(new ProcessStartInfo("mcs", "-nologo -target:library -out:\"" + dll + "\" -r:\"" + Path.Combine(HostRun.BinDir, "Teigha.dll") + "\" \"" + src + "\"") { UseShellExecute = false }))
+            {
+                Assert.True(mcs.WaitForExit(60000));
+                Assert.Equal(0, mcs.ExitCode);
+            }
+            RunResult r = HostRun.Host("NETLOAD " + dll, "NETLOAD " + dll, "QUIT");
+            Assert.Single(Regex.Matches(r.Output, "TwiceLoaded.Initialize"));
+            Assert.Single(Regex.Matches(r.Output, "TwiceLoaded.Terminate"));
         }
 
         [Fact]

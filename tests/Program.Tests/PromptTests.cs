@@ -1,4 +1,4 @@
-// The prompt jobs (issue 9) through the host: prompts, prompt events, Lisp functions, and the checks
+// The prompt jobs through the host: prompts, prompt events, Lisp functions, and the checks
 // the prompt classes make. Drawings/prompts.dwg holds the entities to pick: 14 LINE, 15 LINE (colour 3),
 // 16 TEXT, 17 MTEXT, 18 CIRCLE (colour 3, centre 20,0 radius 5), 19 closed LWPOLYLINE, 1A INSERT with an attribute.
 using System.IO;

@@ -1,4 +1,4 @@
-// The application's windows, dialogs, palettes and automation (issue 12), through the host.
+// The application's windows, dialogs, palettes and automation, through the host.
 // The Windows Forms jobs open real windows: they need a display (xvfb-run) and xdotool, which finds
 // the windows and clicks their buttons; a window is closed as a window manager would (WM_DELETE_WINDOW).
 using System;

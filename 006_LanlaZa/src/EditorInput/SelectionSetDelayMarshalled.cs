@@ -87,9 +87,6 @@ namespace LanlaZa.EditorInput
         internal AdsName GetAdsName() {
             AdsName result;
             result = m_adsName;
-            if (result.name1 != 0L) {
-                return result;
-            }
             return result;
         }
 

@@ -18,11 +18,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimadec(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool Dimalt
@@ -32,11 +27,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimalt(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimalt(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -48,11 +38,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimaltd(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimaltf
@@ -62,11 +47,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimaltf(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimaltf(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -78,11 +58,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimaltrnd(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe int Dimalttd
@@ -92,11 +67,6 @@ namespace Teigha.DatabaseServices
         int ret = Module1.DbDimStyleTableRecordGetDimalttd(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimalttd(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -122,11 +92,6 @@ namespace Teigha.DatabaseServices
         int ret = Module1.DbDimStyleTableRecordGetDimaltu(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimaltu(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -168,11 +133,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimarcsym(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimasz
@@ -182,11 +142,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimasz(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimasz(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -198,11 +153,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimatfit(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe int Dimaunit
@@ -212,11 +162,6 @@ namespace Teigha.DatabaseServices
         int ret = Module1.DbDimStyleTableRecordGetDimaunit(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimaunit(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -243,11 +188,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimblk(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe ObjectId Dimblk1
@@ -257,11 +197,6 @@ namespace Teigha.DatabaseServices
         ObjectId ret = Module1.DbDimStyleTableRecordGetDimblk1(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimblk1(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -273,11 +208,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimblk2(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimcen
@@ -287,11 +217,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimcen(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimcen(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -303,11 +228,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimclrd(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe Color Dimclre
@@ -317,11 +237,6 @@ namespace Teigha.DatabaseServices
         Color ret = Module1.DbDimStyleTableRecordGetDimclre(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimclre(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -333,11 +248,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimclrt(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe int Dimdec
@@ -347,11 +257,6 @@ namespace Teigha.DatabaseServices
         int ret = Module1.DbDimStyleTableRecordGetDimdec(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimdec(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -363,11 +268,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimdle(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimdli
@@ -377,11 +277,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimdli(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimdli(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -393,11 +288,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimdsep(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimexe
@@ -407,11 +297,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimexe(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimexe(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -423,11 +308,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimexo(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe int Dimfrac
@@ -437,11 +317,6 @@ namespace Teigha.DatabaseServices
         int ret = Module1.DbDimStyleTableRecordGetDimfrac(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimfrac(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -453,11 +328,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimfxlen(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool DimfxlenOn
@@ -467,11 +337,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimfxlenOn(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimfxlenOn(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -483,11 +348,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimgap(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimjogang
@@ -497,11 +357,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimjogang(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimjogang(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -513,11 +368,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimjust(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe ObjectId Dimldrblk
@@ -527,11 +377,6 @@ namespace Teigha.DatabaseServices
         ObjectId ret = Module1.DbDimStyleTableRecordGetDimldrblk(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimldrblk(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -543,11 +388,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimlfac(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool Dimlim
@@ -557,11 +397,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimlim(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimlim(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -573,11 +408,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimltex1(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe ObjectId Dimltex2
@@ -587,11 +417,6 @@ namespace Teigha.DatabaseServices
         ObjectId ret = Module1.DbDimStyleTableRecordGetDimltex2(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimltex2(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -603,11 +428,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimltype(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe int Dimlunit
@@ -617,11 +437,6 @@ namespace Teigha.DatabaseServices
         int ret = Module1.DbDimStyleTableRecordGetDimlunit(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimlunit(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -633,11 +448,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimlwd(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe LineWeight Dimlwe
@@ -647,11 +457,6 @@ namespace Teigha.DatabaseServices
         LineWeight ret = Module1.DbDimStyleTableRecordGetDimlwe(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimlwe(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -678,11 +483,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimrnd(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool Dimsah
@@ -692,11 +492,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimsah(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimsah(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -708,11 +503,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimscale(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool Dimsd1
@@ -722,11 +512,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimsd1(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimsd1(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -738,11 +523,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimsd2(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool Dimse1
@@ -752,11 +532,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimse1(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimse1(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -768,11 +543,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimse2(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool Dimsoxd
@@ -782,11 +552,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimsoxd(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimsoxd(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -798,11 +563,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtad(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe int Dimtdec
@@ -812,11 +572,6 @@ namespace Teigha.DatabaseServices
         int ret = Module1.DbDimStyleTableRecordGetDimtdec(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtdec(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -828,11 +583,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtfac(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe int Dimtfill
@@ -842,11 +592,6 @@ namespace Teigha.DatabaseServices
         int ret = Module1.DbDimStyleTableRecordGetDimtfill(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtfill(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -858,11 +603,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtfillclr(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool Dimtih
@@ -872,11 +612,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimtih(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtih(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -888,11 +623,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtix(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimtm
@@ -902,11 +632,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimtm(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtm(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -918,11 +643,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtmove(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool Dimtofl
@@ -932,11 +652,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimtofl(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtofl(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -948,11 +663,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtoh(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe bool Dimtol
@@ -962,11 +672,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimtol(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtol(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -978,11 +683,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtolj(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimtp
@@ -992,11 +692,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimtp(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtp(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -1008,11 +703,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtsz(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimtvp
@@ -1022,11 +712,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimtvp(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtvp(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -1038,11 +723,6 @@ namespace Teigha.DatabaseServices
         GC.KeepAlive(this);
         return ret;
       }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtxt(GetImpObj(), value);
-        GC.KeepAlive(this);
-      }
     }
 
     public unsafe double Dimtxtdirection
@@ -1052,11 +732,6 @@ namespace Teigha.DatabaseServices
         double ret = Module1.DbDimStyleTableRecordGetDimtxtdirection(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimtxtdirection(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
@@ -1082,11 +757,6 @@ namespace Teigha.DatabaseServices
         bool ret = Module1.DbDimStyleTableRecordGetDimupt(GetImpObj());
         GC.KeepAlive(this);
         return ret;
-      }
-      set
-      {
-        Module1.DbDimStyleTableRecordSetDimupt(GetImpObj(), value);
-        GC.KeepAlive(this);
       }
     }
 
