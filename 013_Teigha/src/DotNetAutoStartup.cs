@@ -187,7 +187,7 @@ internal static class DotNetAutoStartup
 		switch (value)
 		{
 			case true:
-				return LispDataType.T_atom;
+				return LispDataType.True;
 			case short _:
 				return LispDataType.Int16;
 			case int _:

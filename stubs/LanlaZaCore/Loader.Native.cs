@@ -79,7 +79,7 @@ internal partial class Module1
 				buffer.Add(new TypedValue((int)LispDataType.DottedPair));
 				break;
 			default:
-				buffer.Add(new TypedValue((int)LispDataType.T_atom));
+				buffer.Add(new TypedValue((int)LispDataType.True));
 				break;
 		}
 	}
@@ -115,7 +115,7 @@ internal partial class Module1
 				case (int)LispDataType.Nil:
 					items.Add(null);
 					break;
-				case (int)LispDataType.T_atom:
+				case (int)LispDataType.True:
 					items.Add(LispSymbol.T);
 					break;
 				default:

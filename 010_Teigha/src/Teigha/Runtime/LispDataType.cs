@@ -17,6 +17,6 @@ namespace Teigha.Runtime
     ListEnd = 5017,
     DottedPair = 5018,
     Nil = 5019,
-    T_atom = 5021,
+    True = 5021,
   }
 }
