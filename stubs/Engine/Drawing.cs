@@ -10,7 +10,9 @@
  * Position, Scale, Rotation; HATCH PatternType, PatternName, Associative, Loops and LoopTypes (the
  * boundary objects' handles, which list an associative hatch among their Reactors), Area; 3DSOLID
  * Faces (Engine.Geometry) placed by Origin and X/Y/ZDirection, Volume. The header holds the current
- * layer, linetype, colour, lineweight, the units (INSUNITS) and the view (VIEWCTR, VIEWSIZE).
+ * layer, linetype, colour, lineweight, the units (INSUNITS), the view (VIEWCTR, VIEWSIZE, VIEWDIR,
+ * TARGET) and the current UCS (UCSORG, UCSXDIR, UCSYDIR). A new drawing has the default view (the
+ * plan view onto the world's XY plane) and the world as its UCS; a file without them opens with those.
  * A new object (DbObject(string)) joins a drawing when the drawing adopts it.
  */
 using System;
@@ -153,7 +155,22 @@ namespace Engine
             d.Header["CELWEIGHT"] = -1;
             d.Header["INSUNITS"] = 4;
             d.Header["CurrentSpace"] = d.ModelSpace.Handle;
+            DefaultView(d);
             return d;
+        }
+
+        /// <summary>Writes the view and UCS of a new drawing into the header where it has none.</summary>
+        private static void DefaultView(Drawing d)
+        {
+            var view = new Dictionary<string, object>
+            {
+                ["VIEWCTR"] = new[] { 6.2224, 4.5, 0.0 }, ["VIEWSIZE"] = 9.0, ["VIEWDIR"] = new[] { 0.0, 0.0, 1.0 }, ["TARGET"] = new double[3],
+                ["UCSORG"] = new double[3], ["UCSXDIR"] = new[] { 1.0, 0.0, 0.0 }, ["UCSYDIR"] = new[] { 0.0, 1.0, 0.0 },
+            };
+            foreach (var pair in view.Where(p => !d.Header.ContainsKey(p.Key)))
+            {
+                d.Header[pair.Key] = pair.Value;
+            }
         }
 
         /// <summary>A new object owned by the object with that handle (0: none); an owner lists it among its entries.</summary>
@@ -340,6 +357,7 @@ namespace Engine
                     current.Values[parts[0]] = Parse(parts[1]);
                 }
             }
+            DefaultView(d);
             return d;
         }
 

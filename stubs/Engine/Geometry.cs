@@ -8,6 +8,8 @@
  *   solids interfere (the common part has a volume).
  * A solid's faces are kept as one array: for each face its vertex count, then x, y, z per vertex,
  * counterclockwise seen from outside.
+ * - the coordinate systems of a drawing's header: its current UCS, and the display coordinates of
+ *   its view (origin at the target, Z towards the viewer, X level across the view).
  */
 using System;
 using System.Collections.Generic;
@@ -437,6 +439,41 @@ namespace Engine
                 }
             }
             return Volume(Pack(result)) > 1e-12 ? result : new List<List<double[]>>();
+        }
+
+        // ---- coordinate systems -------------------------------------------------------------------
+
+        /// <summary>The current UCS of a drawing (UCSORG, UCSXDIR, UCSYDIR): its origin, then its unit X, Y and Z axes in world coordinates.</summary>
+        public static double[][] Ucs(Drawing drawing)
+        {
+            double[] x = Unit(drawing.Get<double[]>("UCSXDIR")), y = Unit(drawing.Get<double[]>("UCSYDIR"));
+            return new[] { drawing.Get<double[]>("UCSORG"), x, y, Cross(x, y) };
+        }
+
+        /// <summary>A point of the current UCS in world coordinates; a displacement is turned only.</summary>
+        public static double[] UcsToWorld(Drawing drawing, double[] p, bool displacement)
+        {
+            double[][] ucs = Ucs(drawing);
+            return Enumerable.Range(0, 3).Select(i => (displacement ? 0 : ucs[0][i]) + p[0] * ucs[1][i] + p[1] * ucs[2][i] + p[2] * ucs[3][i]).ToArray();
+        }
+
+        /// <summary>
+        /// A point of the current UCS in display coordinates: seen along the view direction (VIEWDIR) onto the
+        /// target (TARGET), the origin; Z towards the viewer, X level with the world's XY plane (the world's X in
+        /// a plan view), Y up the view. A displacement is turned only.
+        /// </summary>
+        public static double[] UcsToDisplay(Drawing drawing, double[] p, bool displacement)
+        {
+            double[] z = Unit(drawing.Get<double[]>("VIEWDIR"));
+            double[] x = Math.Abs(z[0]) < Eps && Math.Abs(z[1]) < Eps ? new[] { 1.0, 0.0, 0.0 } : Unit(Cross(new[] { 0.0, 0.0, 1.0 }, z));
+            double[] d = Sub(UcsToWorld(drawing, p, displacement), displacement ? new double[3] : drawing.Get<double[]>("TARGET"));
+            return new[] { Dot(d, x), Dot(d, Cross(z, x)), Dot(d, z) };
+        }
+
+        private static double[] Unit(double[] v)
+        {
+            double length = Math.Sqrt(Dot(v, v));
+            return new[] { v[0] / length, v[1] / length, v[2] / length };
         }
 
         private static double[] Sub(double[] a, double[] b) => new[] { a[0] - b[0], a[1] - b[1], a[2] - b[2] };

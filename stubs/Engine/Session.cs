@@ -2,10 +2,13 @@
  * Stand-in for the host CAD program's session: its documents, its command table and its command
  * line. Prompts read one answer per line from standard input; messages go to standard output.
  * What the native side of plug-ins attaches to the host is kept here too, and called when the host
- * would: a document's reactors (its close, which they may veto, and its xref sub-commands), the idle
- * callbacks (while the host waits for a command), the message filters (keys passed to the window)
- * and the point monitors (a point given at a point prompt). The working database follows the active
- * document.
+ * would: a document's reactors (its close, which they may veto, its xref sub-commands and its implied
+ * selection), the document manager's reactors (a document created, opened, switched to, closed, and
+ * its lock mode, whose change they may veto), the idle callbacks (while the host waits for a
+ * command), the message filters (keys passed to the window) and a document's point monitors (a point
+ * given at a point prompt of that document). The working database follows the active document.
+ * A document keeps its locks, innermost last: its lock mode is the innermost one's. The host runs
+ * every command in one execution context and does not tell the caller's own locks from others'.
  */
 using System;
 using System.Collections.Generic;
@@ -34,6 +37,15 @@ namespace Engine
 
         /// <summary>The reactors the native side of plug-ins has attached to the document.</summary>
         public List<DocumentReactor> Reactors { get; } = new List<DocumentReactor>();
+
+        /// <summary>The point monitors of the document's editor: each is told of a point given (the last point, the point).</summary>
+        public List<Action<double[], double[]>> PointMonitors { get; } = new List<Action<double[], double[]>>();
+
+        /// <summary>The last point given at a point prompt of the document (the origin before the first).</summary>
+        public double[] LastPoint { get; set; } = new double[3];
+
+        /// <summary>The document's locks, innermost last: the lock mode of each, as the API numbers them.</summary>
+        public List<int> Locks { get; } = new List<int>();
     }
 
     /// <summary>A window of the host: its title and its rectangle in screen pixels.</summary>
@@ -58,6 +70,29 @@ namespace Engine
 
         /// <summary>A stage of an xref sub-command: ATTACH, OVERLAY (path), BIND, DETACH, RELOAD, UNLOAD (block), PATH (block and path).</summary>
         public abstract void XrefSubcommand(string subcommand, int activity, DbObject block, string path);
+
+        /// <summary>The document's implied selection (its pickfirst set) has been set.</summary>
+        public abstract void ImpliedSelectionChanged();
+    }
+
+    /// <summary>A document manager reactor: the host tells it what happens to its documents.</summary>
+    public abstract class DocumentManagerReactor
+    {
+        /// <summary>Set by a reactor that vetoes the lock mode change it has been told of.</summary>
+        public bool Vetoed { get; set; }
+
+        /// <summary>
+        /// A stage in the life of a document: DocumentCreateStarted, DocumentCreated, DocumentCreationCanceled,
+        /// DocumentToBeDeactivated, DocumentToBeActivated, DocumentBecameCurrent, DocumentActivated, DocumentToBeDestroyed.
+        /// </summary>
+        public abstract void DocumentEvent(string name, HostDocument doc);
+
+        /// <summary>A document has been destroyed: the name of its file.</summary>
+        public abstract void DocumentDestroyed(string fileName);
+
+        public abstract void LockModeWillChange(HostDocument doc, int currentMode, int newMode);
+        public abstract void LockModeChangeVetoed(HostDocument doc);
+        public abstract void LockModeChanged(HostDocument doc, int previousMode, int currentMode);
     }
 
     /// <summary>A command the host's command line runs: a registered command or a Lisp function.</summary>
@@ -114,6 +149,17 @@ namespace Engine
         /// <summary>Raised when a document has closed.</summary>
         public static event Action<HostDocument> DocumentClosed;
 
+        /// <summary>The reactors the native side of plug-ins has attached to the document manager.</summary>
+        public static List<DocumentManagerReactor> DocumentManagerReactors { get; } = new List<DocumentManagerReactor>();
+
+        private static void Tell(string name, HostDocument doc)
+        {
+            foreach (DocumentManagerReactor reactor in new List<DocumentManagerReactor>(DocumentManagerReactors))
+            {
+                reactor.DocumentEvent(name, doc);
+            }
+        }
+
         public static void Start()
         {
             if (ActiveDocument == null)
@@ -127,10 +173,34 @@ namespace Engine
         /// <summary>Opens a new drawing, Drawing1.dwg, Drawing2.dwg, ..., as the active document.</summary>
         public static HostDocument NewDocument()
         {
-            HostDocument doc = new HostDocument("Drawing" + ++s_newDrawings + ".dwg", Drawing.CreateDefault());
+            HostDocument doc = new HostDocument("Drawing" + ++s_newDrawings + ".dwg", null);
             doc.Window.Title = doc.Name;
             doc.Window.Left = doc.Window.Top = 20 * (s_newDrawings - 1);
+            return AddDocument(doc, Drawing.CreateDefault);
+        }
+
+        /// <summary>Opens the drawing file as a new document, the active one; one that can't be read cancels the creation.</summary>
+        public static HostDocument OpenDocument(string path)
+        {
+            HostDocument doc = new HostDocument(path, null);
+            doc.Window.Title = Path.GetFileName(path);
+            return AddDocument(doc, () => Drawing.Open(path));
+        }
+
+        private static HostDocument AddDocument(HostDocument doc, Func<Drawing> drawing)
+        {
+            Tell("DocumentCreateStarted", doc);
+            try
+            {
+                doc.Database = drawing();
+            }
+            catch
+            {
+                Tell("DocumentCreationCanceled", doc);
+                throw;
+            }
             Documents.Add(doc);
+            Tell("DocumentCreated", doc);
             Activate(doc);
             return doc;
         }
@@ -138,9 +208,23 @@ namespace Engine
         /// <summary>Makes the document the active one; the working database follows it.</summary>
         public static void Activate(HostDocument doc)
         {
+            HostDocument previous = ActiveDocument;
+            if (previous != doc && Documents.Contains(previous))
+            {
+                Tell("DocumentToBeDeactivated", previous);
+            }
+            if (previous != doc)
+            {
+                Tell("DocumentToBeActivated", doc);
+            }
             ActiveDocument = doc;
             s_workingDatabaseSet = false;
             s_workingDatabase = null;
+            if (previous != doc)
+            {
+                Tell("DocumentBecameCurrent", doc);
+                Tell("DocumentActivated", doc);
+            }
         }
 
         /// <summary>
@@ -168,8 +252,13 @@ namespace Engine
             {
                 reactor.CloseWillStart();
             }
+            Tell("DocumentToBeDestroyed", doc);
             Documents.Remove(doc);
             DocumentClosed?.Invoke(doc);
+            foreach (DocumentManagerReactor reactor in new List<DocumentManagerReactor>(DocumentManagerReactors))
+            {
+                reactor.DocumentDestroyed(doc.Database.FileName ?? doc.Name);
+            }
             if (ActiveDocument == doc)
             {
                 if (Documents.Count > 0)
@@ -195,8 +284,7 @@ namespace Engine
 
         /// <summary>
         /// A system variable: the host's own (ICADVER, the version of the host), else one of the active
-        /// drawing; null for one it doesn't have. A drawing whose view was never set shows the view
-        /// of a new drawing (VIEWCTR (6.2224, 4.5, 0), VIEWSIZE 9).
+        /// drawing's header; null for one it doesn't have.
         /// </summary>
         public static object GetVar(string name)
         {
@@ -204,15 +292,89 @@ namespace Engine
             {
                 return typeof(Session).Assembly.GetName().Version.ToString();
             }
-            if (ActiveDocument.Database.Header.TryGetValue(name, out object value))
+            return ActiveDocument.Database.Header.TryGetValue(name, out object value) ? value : null;
+        }
+
+        /// <summary>Sets the document's implied selection (its pickfirst set) to these handles and tells its reactors.</summary>
+        public static void SetPickFirst(HostDocument doc, IEnumerable<long> handles)
+        {
+            doc.PickFirst.Clear();
+            doc.PickFirst.AddRange(handles);
+            foreach (DocumentReactor reactor in new List<DocumentReactor>(doc.Reactors))
             {
-                return value;
+                reactor.ImpliedSelectionChanged();
             }
-            if (name.Equals("VIEWCTR", StringComparison.OrdinalIgnoreCase))
+        }
+
+        // The lock modes and the error codes of a lock, as the API numbers them.
+        private const int NotLocked = 0, Read = 32, ExclusiveWrite = 64;
+        private const int Ok = 0, LockViolation = 215, LockConflict = 216, LockChangeInProgress = 218, Vetoed = 219;
+        private static bool s_lockChanging;
+
+        /// <summary>The document's lock mode: its innermost lock's.</summary>
+        public static int LockMode(HostDocument doc) => doc.Locks.Count == 0 ? NotLocked : doc.Locks[doc.Locks.Count - 1];
+
+        /// <summary>
+        /// Locks the document in that mode, unless a lock it holds forbids it (Read allows only Read, ExclusiveWrite
+        /// nothing, and ExclusiveWrite needs an unlocked document): eLockConflict; or a reactor vetoes the change: eVetoed.
+        /// </summary>
+        public static int Lock(HostDocument doc, int mode)
+        {
+            if (doc.Locks.Exists(held => held == ExclusiveWrite || held == Read && mode != Read) || mode == ExclusiveWrite && doc.Locks.Count > 0)
             {
-                return new[] { 6.2224, 4.5, 0.0 };
+                return LockConflict;
             }
-            return name.Equals("VIEWSIZE", StringComparison.OrdinalIgnoreCase) ? (object)9.0 : null;
+            return ChangeLock(doc, mode, true, () => doc.Locks.Add(mode));
+        }
+
+        /// <summary>Gives back the innermost lock: the mode before it returns. An unlock can't be vetoed.</summary>
+        public static int Unlock(HostDocument doc)
+        {
+            if (doc.Locks.Count == 0)
+            {
+                return LockViolation;
+            }
+            return ChangeLock(doc, doc.Locks.Count > 1 ? doc.Locks[doc.Locks.Count - 2] : NotLocked, false, () => doc.Locks.RemoveAt(doc.Locks.Count - 1));
+        }
+
+        // The reactors hear that the lock mode will change (and may veto a lock), then that it changed;
+        // a lock or unlock while they are being told is refused.
+        private static int ChangeLock(HostDocument doc, int newMode, bool vetoable, Action change)
+        {
+            if (s_lockChanging)
+            {
+                return LockChangeInProgress;
+            }
+            int previous = LockMode(doc);
+            List<DocumentManagerReactor> reactors = new List<DocumentManagerReactor>(DocumentManagerReactors);
+            s_lockChanging = true;
+            try
+            {
+                foreach (DocumentManagerReactor reactor in reactors)
+                {
+                    reactor.Vetoed = false;
+                    reactor.LockModeWillChange(doc, previous, newMode);
+                }
+                if (vetoable && reactors.Exists(r => r.Vetoed))
+                {
+                    foreach (DocumentManagerReactor reactor in reactors)
+                    {
+                        reactor.Vetoed = false;
+                        reactor.LockModeChangeVetoed(doc);
+                    }
+                    return Vetoed;
+                }
+                change();
+                foreach (DocumentManagerReactor reactor in reactors)
+                {
+                    reactor.LockModeChanged(doc, previous, LockMode(doc));
+                }
+                return Ok;
+            }
+            finally
+            {
+                s_lockChanging = false;
+            }
         }
 
         /// <summary>The host is idle, waiting for a command: the idle callbacks run.</summary>
@@ -245,19 +407,14 @@ namespace Engine
             return true;
         }
 
-        /// <summary>The point monitors: each is told of a point given at a point prompt (the last point, the point).</summary>
-        public static List<Action<double[], double[]>> PointMonitors { get; } = new List<Action<double[], double[]>>();
-
-        private static double[] s_lastPoint;
-
-        /// <summary>Called by a point prompt with the point given: the monitors see it, then it becomes the last point.</summary>
+        /// <summary>Called by a point prompt with the point given: the active document's monitors see it, then it becomes its last point.</summary>
         public static void PointGiven(double[] point)
         {
-            foreach (Action<double[], double[]> monitor in new List<Action<double[], double[]>>(PointMonitors))
+            foreach (Action<double[], double[]> monitor in new List<Action<double[], double[]>>(ActiveDocument.PointMonitors))
             {
-                monitor(s_lastPoint ?? new double[3], point);
+                monitor(ActiveDocument.LastPoint, point);
             }
-            s_lastPoint = point;
+            ActiveDocument.LastPoint = point;
         }
 
         public static void Quit() => Quitting?.Invoke(null, EventArgs.Empty);

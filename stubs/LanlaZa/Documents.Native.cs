@@ -32,12 +32,7 @@ internal unsafe partial class Module1
     // Opens the drawing as a new document, which becomes the active one.
     internal static Document OpenDocument(DocumentCollection a0, string a1, bool a2, string a3)
     {
-        string path = Path.GetFullPath(a1);
-        HostDocument doc = new HostDocument(path, Drawing.Open(path));
-        doc.Window.Title = Path.GetFileName(path);
-        Session.Documents.Add(doc);
-        Session.Activate(doc);
-        return Document.Create(Native.Ptr(doc));
+        return Document.Create(Native.Ptr(Session.OpenDocument(Path.GetFullPath(a1))));
     }
 
     internal static void CloseDocument(Document a0, bool a1, string a2) { throw new NotSupportedException("CloseDocument"); }

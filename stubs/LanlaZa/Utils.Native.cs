@@ -1,8 +1,8 @@
 /*
  * Stand-in for the host's native side behind LanlaZa.Internal.Utils: the first and last entity of
- * the current space, selecting objects (they become the active document's pickfirst set) and the
- * UCS-to-display transform. The host's UCS is the world and its view the plan view onto the
- * origin, so a UCS point is the same point in display coordinates.
+ * the current space, selecting objects (they become the active document's pickfirst set, which
+ * raises its implied selection event) and the UCS-to-display transform, worked out from the active
+ * drawing's UCS and view (Engine.Geometry.UcsToDisplay).
  */
 using System.Linq;
 using Engine;
@@ -25,9 +25,12 @@ internal unsafe partial class Module1
 
     internal static void SelectObjects(ObjectId[] objectIds)
     {
-        Session.ActiveDocument.PickFirst.Clear();
-        Session.ActiveDocument.PickFirst.AddRange(objectIds.Where(id => !id.IsNull).Select(id => Native.Obj<DbObject>(id.OldIdPtr).Handle));
+        Session.SetPickFirst(Session.ActiveDocument, objectIds.Where(id => !id.IsNull).Select(id => Native.Obj<DbObject>(id.OldIdPtr).Handle));
     }
 
-    internal static Point3d UcsToDisplay(Point3d point, bool displacement) => point;
+    internal static Point3d UcsToDisplay(Point3d point, bool displacement)
+    {
+        double[] p = Engine.Geometry.UcsToDisplay(Session.ActiveDocument.Database, new[] { point.X, point.Y, point.Z }, displacement);
+        return new Point3d(p[0], p[1], p[2]);
+    }
 }

@@ -2,7 +2,8 @@
  * Stand-in for the host's native side: its windows that the LanlaZa.Windows wrappers reach. The
  * linetype, lineweight and colour dialogs ask on the command line (one answer per line; an empty
  * answer keeps the preset, end of input cancels, a wrong answer is said and asked again). The
- * status bar has the host's panes, the coordinates pane first. Object context menus are kept per
+ * status bar has the host's panes, the coordinates pane first: it shows the last point given at a
+ * point prompt of the active document. Object context menus are kept per
  * runtime class; the host's CONTEXTMENU command shows them (ShowObjectContextMenu) and runs the
  * item picked through the menu provider, as a right click would.
  */
@@ -149,7 +150,7 @@ internal unsafe partial class Module1
         if (s_statusBar == null)
         {
             s_statusBar = new HostStatusBar();
-            s_statusBar.Panes.Add(new HostPane { Kind = DefaultPane.Coordinates, Text = "0.0000, 0.0000, 0.0000" });
+            s_statusBar.Panes.Add(new HostPane { Kind = DefaultPane.Coordinates });
             foreach (var pane in new[] { (DefaultPane.Snap, "SNAP"), (DefaultPane.Grid, "GRID"), (DefaultPane.Ortho, "ORTHO"), (DefaultPane.Polar, "POLAR"),
                 (DefaultPane.ObjectSnap, "OSNAP"), (DefaultPane.ObjectTrack, "OTRACK"), (DefaultPane.LineWeight, "LWT"), (DefaultPane.PaperModel, "MODEL") })
             {
@@ -168,7 +169,12 @@ internal unsafe partial class Module1
         HostPane pane = Native.Obj<HostStatusBar>(a0).Panes.Find(p => p.Kind == a1);
         return pane == null ? null : PaneWrapper(pane);
     }
-    internal static string GetPaneText(global::IcUiPane* a0) => Native.Obj<HostPane>(a0).Text;
+    internal static string GetPaneText(global::IcUiPane* a0)
+    {
+        HostPane pane = Native.Obj<HostPane>(a0);
+        double[] p = Session.ActiveDocument.LastPoint;
+        return pane.Kind == DefaultPane.Coordinates ? string.Format(CultureInfo.InvariantCulture, "{0:F4}, {1:F4}, {2:F4}", p[0], p[1], p[2]) : pane.Text;
+    }
     internal static int GetPaneStyle(global::IcUiPane* a0) => Native.Obj<HostPane>(a0).Style;
 
     internal static global::IcMgdMenuContext* CreateMgdMenuContext(IIcMgdMenuProvider a0) => Native.Ptr<global::IcMgdMenuContext>(new HostMenuContext { Provider = a0 });

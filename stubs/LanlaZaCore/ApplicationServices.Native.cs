@@ -1,8 +1,8 @@
 /*
  * Stand-in for the host's native side as the application, document and editor wrappers of 006
- * reach it: the native document, the reactor holders, the Acad entry points and the Module1
- * entries that no file defines. Raw memory is real unmanaged memory; a native document is the
- * engine's document held by a GCHandle (stubs/Engine/Native.cs). What no job needs yet throws
+ * reach it: the native document, its lock, the reactor holders, the Acad entry points and the
+ * Module1 entries that no file defines. Raw memory is real unmanaged memory; a native document is
+ * the engine's document held by a GCHandle (stubs/Engine/Native.cs). What no job needs yet throws
  * NotSupportedException with its own name.
  */
 using System;
@@ -88,6 +88,7 @@ internal sealed class DocumentEditorReactors : DocumentReactor
 	internal Document Document { get; }
 	internal HostDocument HostDocument { get; }
 
+	public override void ImpliedSelectionChanged() => Document.FireImpliedSelectionChanged(EventArgs.Empty);
 	public override void BeginClose() => Document.FireBeginDocumentClose(new DocumentBeginCloseEventArgs(Document));
 	public override void CloseAborted() => Document.FireCloseAborted(EventArgs.Empty);
 	public override void CloseWillStart() => Document.FireCloseWillStart(EventArgs.Empty);
@@ -109,6 +110,46 @@ internal sealed class DocumentEditorReactors : DocumentReactor
 	}
 }
 
+// The document manager's reactors: the host tells them what happens to its documents, and they
+// raise the DocumentCollection's events. The holder's memory keeps the reactor's pointer.
+internal sealed class DocumentManagerReactors : DocumentManagerReactor
+{
+	internal DocumentManagerReactors(DocumentCollection documents)
+	{
+		Documents = documents;
+	}
+
+	internal DocumentCollection Documents { get; }
+
+	private static unsafe Document Wrapper(HostDocument doc) => Document.Create(Native.Ptr<IcApDocument>(doc));
+
+	public override void DocumentEvent(string name, HostDocument doc)
+	{
+		DocumentCollectionEventArgs e = new DocumentCollectionEventArgs(Wrapper(doc));
+		switch (name)
+		{
+			case "DocumentCreateStarted": Documents.FireDocumentCreateStarted(e); break;
+			case "DocumentCreated": Documents.FireDocumentCreated(e); break;
+			case "DocumentCreationCanceled": Documents.FireDocumentCreationCanceled(e); break;
+			case "DocumentToBeDeactivated": Documents.FireDocumentToBeDeactivated(e); break;
+			case "DocumentToBeActivated": Documents.FireDocumentToBeActivated(e); break;
+			case "DocumentBecameCurrent": Documents.FireDocumentBecameCurrent(e); break;
+			case "DocumentActivated": Documents.FireDocumentActivated(e); break;
+			case "DocumentToBeDestroyed": Documents.FireDocumentToBeDestroyed(e); break;
+		}
+	}
+
+	public override void DocumentDestroyed(string fileName) => Documents.FireDocumentDestroyed(new DocumentDestroyedEventArgs(fileName));
+
+	public override void LockModeWillChange(HostDocument doc, int currentMode, int newMode) =>
+		Documents.FireDocumentLockModeWillChange(new DocumentLockModeWillChangeEventArgs(Documents, Wrapper(doc), (DocumentLockMode)currentMode, (DocumentLockMode)newMode));
+
+	public override void LockModeChangeVetoed(HostDocument doc) => Documents.FireDocumentLockModeChangeVetoed(new DocumentLockModeChangeVetoedEventArgs(Wrapper(doc)));
+
+	public override void LockModeChanged(HostDocument doc, int previousMode, int currentMode) =>
+		Documents.FireDocumentLockModeChanged(new DocumentLockModeChangedEventArgs(Wrapper(doc), (DocumentLockMode)previousMode, (DocumentLockMode)currentMode));
+}
+
 internal static unsafe class Acad
 {
 	internal static void* icedGetHwndAcad() => Module1.MainWindow();
@@ -126,9 +167,23 @@ internal partial class Module1
 {
 
 	// The document manager's reactors.
-	internal static unsafe DocManagerReactorsHolder* aou(DocManagerReactorsHolder* holder, DocumentCollection docs) => throw new NotSupportedException("aou");
-	internal static unsafe void aov(DocManagerReactorsHolder* holder) => throw new NotSupportedException("aov");
-	internal static unsafe void aow(DocManagerReactorsHolder* holder) => throw new NotSupportedException("aow");
+	internal static unsafe DocManagerReactorsHolder* aou(DocManagerReactorsHolder* holder, DocumentCollection docs)
+	{
+		DocumentManagerReactors reactors = new DocumentManagerReactors(docs);
+		Session.DocumentManagerReactors.Add(reactors);
+		*(IntPtr*)holder = Native.Ptr(reactors);
+		return holder;
+	}
+
+	internal static unsafe void aov(DocManagerReactorsHolder* holder)
+	{
+		Session.DocumentManagerReactors.Remove(Native.Obj<DocumentManagerReactors>(*(IntPtr*)holder));
+		Native.Free(*(IntPtr*)holder);
+		*(IntPtr*)holder = IntPtr.Zero;
+	}
+
+	// A handler vetoes the lock mode change the reactors are telling of.
+	internal static unsafe void aow(DocManagerReactorsHolder* holder) => Native.Obj<DocumentManagerReactors>(*(IntPtr*)holder).Vetoed = true;
 
 	// A document's editor reactors.
 	internal static unsafe EditorReactorsHolder* InitializeEditorReactors(EditorReactorsHolder* holder, Document doc)
@@ -154,13 +209,24 @@ internal partial class Module1
 	// The host's documents.
 	internal static unsafe int documentCount() => Session.Documents.Count;
 	internal static unsafe IcApDocument* document(int index) => Native.Ptr<IcApDocument>(Session.Documents[index]);
-	// A saved drawing's document is named by its full path; a new one by its name.
-	internal static unsafe string docFileName(IcApDocument* pDoc) => Native.Obj<HostDocument>(pDoc).Database.FileName ?? Native.Obj<HostDocument>(pDoc).Name;
+	// A saved drawing's document is named by its full path; a new one (or one being created) by its name.
+	internal static unsafe string docFileName(IcApDocument* pDoc) => Native.Obj<HostDocument>(pDoc).Database?.FileName ?? Native.Obj<HostDocument>(pDoc).Name;
 	internal static unsafe void* docDatabase(IcApDocument* pDoc) => Native.Ptr(Native.Obj<HostDocument>(pDoc).Database).ToPointer();
-	internal static unsafe int docLockMode(IcApDocument* pDoc, bool includeMyLocks) => throw new NotSupportedException("docLockMode");
-	// The engine's documents have one user: a lock is always granted (0 is eOk).
-	internal static unsafe int lockDocument(IcApDocument* pDoc, int lockMode, string globalCommandName, string localCommandName, bool promptIfFails) => 0;
-	internal static unsafe int unlockDocument(IcApDocument* pDoc) => 0;
+	// The document's lock mode (Session.LockMode): the host runs every command in one execution
+	// context and counts every lock, the caller's own included.
+	internal static unsafe int docLockMode(IcApDocument* pDoc, bool includeMyLocks) => Session.LockMode(Native.Obj<HostDocument>(pDoc));
+
+	// A lock: 0 (eOk) or the error code of a refusal, which the host tells where asked to.
+	internal static unsafe int lockDocument(IcApDocument* pDoc, int lockMode, string globalCommandName, string localCommandName, bool promptIfFails)
+	{
+		HostDocument doc = Native.Obj<HostDocument>(pDoc);
+		int status = Session.Lock(doc, lockMode);
+		if (status != 0 && promptIfFails)
+			Session.WriteLine((Session.AtLineStart ? "" : Environment.NewLine) + "Unable to lock " + doc.Name + " for " + (DocumentLockMode)lockMode + ": " + (Teigha.Runtime.ErrorStatus)status + ".");
+		return status;
+	}
+
+	internal static unsafe int unlockDocument(IcApDocument* pDoc) => Session.Unlock(Native.Obj<HostDocument>(pDoc));
 	internal static unsafe void* docWindow(IcApDocument* pDoc) => Native.Ptr(Native.Obj<HostDocument>(pDoc).Window).ToPointer();
 
 	// The document service: a position is the 1-based index of a document, 0 is the end.

@@ -6,7 +6,8 @@
  * kNull: the prompt's default value, if any, and the drag ends); the end of input gives kCancel; a
  * keyword of the prompt its number (1 for the first keyword, as the jig options read it) and ends
  * the drag; anything else is asked again. Also the text of a distance that a jig's prompt shows as
- * its default, and the current UCS the drags work in.
+ * its default, and the current UCS the drags work in: the drawing's (Engine.Geometry.Ucs). A jig's
+ * point is typed in the current UCS and sampled in world coordinates.
  */
 using System;
 using System.Globalization;
@@ -68,7 +69,8 @@ internal partial class Module1
 				&& double.TryParse(parts[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out y)
 				&& (parts.Length == 2 || double.TryParse(parts[2].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out z)))
 			{
-				point = new Point3d(x, y, z);
+				double[] world = Engine.Geometry.UcsToWorld(Session.ActiveDocument.Database, new[] { x, y, z }, false);
+				point = new Point3d(world[0], world[1], world[2]);
 				return true;
 			}
 			return false;
@@ -213,6 +215,15 @@ internal partial class Module1
 		return value.ToString("F" + (precision < 0 ? 4 : precision), CultureInfo.InvariantCulture);
 	}
 
-	// The engine's drawings have no user coordinate systems: the current one is the world's.
-	internal static Matrix3d icedGetCurrentUCS(Editor editor) => Matrix3d.Identity;
+	// The current UCS of the editor's drawing, as the matrix from it to the world: its axes, then
+	// its origin, as the columns.
+	internal static unsafe Matrix3d icedGetCurrentUCS(Editor editor)
+	{
+		double[][] ucs = Engine.Geometry.Ucs(Native.Obj<HostDocument>(editor.Document.UnmanagedObject).Database);
+		Matrix3d matrix = Matrix3d.Identity;
+		for (int row = 0; row < 3; row++)
+			for (int column = 0; column < 4; column++)
+				matrix.m_entries[row * 4 + column] = ucs[(column + 1) % 4][row];
+		return matrix;
+	}
 }

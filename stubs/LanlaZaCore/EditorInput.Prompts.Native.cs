@@ -180,13 +180,12 @@ internal partial class Module1
 		return SelectionResult(Selection.Entities(Session.ActiveDocument.Database).Where(o => Selection.Matches(o, pairs)).ToList());
 	}
 
-	// The pickfirst set of the active document becomes the given selection.
+	// The pickfirst set of the editor's document becomes the given selection; the document's
+	// implied selection event is raised.
 	internal static void icedSSSetFirst(SelectionSet selectionSet, Editor editor)
 	{
-		List<long> pickFirst = Session.ActiveDocument.PickFirst;
-		pickFirst.Clear();
-		if (selectionSet != null)
-			pickFirst.AddRange(selectionSet.GetObjectIds().Select(id => Native.Obj<DbObject>(id.OldIdPtr).Handle));
+		HostDocument doc = Native.Obj<HostDocument>(editor.Document.UnmanagedObject);
+		Session.SetPickFirst(doc, selectionSet == null ? new long[0] : selectionSet.GetObjectIds().Select(id => Native.Obj<DbObject>(id.OldIdPtr).Handle));
 	}
 
 	internal static void icedSetCurrentUCS(Matrix3d ucs, Editor editor) => throw new NotSupportedException("icedSetCurrentUCS");

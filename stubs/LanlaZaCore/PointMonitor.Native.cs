@@ -1,8 +1,9 @@
 /*
  * Stand-in for the host's native side as the point monitor's wrappers reach it: the holder that
  * attaches an editor's point monitor to the host, the native input point (its points, history and
- * object snap masks) and the monitor's result (the tooltip text). The host tells each attached
- * monitor of a point given at a point prompt (Session.PointGiven): it calls the module's
+ * object snap masks) and the monitor's result (the tooltip text). An editor's monitor is attached
+ * to its own document; the host tells the monitors of the active document of a point given at a
+ * point prompt (Session.PointGiven): it calls the module's
  * MonitorInputPoint with the point as the raw, computed and snapped point and the point given
  * before as the last point, and shows the tooltip text the monitor appends on the command line.
  * A native point (OdGePoint3d*), an input point, a result and a native string (IcString*) are engine
@@ -16,20 +17,22 @@ using Teigha.Geometry;
 
 internal unsafe struct PointerMonitorHolder
 {
-	// The holder's memory: the native monitor (a handle of its editor) and the host's callback.
+	// The holder's memory: the native monitor (a handle of its editor) and the host's callback,
+	// which the editor's document keeps.
 	internal static PointerMonitorHolder* AssignPointerMonitor(PointerMonitorHolder* p, Editor editor)
 	{
 		er* monitor = Module1.AllocateHandle((er*)p);
 		Module1.SetHandleTarget(monitor, editor);
 		Action<double[], double[]> callback = (last, point) => PointMonitorNative.Monitor((InputPointMonitor*)monitor, last, point);
-		Session.PointMonitors.Add(callback);
+		Native.Obj<HostDocument>(editor.Document.UnmanagedObject).PointMonitors.Add(callback);
 		((IntPtr*)p)[1] = Native.Ptr(callback);
 		return p;
 	}
 
 	internal static void ___RemovePointerMonitorReactor(PointerMonitorHolder* p)
 	{
-		Session.PointMonitors.Remove(Native.Obj<Action<double[], double[]>>(((IntPtr*)p)[1]));
+		foreach (HostDocument doc in Session.Documents)
+			doc.PointMonitors.Remove(Native.Obj<Action<double[], double[]>>(((IntPtr*)p)[1]));
 		Native.Free(((IntPtr*)p)[1]);
 		Module1.FreeHandle((er*)p);
 	}

@@ -1,8 +1,11 @@
 // The document jobs and the document events, run through the host as a user types them, and the
 // host's document commands they rest on (NEW, CLOSE, SWITCH, XREF, KEY, ZOOM, Lisp's command and getvar).
+// Drivers/DocumentDriver.cs.txt, compiled here with mcs, writes the document manager's events, the
+// implied selection event and the lock mode as the host raises them, and takes and gives back locks.
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -75,6 +78,24 @@ namespace Program.Tests
             }
         }
 
+        private static string Driver()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "documenttests-" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(dir);
+            string dll = Path.Combine(dir, "DocumentDriver.dll"), src = Path.Combine(dir, "DocumentDriver.cs");
+            File.Copy(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drivers", "DocumentDriver.cs.txt"), src, true);
+            string refs = string.Join(" ", new[] { "Teigha", "LanlaZaCore", "LanlaZa" }.Select(n => "-r:\"" + Path.Combine(HostRun.BinDir, n + ".dll") + "\""));
+            using (Process mcs = Process.Start(new ProcessStartInfo("mcs", "-nologo -target:library -out:\"" + dll + "\" " + refs + " \"" + src + "\"") { UseShellExecute = false }))
+            {
+                Assert.True(mcs.WaitForExit(60000));
+                Assert.Equal(0, mcs.ExitCode);
+            }
+            return dll;
+        }
+
+        private static string WithDriver(params string[] lines) =>
+            HostRun.Host(new[] { "NETLOAD DotNetExamples.dll", "NETLOAD " + Driver(), "DRV_DOCEVENTS" }.Concat(lines).ToArray()).Output.Replace("\r", "");
+
         // The jobs.
 
         [Fact]
@@ -92,11 +113,13 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ExCrashTestLocksAndUnlocksTheDocument()
+        public void ExCrashTestLocksAndUnlocksTheDocumentAndAVetoRefusesTheLock()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExCrashTest", "ExCrashTest", "ExHello");
-            Assert.DoesNotContain("Error", r.Output);
-            Assert.Contains("Hello from DotNetExamples!", r.Output);
+            string output = WithDriver("ExCrashTest", "DRV_VETOLOCK", "ExCrashTest");
+            Assert.Contains("DocumentLockModeWillChange Drawing1.dwg NotLocked -> Write\n\nDocumentLockModeChanged Drawing1.dwg NotLocked -> Write, LockMode() Write\n", output);
+            Assert.Contains("DocumentLockModeWillChange Drawing1.dwg Write -> NotLocked\n\nDocumentLockModeChanged Drawing1.dwg Write -> NotLocked, LockMode() NotLocked\n", output);
+            Assert.Contains("DocumentLockModeChangeVetoed Drawing1.dwg\nUnable to lock Drawing1.dwg for Write: Vetoed.", output);
+            Assert.Contains("Error in command _ExCrashTest: Teigha.Runtime.Exception: eVetoed", output);
         }
 
         [Fact]
@@ -267,6 +290,17 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void PointMonitorFiresForItsOwnDocumentOnly()
+        {
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExPointMonitor", "1", "NEW", "ExGetPoint", "1,1", "ExPointMonitor", "1", "ExGetPoint", "2,2",
+                "SWITCH 1", "ExGetPoint", "3,3");
+            string output = r.Output.Replace("\r", "");
+            Assert.Equal(2, Regex.Matches(output, "Tooltip:").Count);
+            Assert.Contains("Last point :\n(1,1,0)\n\nRaw point :\n(2,2,0)", output);
+            Assert.Contains("Last point :\n(0,0,0)\n\nRaw point :\n(3,3,0)", output);
+        }
+
+        [Fact]
         public void ExIdleSubscribesAndUnsubscribesTheIdleHandler()
         {
             RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExIdle", "1", "ExHello", "ExIdle", "0", "ExIdle", "");
@@ -290,6 +324,54 @@ namespace Program.Tests
         }
 
         // The host's document commands the jobs rest on.
+
+        [Fact]
+        public void DocumentManagerEventsFollowNewSwitchOpenAndCloseUntilUnsubscribed()
+        {
+            string output = WithDriver("NEW", "SWITCH 1", "SWITCH 1", "CLOSE", "DRV_DOCEVENTS", "NEW");
+            Assert.Contains("DocumentCreateStarted Drawing2.dwg\n\nDocumentCreated Drawing2.dwg\n\nDocumentToBeDeactivated Drawing1.dwg\n\n"
+                + "DocumentToBeActivated Drawing2.dwg\n\nDocumentBecameCurrent Drawing2.dwg\n\nDocumentActivated Drawing2.dwg\nNew drawing Drawing2.dwg.", output);
+            Assert.Single(Regex.Matches(output, "DocumentToBeActivated Drawing1.dwg"));
+            Assert.Contains("DocumentToBeDestroyed Drawing1.dwg\n\nDocumentDestroyed Drawing1.dwg\n\nDocumentToBeActivated Drawing2.dwg\n", output);
+            Assert.DoesNotContain("DocumentCreated Drawing3.dwg", output);
+            // A file that is no drawing cancels the creation of its document.
+            string file = Path.Combine(HostRun.BinDir, @"F:\OsnapHell.dwg");
+            try
+            {
+                File.WriteAllText(file, "text");
+                output = WithDriver("ExOpenTest");
+                Assert.Contains("DocumentCreateStarted " + file + "\n\nDocumentCreationCanceled " + file + "\n", output);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ALockThatConflictsIsRefusedAndUnlockingRestoresTheModeBefore()
+        {
+            string output = WithDriver("DRV_LOCK", "Read", "DRV_LOCK", "Read", "DRV_LOCK", "Write", "DRV_UNLOCK", "DRV_UNLOCK",
+                "DRV_LOCK", "ExclusiveWrite", "DRV_LOCK", "Read", "DRV_UNLOCK", "DRV_LOCK", "Write", "ExCrashTest", "DRV_LOCK", "Read", "DRV_UNLOCK", "DRV_UNLOCK");
+            Assert.Contains("Lock mode: Read, locks: 2", output);
+            Assert.Equal(2, Regex.Matches(output, "Refused: eLockConflict\n").Count);
+            Assert.Contains("DocumentLockModeChanged Drawing1.dwg Read -> Read, LockMode() Read\n\nLock mode: Read, locks: 1", output);
+            Assert.Contains("Lock mode: ExclusiveWrite, locks: 1", output);
+            Assert.Contains("DocumentLockModeChanged Drawing1.dwg Write -> Write, LockMode() Write", output);
+            Assert.Contains("DocumentLockModeChanged Drawing1.dwg Read -> Write, LockMode() Write\n\nLock mode: Write, locks: 1", output);
+            Assert.Equal(3, Regex.Matches(output, "Lock mode: NotLocked, locks: 0").Count);
+        }
+
+        [Fact]
+        public void SettingTheImpliedSelectionRaisesTheDocumentsEvent()
+        {
+            string drawing = Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "prompts.dwg"));
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "OPEN " + drawing, "NETLOAD " + Driver(), "DRV_DOCEVENTS", "ExSelByColor", "ExSelClosed", "ExSelWithSubentities",
+                "DRV_DOCEVENTS", "ExSelClosed");
+            string output = r.Output.Replace("\r", "");
+            Assert.Equal(3, Regex.Matches(output, "\nImpliedSelectionChanged " + Regex.Escape(drawing) + "\n").Count);
+            Assert.Contains("Selected 1 closed polyline(s).\nCommand:", output);
+        }
 
         [Fact]
         public void KeysComeThroughUnchangedOnceTheFiltersAreRemoved()

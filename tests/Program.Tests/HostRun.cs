@@ -109,5 +109,19 @@ namespace Program.Tests
 
         /// <summary>Runs the host with these command lines.</summary>
         public static RunResult Host(params string[] lines) => Exe("Host.exe", string.Join("\n", lines) + "\n");
+
+        /// <summary>A new drawing the host saves to a temporary file, then its header values replaced (name and value as the file writes them).</summary>
+        public static string DrawingWithHeader(params string[] values)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "HostRun-" + Guid.NewGuid().ToString("N") + ".dwg");
+            Host("SAVEAS " + file);
+            string text = File.ReadAllText(file);
+            foreach (string value in values)
+            {
+                text = System.Text.RegularExpressions.Regex.Replace(text, "HEADER " + value.Split(' ')[0] + " .*", "HEADER " + value);
+            }
+            File.WriteAllText(file, text);
+            return file;
+        }
     }
 }

@@ -46,6 +46,24 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void DrawJigAndDraggingTakeTheirPointsInTheDrawingsUcs()
+        {
+            // The UCS turned a quarter turn about (10,20,0): its X is the world's Y.
+            string drawing = HostRun.DrawingWithHeader("UCSORG p:10,20,0", "UCSXDIR p:0,1,0", "UCSYDIR p:-1,0,0");
+            try
+            {
+                RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "OPEN " + drawing, "ExDrawLine", "0,0", "10,0", "", "ExDrawJig", "14", "", "0,0", "2,0", "", "LIST",
+                    "ExDragging", "14", "", "0,0", "0,3", "", "LIST");
+                Assert.Contains("14  LINE  StartPoint=(0,2,0)  EndPoint=(10,2,0)", r.Output);
+                Assert.Contains("14  LINE  StartPoint=(-3,2,0)  EndPoint=(7,2,0)", r.Output);
+            }
+            finally
+            {
+                File.Delete(drawing);
+            }
+        }
+
+        [Fact]
         public void DraggingMovesTheSelectionAndACancelLeavesIt()
         {
             RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", TwoLines, "ExDragging", "14 15", "", "0,0", "5,5", "xyz", "20,5", "", "LIST",

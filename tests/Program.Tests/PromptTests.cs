@@ -75,10 +75,28 @@ namespace Program.Tests
         [InlineData("(LispSelectionSet)|14 15|", "<Selection set: 14 15>")]
         [InlineData("(LispDottedPair)", "(\"database\" . \"mydbvalue\")")]
         [InlineData("(ExNonStaticLispFunction)", "ExNonStatic::LispFunc : m=0, l=1")]
-        [InlineData("(ExModelUcsToDcs (list 1 2 3))", "(1.0 2.0 3.0)")]
         public void LispFunctionJob(string lines, string expected)
         {
             Assert.Contains(expected, Run(lines.Split('|')).Replace("\r", ""));
+        }
+
+        [Fact]
+        public void ModelUcsToDcsFollowsTheDrawingsUcsAndView()
+        {
+            // The UCS turned a quarter turn about (10,20,0); the front view onto (1,1,0).
+            string drawing = HostRun.DrawingWithHeader("UCSORG p:10,20,0", "UCSXDIR p:0,1,0", "UCSYDIR p:-1,0,0", "VIEWDIR p:0,-1,0", "TARGET p:1,1,0");
+            try
+            {
+                string output = Run("(ExModelUcsToDcs (list 1 2 3))", "OPEN " + drawing, "(ExModelUcsToDcs (list 1 1 1))", "(ExModelUcsToDcs (list 0 0 0))", "(ExModelUcsToDcs 5)").Replace("\r", "");
+                Assert.Contains("(ExModelUcsToDcs (list 1 2 3))\n(1.0 2.0 3.0)", output);
+                Assert.Contains("(ExModelUcsToDcs (list 1 1 1))\n(8.0 1.0 -20.0)", output);
+                Assert.Contains("(ExModelUcsToDcs (list 0 0 0))\n(9.0 0.0 -19.0)", output);
+                Assert.Contains("(ExModelUcsToDcs 5)\nnil", output);
+            }
+            finally
+            {
+                File.Delete(drawing);
+            }
         }
 
         [Fact]

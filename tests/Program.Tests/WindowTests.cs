@@ -37,9 +37,12 @@ namespace Program.Tests
         [Fact]
         public void StatusBarListsItsPanesAndMarksTheCoordinates()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStatusBarCheck");
+            // The coordinates: the last point given in the active document.
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExGetPoint", "5,6", "ExGetPoint", "abc", "ExStatusBarCheck", "NEW", "ExGetPoint", "1.5,2,3",
+                "ExStatusBarCheck", "SWITCH 1", "ExStatusBarCheck");
             Assert.Contains("Pane count = 9", r.Output);
-            Assert.Contains("Pane 1/9 \"0.0000, 0.0000, 0.0000\" style = 0 << coordinates", r.Output);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(r.Output, "Pane 1/9 \"5.0000, 6.0000, 0.0000\" style = 0 << coordinates").Count);
+            Assert.Contains("Pane 1/9 \"1.5000, 2.0000, 3.0000\" style = 0 << coordinates", r.Output);
             Assert.Contains("Pane 2/9 \"SNAP\" style = 0\n", r.Output.Replace("\r", ""));
         }
 

@@ -86,10 +86,16 @@ namespace LanlaZa.ApplicationServices
 		{
 			return new DocumentLock(this, DocumentLockMode.Write, null, null, true);
 		}
+
+		public DocumentLock LockDocument(DocumentLockMode lockMode, string globalCommandName, string localCommandName, bool promptIfFails)
+		{
+			return new DocumentLock(this, lockMode, globalCommandName, localCommandName, promptIfFails);
+		}
 	}
 
 	/// <summary>
-	/// A lock on a document, taken when made and given back by Dispose.
+	/// A lock on a document, taken when made (a lock the host refuses throws its error status) and
+	/// given back by Dispose, which restores the lock mode before it.
 	/// </summary>
 	public sealed class DocumentLock : IDisposable
 	{
@@ -97,7 +103,9 @@ namespace LanlaZa.ApplicationServices
 
 		internal unsafe DocumentLock(Document document, DocumentLockMode lockMode, string globalCommandName, string localCommandName, bool promptIfFails)
 		{
-			Module1.lockDocument(document.GetImpObj(), (int)lockMode, globalCommandName, localCommandName, promptIfFails);
+			int status = Module1.lockDocument(document.GetImpObj(), (int)lockMode, globalCommandName, localCommandName, promptIfFails);
+			if (status != 0)
+				throw new Teigha.Runtime.Exception((ErrorStatus)status);
 			m_document = document;
 		}
 
