@@ -83,16 +83,10 @@ namespace Engine
 
         /// <summary>
         /// A stage in the life of a document: DocumentCreateStarted, DocumentCreated, DocumentCreationCanceled,
-        /// DocumentToBeDeactivated, DocumentToBeActivated, DocumentBecameCurrent, DocumentActivated, DocumentToBeDestroyed.
+        /// DocumentToBeDeactivated, DocumentToBeActivated, DocumentBecameCurrent, DocumentActivated, DocumentToBeDestroyed,
+        /// DocumentDestroyed, DocumentLockModeWillChange, DocumentLockModeChangeVetoed, DocumentLockModeChanged.
         /// </summary>
         public abstract void DocumentEvent(string name, HostDocument doc);
-
-        /// <summary>A document has been destroyed: the name of its file.</summary>
-        public abstract void DocumentDestroyed(string fileName);
-
-        public abstract void LockModeWillChange(HostDocument doc, int currentMode, int newMode);
-        public abstract void LockModeChangeVetoed(HostDocument doc);
-        public abstract void LockModeChanged(HostDocument doc, int previousMode, int currentMode);
     }
 
     /// <summary>A command the host's command line runs: a registered command or a Lisp function.</summary>
@@ -255,10 +249,7 @@ namespace Engine
             Tell("DocumentToBeDestroyed", doc);
             Documents.Remove(doc);
             DocumentClosed?.Invoke(doc);
-            foreach (DocumentManagerReactor reactor in new List<DocumentManagerReactor>(DocumentManagerReactors))
-            {
-                reactor.DocumentDestroyed(doc.Database.FileName ?? doc.Name);
-            }
+            Tell("DocumentDestroyed", doc);
             if (ActiveDocument == doc)
             {
                 if (Documents.Count > 0)
@@ -324,7 +315,7 @@ namespace Engine
             {
                 return LockConflict;
             }
-            return ChangeLock(doc, mode, true, () => doc.Locks.Add(mode));
+            return ChangeLock(doc, true, () => doc.Locks.Add(mode));
         }
 
         /// <summary>Gives back the innermost lock: the mode before it returns. An unlock can't be vetoed.</summary>
@@ -334,18 +325,17 @@ namespace Engine
             {
                 return LockViolation;
             }
-            return ChangeLock(doc, doc.Locks.Count > 1 ? doc.Locks[doc.Locks.Count - 2] : NotLocked, false, () => doc.Locks.RemoveAt(doc.Locks.Count - 1));
+            return ChangeLock(doc, false, () => doc.Locks.RemoveAt(doc.Locks.Count - 1));
         }
 
         // The reactors hear that the lock mode will change (and may veto a lock), then that it changed;
         // a lock or unlock while they are being told is refused.
-        private static int ChangeLock(HostDocument doc, int newMode, bool vetoable, Action change)
+        private static int ChangeLock(HostDocument doc, bool vetoable, Action change)
         {
             if (s_lockChanging)
             {
                 return LockChangeInProgress;
             }
-            int previous = LockMode(doc);
             List<DocumentManagerReactor> reactors = new List<DocumentManagerReactor>(DocumentManagerReactors);
             s_lockChanging = true;
             try
@@ -353,21 +343,21 @@ namespace Engine
                 foreach (DocumentManagerReactor reactor in reactors)
                 {
                     reactor.Vetoed = false;
-                    reactor.LockModeWillChange(doc, previous, newMode);
+                    reactor.DocumentEvent("DocumentLockModeWillChange", doc);
                 }
                 if (vetoable && reactors.Exists(r => r.Vetoed))
                 {
                     foreach (DocumentManagerReactor reactor in reactors)
                     {
                         reactor.Vetoed = false;
-                        reactor.LockModeChangeVetoed(doc);
+                        reactor.DocumentEvent("DocumentLockModeChangeVetoed", doc);
                     }
                     return Vetoed;
                 }
                 change();
                 foreach (DocumentManagerReactor reactor in reactors)
                 {
-                    reactor.LockModeChanged(doc, previous, LockMode(doc));
+                    reactor.DocumentEvent("DocumentLockModeChanged", doc);
                 }
                 return Ok;
             }

@@ -121,11 +121,9 @@ internal sealed class DocumentManagerReactors : DocumentManagerReactor
 
 	internal DocumentCollection Documents { get; }
 
-	private static unsafe Document Wrapper(HostDocument doc) => Document.Create(Native.Ptr<IcApDocument>(doc));
-
 	public override void DocumentEvent(string name, HostDocument doc)
 	{
-		DocumentCollectionEventArgs e = new DocumentCollectionEventArgs(Wrapper(doc));
+		DocumentCollectionEventArgs e = new DocumentCollectionEventArgs();
 		switch (name)
 		{
 			case "DocumentCreateStarted": Documents.FireDocumentCreateStarted(e); break;
@@ -136,18 +134,12 @@ internal sealed class DocumentManagerReactors : DocumentManagerReactor
 			case "DocumentBecameCurrent": Documents.FireDocumentBecameCurrent(e); break;
 			case "DocumentActivated": Documents.FireDocumentActivated(e); break;
 			case "DocumentToBeDestroyed": Documents.FireDocumentToBeDestroyed(e); break;
+			case "DocumentDestroyed": Documents.FireDocumentDestroyed(new DocumentDestroyedEventArgs()); break;
+			case "DocumentLockModeWillChange": Documents.FireDocumentLockModeWillChange(new DocumentLockModeWillChangeEventArgs(Documents)); break;
+			case "DocumentLockModeChangeVetoed": Documents.FireDocumentLockModeChangeVetoed(new DocumentLockModeChangeVetoedEventArgs()); break;
+			case "DocumentLockModeChanged": Documents.FireDocumentLockModeChanged(new DocumentLockModeChangedEventArgs()); break;
 		}
 	}
-
-	public override void DocumentDestroyed(string fileName) => Documents.FireDocumentDestroyed(new DocumentDestroyedEventArgs(fileName));
-
-	public override void LockModeWillChange(HostDocument doc, int currentMode, int newMode) =>
-		Documents.FireDocumentLockModeWillChange(new DocumentLockModeWillChangeEventArgs(Documents, Wrapper(doc), (DocumentLockMode)currentMode, (DocumentLockMode)newMode));
-
-	public override void LockModeChangeVetoed(HostDocument doc) => Documents.FireDocumentLockModeChangeVetoed(new DocumentLockModeChangeVetoedEventArgs(Wrapper(doc)));
-
-	public override void LockModeChanged(HostDocument doc, int previousMode, int currentMode) =>
-		Documents.FireDocumentLockModeChanged(new DocumentLockModeChangedEventArgs(Wrapper(doc), (DocumentLockMode)previousMode, (DocumentLockMode)currentMode));
 }
 
 internal static unsafe class Acad

@@ -1,6 +1,6 @@
 /*
- * The arguments of the document manager's events, built by the native document manager's reactor:
- * the document, the lock modes before and after a lock mode change, and the veto of a lock.
+ * The arguments of the document manager's events, built by the native document manager's reactor;
+ * a handler of a lock mode change may veto it.
  */
 using System;
 
@@ -8,12 +8,6 @@ namespace LanlaZa.ApplicationServices
 {
 	public sealed class DocumentCollectionEventArgs : EventArgs
 	{
-		internal DocumentCollectionEventArgs(Document document)
-		{
-			Document = document;
-		}
-
-		public Document Document { get; }
 	}
 
 	public sealed class DocumentActivationChangedEventArgs : EventArgs
@@ -22,57 +16,24 @@ namespace LanlaZa.ApplicationServices
 
 	public sealed class DocumentDestroyedEventArgs : EventArgs
 	{
-		internal DocumentDestroyedEventArgs(string fileName)
-		{
-			FileName = fileName;
-		}
-
-		public string FileName { get; }
 	}
 
 	public class DocumentLockModeChangedEventArgs : EventArgs
 	{
-		internal DocumentLockModeChangedEventArgs(Document document, DocumentLockMode previousMode, DocumentLockMode currentMode)
-		{
-			Document = document;
-			PreviousMode = previousMode;
-			CurrentMode = currentMode;
-		}
-
-		public Document Document { get; }
-
-		public DocumentLockMode PreviousMode { get; }
-
-		public DocumentLockMode CurrentMode { get; }
 	}
 
 	public sealed class DocumentLockModeChangeVetoedEventArgs : EventArgs
 	{
-		internal DocumentLockModeChangeVetoedEventArgs(Document document)
-		{
-			Document = document;
-		}
-
-		public Document Document { get; }
 	}
 
 	public sealed class DocumentLockModeWillChangeEventArgs : EventArgs
 	{
 		private readonly DocumentCollection m_documents;
 
-		internal DocumentLockModeWillChangeEventArgs(DocumentCollection documents, Document document, DocumentLockMode currentMode, DocumentLockMode newMode)
+		internal DocumentLockModeWillChangeEventArgs(DocumentCollection documents)
 		{
 			m_documents = documents;
-			Document = document;
-			CurrentMode = currentMode;
-			NewMode = newMode;
 		}
-
-		public Document Document { get; }
-
-		public DocumentLockMode CurrentMode { get; }
-
-		public DocumentLockMode NewMode { get; }
 
 		/// <summary>
 		/// Vetoes the lock: it is refused with eVetoed. An unlock goes ahead.

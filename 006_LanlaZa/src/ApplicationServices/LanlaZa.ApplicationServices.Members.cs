@@ -86,11 +86,6 @@ namespace LanlaZa.ApplicationServices
 		{
 			return new DocumentLock(this, DocumentLockMode.Write, null, null, true);
 		}
-
-		public DocumentLock LockDocument(DocumentLockMode lockMode, string globalCommandName, string localCommandName, bool promptIfFails)
-		{
-			return new DocumentLock(this, lockMode, globalCommandName, localCommandName, promptIfFails);
-		}
 	}
 
 	/// <summary>
