@@ -1,6 +1,6 @@
 /*
- * The arguments of the document manager's events. The native document manager's reactor builds
- * them; nothing in the tree reads their members yet.
+ * The arguments of the document manager's events, built by the native document manager's reactor;
+ * a handler of a lock mode change may veto it.
  */
 using System;
 
@@ -28,5 +28,20 @@ namespace LanlaZa.ApplicationServices
 
 	public sealed class DocumentLockModeWillChangeEventArgs : EventArgs
 	{
+		private readonly DocumentCollection m_documents;
+
+		internal DocumentLockModeWillChangeEventArgs(DocumentCollection documents)
+		{
+			m_documents = documents;
+		}
+
+		/// <summary>
+		/// Vetoes the lock: it is refused with eVetoed. An unlock goes ahead.
+		/// </summary>
+		public void Veto()
+		{
+			m_documents.Veto();
+			GC.KeepAlive(this);
+		}
 	}
 }
