@@ -1,6 +1,8 @@
 /*
  * Stand-in for the host's selection: the entities of a drawing's current space, the answers a user
  * gives to "Select objects" (entity handles in hex as LIST prints them, or the words ALL and LAST),
+ * a nested pick (a block reference's handle, then the handle of what is picked inside its block,
+ * joined by "/") with the transform of its block references,
  * and the DXF filter a selection applies: (code, value) pairs that must all match. Codes: 0 the
  * class (wildcards * ? and comma-separated alternatives, case-insensitive), 8 the layer (the same
  * patterns), 62 the colour index, 66 whether an INSERT has attributes (owns entries), 70 the flags (1 = a closed
@@ -59,6 +61,61 @@ namespace Engine
                 found.Add(o);
             }
             return found.Count == 0 ? null : found;
+        }
+
+        /// <summary>Whether an answer picks its entities one by one (by their handles), not as ALL or LAST.</summary>
+        public static bool Picks(string answer)
+        {
+            string word = answer.Trim().TrimStart('_').ToUpperInvariant();
+            return word != "ALL" && word != "LAST" && word != "L";
+        }
+
+        /// <summary>
+        /// A nested pick: the handle of a block reference of the current space, then the handle of
+        /// what is picked inside its block, joined by "/" (1D/1A); where that is a block reference
+        /// too, the pick may go on inside its block (1D/2B/3C). The picked entity first, then the
+        /// block references that contain it, innermost first; null when the answer is no such chain.
+        /// </summary>
+        public static List<DbObject> Nested(Drawing drawing, string answer)
+        {
+            string[] parts = answer.Trim().Split('/');
+            DbObject block = CurrentSpace(drawing);
+            var chain = new List<DbObject>();
+            foreach (string part in parts)
+            {
+                if (parts.Length < 2 || block == null || !long.TryParse(part.Trim(), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out long handle))
+                {
+                    return null;
+                }
+                DbObject o = drawing[handle];
+                if (o == null || o.IsErased || o.Owner != block.Handle)
+                {
+                    return null;
+                }
+                chain.Insert(0, o);
+                block = o.Class == "INSERT" ? drawing[o.Get<long>("BlockTableRecord")] : null;
+            }
+            return chain;
+        }
+
+        /// <summary>
+        /// Where the entity of a nested pick (Nested's chain) stands: the transforms of the block
+        /// references that contain it, outermost first, each scaling its block, rotating it about Z
+        /// and moving it to its position; a 3x4 matrix row by row (Geometry.Transform).
+        /// </summary>
+        public static double[] Transform(List<DbObject> chain)
+        {
+            double[] m = { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0 };
+            for (int i = chain.Count - 1; i >= 1; i--)
+            {
+                double[] p = chain[i].Get<double[]>("Position") ?? new double[3];
+                double[] s = chain[i].Get<double[]>("Scale") ?? new[] { 1.0, 1.0, 1.0 };
+                double r = chain[i].Get<double>("Rotation"), c = Math.Cos(r), n = Math.Sin(r);
+                double[] b = { c * s[0], -n * s[1], 0, p[0], n * s[0], c * s[1], 0, p[1], 0, 0, s[2], p[2] };
+                m = Enumerable.Range(0, 12).Select(k => m[k / 4 * 4] * b[k % 4] + m[k / 4 * 4 + 1] * b[4 + k % 4] + m[k / 4 * 4 + 2] * b[8 + k % 4]
+                    + (k % 4 == 3 ? m[k / 4 * 4 + 3] : 0)).ToArray();
+            }
+            return m;
         }
 
         /// <summary>Whether an entity passes every (DXF code, value) pair of a filter.</summary>

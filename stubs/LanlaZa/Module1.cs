@@ -206,5 +206,4 @@ internal unsafe partial class Module1
     internal static void SetPaneText(global::IcUiPane* a0, string a1) { throw new NotSupportedException("SetPaneText"); }
     internal static void SetTrayItemBubbleTitle(global::IcUiTrayItemBubbleWindow* a0, string a1, string a2) { throw new NotSupportedException("SetTrayItemBubbleTitle"); }
     internal static bool UnloadPartialMenu(string a0) { throw new NotSupportedException("UnloadPartialMenu"); }
-    internal static void SetFocusToDwgView() { throw new NotSupportedException("SetFocusToDwgView"); }
 }

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the host's native side behind LanlaZa.Internal.Utils: the first and last entity of
- * the current space, selecting objects (they become the active document's pickfirst set) and the
- * UCS-to-display transform. The host's UCS is the world and its view the plan view onto the
+ * the current space, selecting objects (they become the active document's pickfirst set), the focus
+ * to the drawing view (the active document's: its document is the current one, the working
+ * database follows it) and the UCS-to-display transform. The host's UCS is the world and its view the plan view onto the
  * origin, so a UCS point is the same point in display coordinates.
  */
 using System.Linq;
@@ -28,6 +29,8 @@ internal unsafe partial class Module1
         Session.ActiveDocument.PickFirst.Clear();
         Session.ActiveDocument.PickFirst.AddRange(objectIds.Where(id => !id.IsNull).Select(id => Native.Obj<DbObject>(id.OldIdPtr).Handle));
     }
+
+    internal static void SetFocusToDwgView() => Session.Activate(Session.ActiveDocument);
 
     internal static Point3d UcsToDisplay(Point3d point, bool displacement) => point;
 }

@@ -174,7 +174,7 @@ internal partial class Module1
 		{
 			double x, y, z;
 			string text;
-			int retcode = icedGetPoint(options.FormatPrompt(), out x, out y, out z, out text);
+			int retcode = icedGetPoint(options.FormatPrompt(), null, out x, out y, out z, out text);
 			if (retcode == 5000 && last == null && !options.AllowNone)
 				continue;
 			if (retcode == -5005)

@@ -1,12 +1,17 @@
 /*
  * Stand-in for the host's native side: the editor's get-functions and selection entry points as the
- * Editor of 006 calls them. A prompt writes its message and reads one answer per line from the
- * engine's command line: a number, a point "x,y[,z]", an angle in degrees, a word (keyword or text),
- * an entity by its handle (hex, as LIST prints it), a selection by handles or ALL / LAST (one answer
- * per line, an empty line ends it). The status codes are the host's: 5100 normal, 5000 none (empty
- * answer), -5002 cancel (end of input, or ESC / *Cancel* typed), -5005 an answer that is no value
- * (Editor.DoPrompt takes it as a keyword or refuses it). What no job needs yet throws
- * NotSupportedException with its own name.
+ * Editor of 006 calls them. A prompt writes its message on a line of its own and reads one answer
+ * per line from the engine's command line: a number, a point "x,y[,z]" (or "@dx,dy[,dz]" from the
+ * prompt's base point), an angle in degrees, a word (keyword or text), an entity by its handle (hex,
+ * as LIST prints it), a nested entity also by a nested pick "1D/1A" (a block reference, then the
+ * entity inside its block: Engine.Selection.Nested), a selection by handles or ALL / LAST, and
+ * nested picks where it allows sub-selections (one answer per line, an empty line ends it). The
+ * selection set that comes back knows how each object was chosen (a handle or a nested pick is a
+ * pick, ALL / LAST are not) and, where the options ask for details, its containers and their
+ * transform. The status codes are the host's: 5100 normal, 5000 none (empty answer), -5002 cancel
+ * (end of input, or ESC / *Cancel* typed), -5005 an answer that is no value (Editor.DoPrompt takes
+ * it as a keyword or refuses it). What no job needs yet throws NotSupportedException with its own
+ * name.
  */
 using System;
 using System.Collections.Generic;
@@ -28,7 +33,7 @@ internal partial class Module1
 
 	private static int ReadAnswer(string prompt, out string answer)
 	{
-		Session.Write(prompt);
+		Session.Write(Session.AtLineStart || prompt.StartsWith("\n") ? prompt : "\n" + prompt);
 		answer = Session.ReadLine();
 		if (answer == null || IsCancelWord(answer))
 		{
@@ -69,19 +74,26 @@ internal partial class Module1
 		return retcode;
 	}
 
-	// A point is typed "x,y" or "x,y,z".
-	internal static int icedGetPoint(string prompt, out double x, out double y, out double z, out string text)
+	// A point is typed "x,y" or "x,y,z"; "@dx,dy[,dz]" where the prompt has a base point.
+	internal static int icedGetPoint(string prompt, Point3d? basePoint, out double x, out double y, out double z, out string text)
 	{
 		x = y = z = 0.0;
 		int retcode = ReadAnswer(prompt, out text);
 		if (retcode != 5100)
 			return retcode;
-		string[] parts = text.Split(',');
+		bool relative = basePoint != null && text.Trim().StartsWith("@");
+		string[] parts = (relative ? text.Trim().Substring(1) : text).Split(',');
 		if ((parts.Length == 2 || parts.Length == 3)
 			&& double.TryParse(parts[0].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out x)
 			&& double.TryParse(parts[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out y)
 			&& (parts.Length == 2 || double.TryParse(parts[2].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out z)))
 		{
+			if (relative)
+			{
+				x += basePoint.Value.X;
+				y += basePoint.Value.Y;
+				z += basePoint.Value.Z;
+			}
 			// The point monitors see the point given.
 			Session.PointGiven(new[] { x, y, z });
 			return 5100;
@@ -110,34 +122,91 @@ internal partial class Module1
 		if (entity == null)
 			return -5005;
 		id = new ObjectId(Native.Ptr(entity));
+		double[] p = FirstPoint(entity);
+		pickedPoint = new Point3d(p[0], p[1], p[2]);
+		return 5100;
+	}
+
+	private static double[] FirstPoint(DbObject entity)
+	{
 		foreach (string name in new[] { "StartPoint", "Center", "Position", "Location" })
 		{
 			double[] p = entity.Get<double[]>(name);
 			if (p != null)
-			{
-				pickedPoint = new Point3d(p[0], p[1], p.Length > 2 ? p[2] : 0.0);
-				break;
-			}
+				return new[] { p[0], p[1], p.Length > 2 ? p[2] : 0.0 };
 		}
+		return new double[3];
+	}
+
+	private static unsafe Matrix3d ToMatrix(double[] m)
+	{
+		Matrix3d result = Matrix3d.Identity;
+		for (int i = 0; i < 12; i++)
+			result.m_entries[i] = m[i];
+		return result;
+	}
+
+	// A nested entity: an entity of the current space by its handle (the identity, no containers),
+	// or a nested pick: the entity inside the block reference(s), its picked point where it stands,
+	// the references' transform and the references, innermost first.
+	internal static int icedNEntSelP(string prompt, out string text, out ObjectId id, out Point3d pickedPoint, out Matrix3d transform, out ObjectId[] containers)
+	{
+		transform = Matrix3d.Identity;
+		containers = new ObjectId[0];
+		int retcode = icedEntSel(prompt, out text, out id, out pickedPoint);
+		List<DbObject> chain = retcode == -5005 ? Selection.Nested(Session.ActiveDocument.Database, text) : null;
+		if (chain == null)
+			return retcode;
+		double[] m = Selection.Transform(chain);
+		double[] p = Engine.Geometry.Transform(m, FirstPoint(chain[0]));
+		id = new ObjectId(Native.Ptr(chain[0]));
+		pickedPoint = new Point3d(p[0], p[1], p[2]);
+		transform = ToMatrix(m);
+		containers = chain.Skip(1).Select(o => new ObjectId(Native.Ptr(o))).ToArray();
 		return 5100;
 	}
 
 	private static List<KeyValuePair<int, object>> FilterPairs(SelectionFilter filter) =>
 		filter?.GetFilter().Select(v => new KeyValuePair<int, object>(v.TypeCode, v.Value)).ToList();
 
-	private static PromptSelectionResult SelectionResult(List<DbObject> entities) =>
-		entities.Count == 0
-			? new PromptSelectionResult(PromptStatus.Error, null)
-			: new PromptSelectionResult(PromptStatus.OK, new LanlaZa.EditorInput.SelectionSetDelayMarshalled(entities.Select(o => new ObjectId(Native.Ptr(o))).ToArray()));
+	// A selection set as the host holds it (its AdsName points at it): each object's chain (the
+	// object, then the block references that contain it, innermost first), whether it was picked,
+	// and whether the selection prepared the optional details.
+	private sealed class NativeSelectionSet
+	{
+		internal readonly List<List<DbObject>> Chains = new List<List<DbObject>>();
+		internal readonly List<bool> Picked = new List<bool>();
+		internal bool Details;
+	}
 
-	// "Select objects": each answer adds entities (handles, ALL or LAST) until an empty answer;
-	// the filter keeps those that match.
+	private static PromptSelectionResult SelectionResult(NativeSelectionSet set)
+	{
+		if (set.Chains.Count == 0)
+			return new PromptSelectionResult(PromptStatus.Error, null);
+		AdsName name = new AdsName();
+		name.name1 = Native.Ptr(set).ToInt64();
+		return new PromptSelectionResult(PromptStatus.OK, new LanlaZa.EditorInput.SelectionSetDelayMarshalled(set.Chains.Select(c => new ObjectId(Native.Ptr(c[0]))).ToArray(), name));
+	}
+
+	// How the object at the index of a selection set was chosen (a pick, else -1: none of the
+	// methods); true, with its containers and their transform, where the selection prepared details.
+	internal static bool icedSSNameX(AdsName name, int index, out IcEdSelectionSetEnums.SelectionSetMethod method, out List<ObjectId> containers, out Matrix3d transform)
+	{
+		NativeSelectionSet set = Native.Obj<NativeSelectionSet>(new IntPtr(name.name1));
+		method = set.Picked[index] ? IcEdSelectionSetEnums.SelectionSetMethod.ssmPickPoint : (IcEdSelectionSetEnums.SelectionSetMethod)(-1);
+		containers = set.Chains[index].Skip(1).Select(o => new ObjectId(Native.Ptr(o))).ToList();
+		transform = ToMatrix(Selection.Transform(set.Chains[index]));
+		return set.Details;
+	}
+
+	// "Select objects": each answer adds entities (handles, ALL or LAST, or a nested pick where the
+	// options allow sub-selections) until an empty answer; the filter keeps those that match.
 	internal static PromptSelectionResult icedSSGet(PromptSelectionOptions options, SelectionFilter filter, Editor editor)
 	{
 		Drawing drawing = Session.ActiveDocument.Database;
 		List<KeyValuePair<int, object>> pairs = FilterPairs(filter);
 		string message = string.IsNullOrEmpty(options.MessageForAdding) ? "\nSelect objects" : options.MessageForAdding;
-		List<DbObject> picked = new List<DbObject>();
+		NativeSelectionSet picked = new NativeSelectionSet { Details = options.PrepareOptionalDetails };
 		while (true)
 		{
 			string answer;
@@ -146,7 +215,8 @@ internal partial class Module1
 				return new PromptSelectionResult(PromptStatus.Cancel, null);
 			if (retcode == 5000)
 				break;
-			List<DbObject> found = Selection.Parse(drawing, answer);
+			List<DbObject> nested = options.AllowSubSelections ? Selection.Nested(drawing, answer) : null;
+			List<DbObject> found = nested != null ? nested.Take(1).ToList() : Selection.Parse(drawing, answer);
 			if (found == null)
 			{
 				Session.WriteLine("*Invalid selection*");
@@ -157,27 +227,35 @@ internal partial class Module1
 			int added = 0;
 			foreach (DbObject o in kept)
 			{
-				if (options.AllowDuplicates || !picked.Contains(o))
+				List<DbObject> chain = nested ?? new List<DbObject> { o };
+				if (options.AllowDuplicates || !picked.Chains.Any(c => c.SequenceEqual(chain)))
 				{
-					picked.Add(o);
+					picked.Chains.Add(chain);
+					picked.Picked.Add(Selection.Picks(answer));
 					added++;
 				}
 			}
 			Session.Write(found.Count + " found" + (kept.Count < found.Count ? ", " + (found.Count - kept.Count) + " filtered out" : "")
-				+ (added < kept.Count ? ", " + (kept.Count - added) + " duplicate" : "") + ", " + picked.Count + " total");
-			if (options.SingleOnly && picked.Count > 0)
+				+ (added < kept.Count ? ", " + (kept.Count - added) + " duplicate" : "") + ", " + picked.Chains.Count + " total");
+			if (options.SingleOnly && picked.Chains.Count > 0)
 				break;
 		}
 		return SelectionResult(picked);
 	}
 
-	// "_A": every entity of the current space that the filter keeps.
+	// "_A": every entity of the current space that the filter keeps (none of them picked).
 	internal static PromptSelectionResult icedSSGetMode(string mode, Point3dCollection points, SelectionFilter filter, Editor editor)
 	{
 		if (mode != "_A")
 			throw new NotSupportedException("icedSSGetMode " + mode);
 		List<KeyValuePair<int, object>> pairs = FilterPairs(filter);
-		return SelectionResult(Selection.Entities(Session.ActiveDocument.Database).Where(o => Selection.Matches(o, pairs)).ToList());
+		NativeSelectionSet all = new NativeSelectionSet();
+		foreach (DbObject o in Selection.Entities(Session.ActiveDocument.Database).Where(o => Selection.Matches(o, pairs)))
+		{
+			all.Chains.Add(new List<DbObject> { o });
+			all.Picked.Add(false);
+		}
+		return SelectionResult(all);
 	}
 
 	// The pickfirst set of the active document becomes the given selection.

@@ -55,14 +55,14 @@ namespace Program.Tests
             Assert.Contains("15  LINE  StartPoint=(30,5,0)  EndPoint=(30,15,0)", r.Output);
         }
 
-        private static string Driver()
+        internal static string Driver(string name = "AnnotationDriver")
         {
             string root = Path.Combine(HostRun.BinDir, "..");
             string dir = Path.Combine(Path.GetTempPath(), "jigtests-" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(dir);
-            string dll = Path.Combine(dir, "AnnotationDriver.dll");
-            string src = Path.Combine(dir, "AnnotationDriver.cs");
-            File.Copy(Path.Combine(root, "tests", "Program.Tests", "Drivers", "AnnotationDriver.cs.txt"), src, true);
+            string dll = Path.Combine(dir, name + ".dll");
+            string src = Path.Combine(dir, name + ".cs");
+            File.Copy(Path.Combine(root, "tests", "Program.Tests", "Drivers", name + ".cs.txt"), src, true);
             string refs = string.Join(" ", new[] { "Teigha", "LanlaZaCore", "LanlaZa", "DotNetExamples" }.Select(n => "-r:\"" + Path.Combine(HostRun.BinDir, n + ".dll") + "\""));
             using (Process mcs = Process.Start(new ProcessStartInfo("mcs", "-nologo -target:library -out:\"" + dll + "\" " + refs + " \"" + src + "\"") { UseShellExecute = false }))
             {

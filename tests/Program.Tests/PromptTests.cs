@@ -12,6 +12,10 @@ namespace Program.Tests
     {
         private static readonly string Drawing = "OPEN " + Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "prompts.dwg"));
 
+        // Drawings/Blocks.dwg: 1D INSERT of Door (at 10,10: 16-19 LINE, 1A CIRCLE centre 0.8,1), 1E INSERT of Window
+        // (at 20,0, scale 2, rotation 0.5: 1B LWPOLYLINE, 1C LINE from 1,0), 1F LINE, 20 MTEXT.
+        private static readonly string Blocks = "OPEN " + Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "Blocks.dwg"));
+
         private static string Run(params string[] lines)
         {
             RunResult r = HostRun.Host(new[] { "NETLOAD DotNetExamples.dll", Drawing }.Concat(lines).ToArray());
@@ -23,6 +27,7 @@ namespace Program.Tests
         [Theory]
         [InlineData("ExGetPoint|1,2", "Value: (1,2,0)")]
         [InlineData("ExGetCorner|0,0|5,5", "Value: (5,5,0)")]
+        [InlineData("ExGetCorner|1,1|@2,-1", "Value: (3,0,0)")]
         [InlineData("ExGetDistance|4", "Distance = 4")]
         [InlineData("ExGetAngle|180", "Value: 3.14159265358979")]
         [InlineData("ExGetDouble|2.5", "Value: 2.5")]
@@ -141,6 +146,51 @@ namespace Program.Tests
             Assert.Contains("Following Entities selected (3):", output);
             Assert.Contains(": INSERT", output);
             Assert.Contains("Following Entities selected (7):", output);
+        }
+
+        [Fact]
+        public void SelectEntitiesSelectsTheFirstAndLastAndFocusesTheDrawingView()
+        {
+            Run(Blocks, "ExSelectEntities", "NEW", "ExSelectEntities");
+        }
+
+        [Fact]
+        public void DetailSelectionTellsHowEachObjectWasChosenAndItsContainersAndTransform()
+        {
+            string output = Run(Blocks, "ExDetailSelection", "1F", "1E/1C", "1E/99", "LAST", "").Replace("\r", "");
+            Assert.Contains("*Invalid selection*", output);
+            Assert.Matches(@": LINE \[Selection Method: PickPoint\]\n    Details:\n      Transform: \(\(1,0,0,0\),\(0,1,0,0\),\(0,0,1,0\),\(0,0,0,1\)\)\n      Entities:\n  ", output);
+            Assert.Matches(@": LINE \[Selection Method: PickPoint\]\n    Details:\n      Transform: \(\(1.75516512378075,-0.958851077208406,0,20\),"
+                + @"\(0.958851077208406,1.75516512378075,0,0\),\(0,0,2,0\),\(0,0,0,1\)\)\n      Entities:\n        \d+: INSERT", output);
+            Assert.Contains(": MTEXT [Selection Method: Unavailable]", output);
+        }
+
+        [Fact]
+        public void NestedEntityPicksInsideABlockReferenceWithItsTransform()
+        {
+            string output = Run(Blocks, "ExNestedEntity", "1D/99", "1D/1A").Replace("\r", "");
+            Assert.Contains("*Invalid selection*", output);
+            Assert.Contains(": CIRCLE \n  PickedPoint: (10.8,11,0)\n  Transform: ((1,0,0,10),(0,1,0,10),(0,0,1,0),(0,0,0,1))", output);
+        }
+
+        [Fact]
+        public void CornerAndNestedEntityEventsCarryTheirOptionsAndResult()
+        {
+            string output = Run(Blocks, "NETLOAD " + JigTests.Driver("PromptEventDriver"), "DRV_EVENTS", "ExCornerEvent", "1,1", "2,3",
+                "ExNestedEntityEvent", "1E/1B").Replace("\r", "");
+            Assert.Contains("[Corner options: Second Corner from (1,1,0)]", output);
+            Assert.Contains("[Corner result: (2,3,0)]", output);
+            Assert.Contains("[Nested options: NestedEntity]", output);
+            Assert.Contains("[Nested result: LWPOLYLINE ((1.75516512378075,-0.958851077208406,0,20),(0.958851077208406,1.75516512378075,0,0),(0,0,2,0),(0,0,0,1)) in INSERT]", output);
+        }
+
+        [Fact]
+        public void APromptStartsOnItsOwnLineAfterAMessage()
+        {
+            string output = Run(Blocks, "ExAdvancedBlock", "1F", "", "ESC", "ExCreateBlockImage", "1F", "ESC").Replace("\r", "");
+            Assert.Contains("Select only a BLOCK.\nSelect a BLOCK", output);
+            Assert.Contains("Nothing selected.\nSelect a BLOCK", output);
+            Assert.Contains("0 total\nSelect block references", output);
         }
 
         [Fact]

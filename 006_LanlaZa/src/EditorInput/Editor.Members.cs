@@ -237,20 +237,40 @@ namespace LanlaZa.EditorInput
             return result;
         }
 
-        // A point or a corner: "x,y" or "x,y,z"; "@dx,dy[,dz]" is taken from the base point.
+        // The corner prompt's options as the corner events carry them: a point prompt from the
+        // corner's base point.
+        private static PromptPointOptions AsPointOptions(PromptCornerOptions options)
+        {
+            PromptPointOptions point = new PromptPointOptions(options.Message);
+            foreach (Keyword keyword in options.Keywords)
+                point.Keywords.Add(keyword.GlobalName, keyword.LocalName, keyword.DisplayName);
+            point.Keywords.Default = options.Keywords.Default;
+            point.AppendKeywordsToMessage = options.AppendKeywordsToMessage;
+            point.AllowNone = options.AllowNone;
+            point.AllowArbitraryInput = options.AllowArbitraryInput;
+            point.LimitsChecked = options.LimitsChecked;
+            point.UseDashedLine = options.UseDashedLine;
+            point.BasePoint = options.BasePoint;
+            point.UseBasePoint = true;
+            return point;
+        }
+
+        // A point or a corner: "x,y" or "x,y,z"; "@dx,dy[,dz]" is taken from the base point (a
+        // corner's, or a point prompt's that uses one).
         internal PromptPointResult DoPrompt(PromptCornerOptions options)
         {
             PromptPointOptions pointOptions = options as PromptPointOptions;
             if (pointOptions != null)
                 FirePromptingForPoint(new PromptPointOptionsEventArgs(pointOptions));
             else
-                FirePromptingForCorner(new PromptPointOptionsEventArgs(null));
+                FirePromptingForCorner(new PromptPointOptionsEventArgs(AsPointOptions(options)));
+            Point3d? basePoint = (pointOptions == null || pointOptions.UseBasePoint) ? options.BasePoint : (Point3d?)null;
             string text;
             double x, y, z;
             int retcode;
             do
             {
-                retcode = Module1.icedGetPoint(options.FormatPrompt(), out x, out y, out z, out text);
+                retcode = Module1.icedGetPoint(options.FormatPrompt(), basePoint, out x, out y, out z, out text);
                 if (retcode == 5000)
                     retcode = CheckNone(options.AllowNone, false, "Requires a point");
                 else if (retcode == -5005)
@@ -268,13 +288,18 @@ namespace LanlaZa.EditorInput
             return result;
         }
 
-        // An entity is answered by its handle; the options' allowed classes check its class.
-        private int DoPromptEntity(PromptEntityOptions options, out string text, out ObjectId id, out Point3d pickedPoint)
+        // An entity is answered by its handle, a nested entity also by a nested pick (the block
+        // references' transform and containers come with it); the options' allowed classes check its class.
+        private int DoPromptEntity(PromptEntityOptions options, out string text, out ObjectId id, out Point3d pickedPoint, out Matrix3d transform, out ObjectId[] containers)
         {
             int retcode;
             do
             {
-                retcode = Module1.icedEntSel(options.FormatPrompt(), out text, out id, out pickedPoint);
+                transform = Matrix3d.Identity;
+                containers = new ObjectId[0];
+                retcode = options is PromptNestedEntityOptions
+                    ? Module1.icedNEntSelP(options.FormatPrompt(), out text, out id, out pickedPoint, out transform, out containers)
+                    : Module1.icedEntSel(options.FormatPrompt(), out text, out id, out pickedPoint);
                 string keyword = (retcode == 5100 || retcode == -5005) ? MatchKeyword(options.Keywords, text) : null;
                 if (keyword != null)
                 {
@@ -311,28 +336,35 @@ namespace LanlaZa.EditorInput
             string text;
             ObjectId id;
             Point3d pickedPoint;
-            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint);
+            Matrix3d transform;
+            ObjectId[] containers;
+            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint, out transform, out containers);
             PromptEntityResult result = new PromptEntityResult(ToStatus(retcode), text, id, pickedPoint);
             FirePromptedForEntity(new PromptEntityResultEventArgs(result));
             GC.KeepAlive(this);
             return result;
         }
 
-        // A nested entity picked by its handle lies in the current space itself: its transform is the identity.
+        // A nested entity picked by its handle lies in the current space itself: its transform is the
+        // identity and nothing contains it; one picked inside a block reference comes with the
+        // reference's transform, and the references that contain it.
         internal PromptNestedEntityResult DoPrompt(PromptNestedEntityOptions options)
         {
-            FirePromptingForNestedEntity(new PromptNestedEntityOptionsEventArgs());
+            FirePromptingForNestedEntity(new PromptNestedEntityOptionsEventArgs(options));
             string text;
             ObjectId id;
             Point3d pickedPoint;
-            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint);
+            Matrix3d transform;
+            ObjectId[] containers;
+            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint, out transform, out containers);
             PromptNestedEntityResult result = new PromptNestedEntityResult();
             result.SetStatus(ToStatus(retcode));
             result.SetStringResult(text);
             result.ObjectId = id;
             result.PickedPoint = pickedPoint;
-            result.Transform = Matrix3d.Identity;
-            FirePromptedForNestedEntity(new PromptNestedEntityResultEventArgs());
+            result.Transform = transform;
+            result.SetContainers(containers);
+            FirePromptedForNestedEntity(new PromptNestedEntityResultEventArgs(result));
             GC.KeepAlive(this);
             return result;
         }

@@ -56,7 +56,7 @@ namespace LanlaZa.EditorInput
             return result;
         }
 
-        internal SelectionSetDelayMarshalled(ObjectId[] ids) {
+        internal SelectionSetDelayMarshalled(ObjectId[] ids, AdsName name) {
             Boolean s;
             s = false;
             try
@@ -64,13 +64,20 @@ namespace LanlaZa.EditorInput
                 m_imp = new ArrayList();
                 m_ids = ids;
                 m_count = ids.Length;
-                m_adsName = new AdsName();
+                m_adsName = new AdsName(name);
                 {
                     Int32 i;
                     i = 0;
                     if (0 < m_count) {
                         do {
-                            m_imp.Add(new SelectedObject(ids[i], SelectionMethod.Unavailable, new IntPtr(0)));
+                            // How the host chose the object, and with the details prepared, its containers and their transform.
+                            IcEdSelectionSetEnums.SelectionSetMethod method;
+                            List<ObjectId> containers;
+                            Teigha.Geometry.Matrix3d transform;
+                            if (Module1.icedSSNameX(m_adsName, i, out method, out containers, out transform))
+                                m_imp.Add(new SelectedObject(ids[i], containers, transform, GetSelectionMethod(method), new IntPtr(0)));
+                            else
+                                m_imp.Add(new SelectedObject(ids[i], GetSelectionMethod(method), new IntPtr(0)));
                             i = i + 1;
                         } while (i < m_count);
                     }

@@ -2,6 +2,7 @@
  * A 4x4 transformation matrix value type, stored row by row as 16 doubles (the last row is
  * 0,0,0,1 for affine transforms). Identity, Displacement and Rotation build matrices; the
  * multiply operator composes them so that (a * b) applied to p equals a applied to (b applied to p).
+ * ToString gives the rows, "((1,0,0,0),(0,1,0,0),(0,0,1,0),(0,0,0,1))" for the identity.
  */
 using System;
 
@@ -62,6 +63,11 @@ namespace Teigha.Geometry
       for (int i = 0; i < 4; i++)
         rows[i] = string.Format(provider, "({0},{1},{2},{3})", m_entries[i * 4], m_entries[i * 4 + 1], m_entries[i * 4 + 2], m_entries[i * 4 + 3]);
       return "(" + string.Join(",", rows) + ")";
+    }
+
+    public override string ToString()
+    {
+      return ToString(null);
     }
 
     public static Matrix3d operator *(Matrix3d a, Matrix3d b)

@@ -48,6 +48,7 @@ namespace LanlaZa.EditorInput
     {
       this.id = id;
       this.m_method = method;
+      this.m_details = new SelectionDetails(idsList.ToArray(), (Matrix3d)mtrEcsToWcs);
     }
 
     protected virtual void Dispose(bool disposing)

@@ -14,6 +14,13 @@ namespace LanlaZa.EditorInput
     ObjectId[] m_containers;
 
     Matrix3d m_mat;
+
+    internal SelectionDetails(ObjectId[] containers, Matrix3d transform)
+    {
+      m_containers = containers;
+      m_mat = transform;
+    }
+
     public Matrix3d Transform
     {
       get { return m_mat; }
