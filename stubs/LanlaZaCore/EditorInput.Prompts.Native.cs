@@ -146,13 +146,12 @@ internal partial class Module1
 		return result;
 	}
 
-	// A nested entity: an entity of the current space by its handle (the identity, no containers),
-	// or a nested pick: the entity inside the block reference(s), its picked point where it stands,
-	// the references' transform and the references, innermost first.
-	internal static int icedNEntSelP(string prompt, out string text, out ObjectId id, out Point3d pickedPoint, out Matrix3d transform, out ObjectId[] containers)
+	// A nested entity: an entity of the current space by its handle (the identity), or a nested
+	// pick: the entity inside the block reference(s), its picked point where it stands and the
+	// references' transform.
+	internal static int icedNEntSelP(string prompt, out string text, out ObjectId id, out Point3d pickedPoint, out Matrix3d transform)
 	{
 		transform = Matrix3d.Identity;
-		containers = new ObjectId[0];
 		int retcode = icedEntSel(prompt, out text, out id, out pickedPoint);
 		List<DbObject> chain = retcode == -5005 ? Selection.Nested(Session.ActiveDocument.Database, text) : null;
 		if (chain == null)
@@ -162,7 +161,6 @@ internal partial class Module1
 		id = new ObjectId(Native.Ptr(chain[0]));
 		pickedPoint = new Point3d(p[0], p[1], p[2]);
 		transform = ToMatrix(m);
-		containers = chain.Skip(1).Select(o => new ObjectId(Native.Ptr(o))).ToArray();
 		return 5100;
 	}
 

@@ -181,7 +181,7 @@ namespace Program.Tests
             Assert.Contains("[Corner options: Second Corner from (1,1,0)]", output);
             Assert.Contains("[Corner result: (2,3,0)]", output);
             Assert.Contains("[Nested options: NestedEntity]", output);
-            Assert.Contains("[Nested result: LWPOLYLINE ((1.75516512378075,-0.958851077208406,0,20),(0.958851077208406,1.75516512378075,0,0),(0,0,2,0),(0,0,0,1)) in INSERT]", output);
+            Assert.Contains("[Nested result: LWPOLYLINE ((1.75516512378075,-0.958851077208406,0,20),(0.958851077208406,1.75516512378075,0,0),(0,0,2,0),(0,0,0,1))]", output);
         }
 
         [Fact]

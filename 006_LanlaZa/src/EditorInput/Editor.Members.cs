@@ -289,16 +289,15 @@ namespace LanlaZa.EditorInput
         }
 
         // An entity is answered by its handle, a nested entity also by a nested pick (the block
-        // references' transform and containers come with it); the options' allowed classes check its class.
-        private int DoPromptEntity(PromptEntityOptions options, out string text, out ObjectId id, out Point3d pickedPoint, out Matrix3d transform, out ObjectId[] containers)
+        // references' transform comes with it); the options' allowed classes check its class.
+        private int DoPromptEntity(PromptEntityOptions options, out string text, out ObjectId id, out Point3d pickedPoint, out Matrix3d transform)
         {
             int retcode;
             do
             {
                 transform = Matrix3d.Identity;
-                containers = new ObjectId[0];
                 retcode = options is PromptNestedEntityOptions
-                    ? Module1.icedNEntSelP(options.FormatPrompt(), out text, out id, out pickedPoint, out transform, out containers)
+                    ? Module1.icedNEntSelP(options.FormatPrompt(), out text, out id, out pickedPoint, out transform)
                     : Module1.icedEntSel(options.FormatPrompt(), out text, out id, out pickedPoint);
                 string keyword = (retcode == 5100 || retcode == -5005) ? MatchKeyword(options.Keywords, text) : null;
                 if (keyword != null)
@@ -337,8 +336,7 @@ namespace LanlaZa.EditorInput
             ObjectId id;
             Point3d pickedPoint;
             Matrix3d transform;
-            ObjectId[] containers;
-            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint, out transform, out containers);
+            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint, out transform);
             PromptEntityResult result = new PromptEntityResult(ToStatus(retcode), text, id, pickedPoint);
             FirePromptedForEntity(new PromptEntityResultEventArgs(result));
             GC.KeepAlive(this);
@@ -346,8 +344,7 @@ namespace LanlaZa.EditorInput
         }
 
         // A nested entity picked by its handle lies in the current space itself: its transform is the
-        // identity and nothing contains it; one picked inside a block reference comes with the
-        // reference's transform, and the references that contain it.
+        // identity; one picked inside a block reference comes with the reference's transform.
         internal PromptNestedEntityResult DoPrompt(PromptNestedEntityOptions options)
         {
             FirePromptingForNestedEntity(new PromptNestedEntityOptionsEventArgs(options));
@@ -355,15 +352,13 @@ namespace LanlaZa.EditorInput
             ObjectId id;
             Point3d pickedPoint;
             Matrix3d transform;
-            ObjectId[] containers;
-            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint, out transform, out containers);
+            int retcode = DoPromptEntity(options, out text, out id, out pickedPoint, out transform);
             PromptNestedEntityResult result = new PromptNestedEntityResult();
             result.SetStatus(ToStatus(retcode));
             result.SetStringResult(text);
             result.ObjectId = id;
             result.PickedPoint = pickedPoint;
             result.Transform = transform;
-            result.SetContainers(containers);
             FirePromptedForNestedEntity(new PromptNestedEntityResultEventArgs(result));
             GC.KeepAlive(this);
             return result;

@@ -42,26 +42,11 @@ namespace LanlaZa.EditorInput
     public class PromptNestedEntityResult : PromptEntityResult
     {
         Matrix3d m_transform;
-        Teigha.DatabaseServices.ObjectId[] m_containers = new Teigha.DatabaseServices.ObjectId[0];
 
         public Matrix3d Transform
         {
             get { return m_transform; }
             set { m_transform = value; }
-        }
-
-        /// <summary>
-        /// The block references that contain the picked entity, innermost first; none for an entity of
-        /// the current space itself.
-        /// </summary>
-        public Teigha.DatabaseServices.ObjectId[] GetContainers()
-        {
-            return m_containers;
-        }
-
-        internal void SetContainers(Teigha.DatabaseServices.ObjectId[] containers)
-        {
-            m_containers = containers;
         }
     }
 
