@@ -1,8 +1,9 @@
 /*
  * Stand-in for the host's native side behind LanlaZa.Internal.Utils: the first and last entity of
  * the current space, selecting objects (they become the active document's pickfirst set, which
- * raises its implied selection event) and the UCS-to-display transform, worked out from the active
- * drawing's UCS and view (Engine.Geometry.UcsToDisplay).
+ * raises its implied selection event), the focus to the drawing view (the active document's: its
+ * document is the current one, the working database follows it) and the UCS-to-display transform,
+ * worked out from the active drawing's UCS and view (Engine.Geometry.UcsToDisplay).
  */
 using System.Linq;
 using Engine;
@@ -27,6 +28,8 @@ internal unsafe partial class Module1
     {
         Session.SetPickFirst(Session.ActiveDocument, objectIds.Where(id => !id.IsNull).Select(id => Native.Obj<DbObject>(id.OldIdPtr).Handle));
     }
+
+    internal static void SetFocusToDwgView() => Session.Activate(Session.ActiveDocument);
 
     internal static Point3d UcsToDisplay(Point3d point, bool displacement)
     {

@@ -52,10 +52,32 @@ namespace LanlaZa.EditorInput
 
     public sealed class PromptNestedEntityOptionsEventArgs : EventArgs
     {
+        private PromptNestedEntityOptions m_options;
+
+        internal PromptNestedEntityOptionsEventArgs(PromptNestedEntityOptions options)
+        {
+            m_options = options;
+        }
+
+        public PromptNestedEntityOptions Options
+        {
+            get { return m_options; }
+        }
     }
 
     public sealed class PromptNestedEntityResultEventArgs : EventArgs
     {
+        private PromptNestedEntityResult m_result;
+
+        internal PromptNestedEntityResultEventArgs(PromptNestedEntityResult result)
+        {
+            m_result = result;
+        }
+
+        public PromptNestedEntityResult Result
+        {
+            get { return m_result; }
+        }
     }
 
     public delegate void PromptNestedEntityOptionsEventHandler(object sender, PromptNestedEntityOptionsEventArgs e);
