@@ -9,7 +9,9 @@
  * Elevation, Closed; MTEXT Location, Contents, TextHeight; INSERT BlockTableRecord (a handle),
  * Position, Scale, Rotation; HATCH PatternType, PatternName, Associative, Loops and LoopTypes (the
  * boundary objects' handles, which list an associative hatch among their Reactors), Area; 3DSOLID
- * Faces (Engine.Geometry) placed by Origin and X/Y/ZDirection, Volume. The header holds the current
+ * Faces (Engine.Geometry) placed by Origin and X/Y/ZDirection, Volume. A BLOCK_RECORD marked
+ * IsDynamicBlock or IsAdvancedBlock has properties (Property.<name>, a number or a text); an INSERT
+ * of it has the block's values or its own (Property.<name>). The header holds the current
  * layer, linetype, colour, lineweight, the units (INSUNITS) and the view (VIEWCTR, VIEWSIZE).
  * A new object (DbObject(string)) joins a drawing when the drawing adopts it.
  */
@@ -199,6 +201,10 @@ namespace Engine
 
         /// <summary>The live objects this one owns.</summary>
         public IEnumerable<DbObject> Owned(DbObject owner) => owner.Entries.Select(h => this[h]).Where(o => o != null && !o.IsErased);
+
+        /// <summary>The values of a block reference's properties: its block's, each as the reference has it.</summary>
+        public List<object> BlockProperties(DbObject insert) =>
+            this[insert.Get<long>("BlockTableRecord")].Values.Where(p => p.Key.StartsWith("Property.")).Select(p => insert.Values.TryGetValue(p.Key, out object v) ? v : p.Value).ToList();
 
         /// <summary>The lowest and highest corner of the box around the entities of model space; null where there are none.</summary>
         public double[][] Extents()

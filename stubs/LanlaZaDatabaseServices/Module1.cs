@@ -1,10 +1,12 @@
 /*
  * Stand-in for the host's native side of LanlaZaDatabaseServices: the native functions the
  * advanced-block wrappers call through Module1 (the native structs stand in 004 itself). The native
- * advanced-block reference holds the engine's block reference; the engine's blocks have no
- * parameters, so none is an advanced block. What no job reaches throws NotSupportedException.
+ * advanced-block reference holds the engine's block reference; it is an advanced block where its
+ * block is marked IsAdvancedBlock in the drawing, and its properties are the block's with the
+ * reference's values (Engine.Drawing.BlockProperties). What no job reaches throws NotSupportedException.
  */
 using System;
+using System.Collections.Generic;
 
 internal unsafe partial class Module1
 {
@@ -25,36 +27,40 @@ internal unsafe partial class Module1
     /// <summary>A new property array (8 bytes, freed by ln and @delete) of the reference.</summary>
     internal static PropertyArrayImpl* OdDbAdvancedBlockReference_GetProperties(OdDbAdvancedBlockReference* reference)
     {
-        throw new NotSupportedException("OdDbAdvancedBlockReference_GetProperties");
+        Engine.DbObject insert = Engine.Native.Obj<AdvancedBlockNode>(reference).Insert;
+        return Engine.Native.Ptr<PropertyArrayImpl>(insert.Drawing.BlockProperties(insert).ConvertAll(value => new AdvancedBlockPropertyNode { Value = value }));
     }
 
     /// <summary>isAdvancedBlock</summary>
     internal static bool lu(OdDbAdvancedBlockReference* reference)
     {
-        return false;
+        Engine.DbObject insert = Engine.Native.Obj<AdvancedBlockNode>(reference).Insert;
+        return insert.Drawing?[insert.Get<long>("BlockTableRecord")]?.Get<bool>("IsAdvancedBlock") == true;
     }
 
     /// <summary>Length of the property array.</summary>
     internal static uint nv(PropertyArrayImpl* array)
     {
-        throw new NotSupportedException("nv");
+        return (uint)Engine.Native.Obj<List<AdvancedBlockPropertyNode>>(array).Count;
     }
 
     /// <summary>Releases the property array's buffer.</summary>
     internal static void ln(PropertyArrayImpl* array)
     {
-        throw new NotSupportedException("ln");
+        List<AdvancedBlockPropertyNode> properties = Engine.Native.Obj<List<AdvancedBlockPropertyNode>>(array);
+        properties.ForEach(property => Engine.Native.Free(Engine.Native.Ptr(property)));
+        properties.Clear();
     }
 
     internal static void @delete(void* pointer, ulong size)
     {
-        throw new NotSupportedException("delete");
+        Engine.Native.Free(new IntPtr(pointer));
     }
 
     /// <summary>Element of the property array.</summary>
     internal static OdDbAdvancedBlockReferenceProperty* mg(PropertyArrayImpl* array, uint index)
     {
-        throw new NotSupportedException("mg");
+        return Engine.Native.Ptr<OdDbAdvancedBlockReferenceProperty>(Engine.Native.Obj<List<AdvancedBlockPropertyNode>>(array)[(int)index]);
     }
 
     /// <summary>The dynamic-block property of an advanced-block property.</summary>
@@ -66,7 +72,7 @@ internal unsafe partial class Module1
     /// <summary>The value slot of an advanced-block property.</summary>
     internal static OdDbEvalVariant* me(OdDbAdvancedBlockReferenceProperty* property)
     {
-        throw new NotSupportedException("me");
+        return (OdDbEvalVariant*)property;
     }
 
     /// <summary>ReadOnly</summary>
@@ -102,7 +108,7 @@ internal unsafe partial class Module1
     /// <summary>Reads the native variant as a managed value.</summary>
     internal static object EvalVariantToObject(OdDbEvalVariant* variant)
     {
-        throw new NotSupportedException("EvalVariantToObject");
+        return Engine.Native.Obj<AdvancedBlockPropertyNode>(variant).Value;
     }
 }
 
@@ -110,4 +116,10 @@ internal unsafe partial class Module1
 internal sealed class AdvancedBlockNode
 {
     internal Engine.DbObject Insert;
+}
+
+// A native advanced-block property: its value slot holds the value.
+internal sealed class AdvancedBlockPropertyNode
+{
+    internal object Value;
 }

@@ -62,11 +62,11 @@ internal unsafe partial class Module1
 
 
     internal static ObjectId DbBlockReferenceBlockTableRecord(OdDbBlockReference* blockRef) => EngineBridge.Id(EngineBridge.Obj(blockRef).Drawing?[EngineBridge.Obj(blockRef).Get<long>("BlockTableRecord")]);
-    internal static bool DbBlockReferenceIsDynamicBlock(OdDbBlockReference* blockRef) => false; // the engine's blocks have no parameters
-    internal static OdDbDynBlockReferencePropertyArray* DbBlockReferenceDynamicProperties(OdDbBlockReference* blockRef) => throw new NotSupportedException("DbBlockReferenceDynamicProperties");
+    internal static bool DbBlockReferenceIsDynamicBlock(OdDbBlockReference* blockRef) => EngineBridge.Obj(blockRef).Drawing?[EngineBridge.Obj(blockRef).Get<long>("BlockTableRecord")]?.Get<bool>("IsDynamicBlock") == true;
+    internal static OdDbDynBlockReferencePropertyArray* DbBlockReferenceDynamicProperties(OdDbBlockReference* blockRef) => Engine.Native.Ptr<OdDbDynBlockReferencePropertyArray>(new DynPropertyArrayNode { Values = EngineBridge.Obj(blockRef).Drawing.BlockProperties(EngineBridge.Obj(blockRef)) });
     internal static int DbBlockReferenceAttributeCount(OdDbBlockReference* blockRef) => throw new NotSupportedException("DbBlockReferenceAttributeCount");
     internal static ObjectId DbBlockReferenceAttributeAt(OdDbBlockReference* blockRef, int index) => throw new NotSupportedException("DbBlockReferenceAttributeAt");
-    internal static int DbDynBlockReferencePropertyArrayCount(OdDbDynBlockReferencePropertyArray* array) => throw new NotSupportedException("DbDynBlockReferencePropertyArrayCount");
+    internal static int DbDynBlockReferencePropertyArrayCount(OdDbDynBlockReferencePropertyArray* array) => Engine.Native.Obj<DynPropertyArrayNode>(array).Values.Count;
 
     internal static string DbDictionaryIteratorName(OdDbDictionaryIterator* it) => throw new NotSupportedException("DbDictionaryIteratorName");
     internal static ObjectId DbDictionaryIteratorObjectId(OdDbDictionaryIterator* it) => throw new NotSupportedException("DbDictionaryIteratorObjectId");
@@ -350,4 +350,10 @@ internal unsafe partial class Module1
     internal static int DbDatabaseCelweight(OdDbDatabase* db) => EngineBridge.Db(db).Get<int>("CELWEIGHT", -1);
     internal static OdCmColor* DbDatabaseCecolor(OdDbDatabase* db) => Engine.Native.Ptr<OdCmColor>(new[] { EngineBridge.Db(db).Get<int>("CECOLOR", 256) });
     internal static void DbDatabaseSaveAs(OdDbDatabase* db, string fileName, SaveType fileType, DwgVersion version, bool bakAndRename, int precision) => EngineBridge.Db(db).Save(fileName);
+}
+
+// The dynamic properties of a block reference: their values as the reference has them.
+internal sealed class DynPropertyArrayNode
+{
+    internal System.Collections.Generic.List<object> Values;
 }

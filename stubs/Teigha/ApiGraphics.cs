@@ -63,11 +63,15 @@ internal unsafe partial class Module1
     }
 
     // Points (start, end, centre, position, ...) and the polyline's vertices go through the matrix,
-    // normals and directions through its linear part, radii and heights scale by its scale.
+    // normals and directions through its linear part; angles from the X axis (an insert's Rotation, an
+    // arc's StartAngle and EndAngle) turn as the X axis turns; radii, heights and an insert's Scale
+    // factors scale by its scale.
     internal static void DbEntityTransformBy(OdDbEntity* entity, Matrix3d transform)
     {
         DbObject o = EngineBridge.Obj(entity);
-        double scale = Vector3d.XAxis.TransformBy(transform).Length;
+        Vector3d xAxis = Vector3d.XAxis.TransformBy(transform);
+        double scale = xAxis.Length;
+        double turn = Math.Atan2(xAxis.Y, xAxis.X);
         foreach (string name in new List<string>(o.Values.Keys))
         {
             object value = o.Values[name];
@@ -84,12 +88,18 @@ internal unsafe partial class Module1
                 }
                 o.Set(name, vertices);
             }
-            else if (xyz != null && xyz.Length == 3 && (name == "Normal" || name.EndsWith("Direction")))
+            else if (xyz != null && xyz.Length == 3 && name == "Scale")
+                o.Set(name, new[] { xyz[0] * scale, xyz[1] * scale, xyz[2] * scale });
+            else if (xyz != null && xyz.Length == 3 && name == "Normal")
+                o.Set(name, EngineBridge.Array(new Vector3d(xyz[0], xyz[1], xyz[2]).TransformBy(transform).DivideBy(scale)));
+            else if (xyz != null && xyz.Length == 3 && name.EndsWith("Direction"))
                 o.Set(name, EngineBridge.Array(new Vector3d(xyz[0], xyz[1], xyz[2]).TransformBy(transform)));
             else if (xyz != null && xyz.Length == 3)
                 o.Set(name, EngineBridge.Array(new Point3d(xyz[0], xyz[1], xyz[2]).TransformBy(transform)));
             else if (value is double && (name == "Radius" || name == "Height" || name == "TextHeight"))
                 o.Set(name, (double)value * scale);
+            else if (value is double && turn != 0 && (name == "Rotation" || name == "StartAngle" || name == "EndAngle"))
+                o.Set(name, ((double)value + turn + 2 * Math.PI) % (2 * Math.PI));
         }
     }
 }

@@ -15,7 +15,7 @@ internal unsafe partial class Module1
         {
             ResBufNode.FreeChain(obj);
         }
-        else if (target is TransactionNode || target is IdIteratorNode || target is PtrArrayNode)
+        else if (target is TransactionNode || target is IdIteratorNode || target is PtrArrayNode || target is DynPropertyArrayNode)
         {
             Engine.Native.Free(obj);
         }

@@ -172,25 +172,26 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ExAdvancedBlockTellsTheBlockIsStatic()
+        public void ExAdvancedBlockReportsEachKindWithThePickedReferencesValues()
         {
-            RunResult r = HostRun.HostClosingWindow("^OK$", out int closed, "NETLOAD DotNetExamples.dll", "OPEN " + BlocksDrawing, "ExAdvancedBlock", "1F", "1D", "ExHello");
+            RunResult r = HostReadingMessageBoxes(out List<string> texts, "NETLOAD DotNetExamples.dll", "OPEN " + BlocksDrawing,
+                "ExAdvancedBlock", "1F", "1D", "ExAdvancedBlock", "23", "ExAdvancedBlock", "1E", "ExHello");
             Assert.Contains("Select only a BLOCK.", r.Output);
-            Assert.Equal(1, closed);
-            Assert.Contains("Regenerating model: drawn 2 INSERT, 1 LINE, 1 MTEXT.", r.Output);
+            // The door's reference has its own width and the block's swing; the gate's has its own values.
+            Assert.Equal(new[] { "Dynamic block selected", "1.2", "Left", "Advanced block selected", "4.5", "3", "Static block selected" }, texts);
             Assert.Contains("Hello from DotNetExamples!", r.Output);
         }
 
         [Fact]
         public void ExCreateBlockImageSavesOneImagePerBlockReference()
         {
-            string[] images = { Path.Combine(HostRun.BinDir, "Door_14.bmp"), Path.Combine(HostRun.BinDir, "Window_15.bmp") };
+            string[] images = { Path.Combine(HostRun.BinDir, "Door_14.bmp"), Path.Combine(HostRun.BinDir, "Window_15.bmp"), Path.Combine(HostRun.BinDir, "Gate_21.bmp") };
             try
             {
                 RunResult r = HostRun.HostClosingWindow("Save Block Image", out int closed, "NETLOAD DotNetExamples.dll", "OPEN " + BlocksDrawing,
                     "ExCreateBlockImage", "1F", "", "ExCreateBlockImage", "ALL", "");
                 Assert.Contains("1 found, 1 filtered out, 0 total", r.Output);
-                Assert.Equal(2, closed);
+                Assert.Equal(3, closed);
                 foreach (string image in images)
                 {
                     // The code saves the image in its own format (PNG), 100 by 100.
@@ -212,7 +213,7 @@ namespace Program.Tests
             RunResult r = HostClosingForm("^ExSelectionThumbnail$", out int closed, "NETLOAD DotNetExamples.dll", "OPEN " + BlocksDrawing,
                 "ExSelectionThumbnail", "", "ExSelectionThumbnail", "ALL", "", "ExHello");
             Assert.Equal(1, closed);
-            Assert.Contains("4 found, 4 total", r.Output);
+            Assert.Contains("5 found, 5 total", r.Output);
             Assert.Contains("Hello from DotNetExamples!", r.Output);
         }
 
@@ -295,6 +296,60 @@ namespace Program.Tests
                     process.Kill();
                 }
                 return new RunResult { Output = output.Result + error.Result, ExitCode = process.ExitCode };
+            }
+        }
+
+        // Runs the host and reads each message box as it shows: Ctrl+C puts its caption, text and
+        // buttons on the clipboard between dashed lines; Return closes it.
+        private static RunResult HostReadingMessageBoxes(out List<string> texts, params string[] lines)
+        {
+            texts = new List<string>();
+            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(HostRun.BinDir, "Host.exe") + "\"")
+            {
+                WorkingDirectory = HostRun.BinDir,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            using (Process process = Process.Start(info))
+            {
+                var output = process.StandardOutput.ReadToEndAsync();
+                var error = process.StandardError.ReadToEndAsync();
+                process.StandardInput.Write(string.Join("\n", lines) + "\n");
+                process.StandardInput.Close();
+                DateTime deadline = DateTime.Now.AddSeconds(60);
+                while (!process.HasExited && DateTime.Now < deadline)
+                {
+                    string window = Xdo("search --onlyvisible --name \"^OK$\"").Trim().Split('\n')[0];
+                    if (window.Length > 0)
+                    {
+                        Thread.Sleep(500);
+                        Xdo("key --window " + window + " ctrl+c");
+                        Thread.Sleep(300);
+                        var copied = System.Threading.Tasks.Task.Run(() => System.Windows.Forms.Clipboard.GetText());
+                        Assert.True(copied.Wait(10000), "the clipboard did not answer");
+                        texts.Add(copied.Result.Split('\n')[3].Trim());
+                        Xdo("key --window " + window + " Return");
+                        Thread.Sleep(500);
+                    }
+                    Thread.Sleep(250);
+                }
+                if (!process.WaitForExit(5000))
+                {
+                    process.Kill();
+                }
+                return new RunResult { Output = output.Result + error.Result, ExitCode = process.ExitCode };
+            }
+        }
+
+        private static string Xdo(string arguments)
+        {
+            using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+            {
+                string text = xdotool.StandardOutput.ReadToEnd();
+                xdotool.WaitForExit();
+                return text;
             }
         }
 

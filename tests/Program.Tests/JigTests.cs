@@ -48,11 +48,13 @@ namespace Program.Tests
         [Fact]
         public void DraggingMovesTheSelectionAndACancelLeavesIt()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", TwoLines, "ExDragging", "14 15", "", "0,0", "5,5", "xyz", "20,5", "", "LIST",
-                "ExDragging", "15", "", "0,0", "1,1");
+            string blocks = Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "Blocks.dwg"));
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "OPEN " + blocks, "CIRCLE", "1,2", "3", "ExDragging", "1E 24", "", "0,0", "5,5", "xyz", "20,5", "", "LIST",
+                "ExDragging", "24", "", "0,0", "1,1");
             Assert.Contains("Invalid point.", r.Output);
-            Assert.Contains("14  LINE  StartPoint=(20,5,0)  EndPoint=(30,5,0)", r.Output);
-            Assert.Contains("15  LINE  StartPoint=(30,5,0)  EndPoint=(30,15,0)", r.Output);
+            // A move keeps the reference's scale and rotation and the circle's radius.
+            Assert.Contains("1E  INSERT  BlockTableRecord=15  Position=(40,5,0)  Scale=(2,2,2)  Rotation=0.5  ", r.Output);
+            Assert.Contains("24  CIRCLE  Center=(21,7,0)  Normal=(0,0,1)  Radius=3  ", r.Output);
         }
 
         private static string Driver()
