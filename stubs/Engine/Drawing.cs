@@ -9,7 +9,9 @@
  * Elevation, Closed; MTEXT Location, Contents, TextHeight; INSERT BlockTableRecord (a handle),
  * Position, Scale, Rotation; HATCH PatternType, PatternName, Associative, Loops and LoopTypes (the
  * boundary objects' handles, which list an associative hatch among their Reactors), Area; 3DSOLID
- * Faces (Engine.Geometry) placed by Origin and X/Y/ZDirection, Volume. The header holds the current
+ * Faces (Engine.Geometry) placed by Origin and X/Y/ZDirection, Volume. A BLOCK_RECORD marked
+ * IsDynamicBlock or IsAdvancedBlock has properties (Property.<name>, a number or a text); an INSERT
+ * of it has the block's values or its own (Property.<name>). The header holds the current
  * layer, linetype, colour, lineweight, the units (INSUNITS), the view (VIEWCTR, VIEWSIZE, VIEWDIR,
  * TARGET) and the current UCS (UCSORG, UCSXDIR, UCSYDIR). A new drawing has the default view (the
  * plan view onto the world's XY plane) and the world as its UCS; a file without them opens with those.
@@ -216,6 +218,10 @@ namespace Engine
 
         /// <summary>The live objects this one owns.</summary>
         public IEnumerable<DbObject> Owned(DbObject owner) => owner.Entries.Select(h => this[h]).Where(o => o != null && !o.IsErased);
+
+        /// <summary>The values of a block reference's properties: its block's, each as the reference has it.</summary>
+        public List<object> BlockProperties(DbObject insert) =>
+            this[insert.Get<long>("BlockTableRecord")].Values.Where(p => p.Key.StartsWith("Property.")).Select(p => insert.Values.TryGetValue(p.Key, out object v) ? v : p.Value).ToList();
 
         /// <summary>The lowest and highest corner of the box around the entities of model space; null where there are none.</summary>
         public double[][] Extents()
