@@ -13,7 +13,7 @@ namespace Program.Tests
         private static readonly string Drawing = "OPEN " + Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "prompts.dwg"));
 
         // Drawings/Blocks.dwg: 1D INSERT of Door (at 10,10: 16-19 LINE, 1A CIRCLE centre 0.8,1), 1E INSERT of Window
-        // (at 20,0, scale 2, rotation 0.5: 1B LWPOLYLINE, 1C LINE from 1,0), 1F LINE, 20 MTEXT.
+        // (at 20,0, scale 2, rotation 0.5: 1B LWPOLYLINE, 1C LINE from 1,0), 1F LINE, 20 MTEXT, 23 INSERT of Gate (the last).
         private static readonly string Blocks = "OPEN " + Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "Blocks.dwg"));
 
         private static string Run(params string[] lines)
@@ -180,7 +180,7 @@ namespace Program.Tests
             Assert.Matches(@": LINE \[Selection Method: PickPoint\]\n    Details:\n      Transform: \(\(1,0,0,0\),\(0,1,0,0\),\(0,0,1,0\),\(0,0,0,1\)\)\n      Entities:\n  ", output);
             Assert.Matches(@": LINE \[Selection Method: PickPoint\]\n    Details:\n      Transform: \(\(1.75516512378075,-0.958851077208406,0,20\),"
                 + @"\(0.958851077208406,1.75516512378075,0,0\),\(0,0,2,0\),\(0,0,0,1\)\)\n      Entities:\n        \d+: INSERT", output);
-            Assert.Contains(": MTEXT [Selection Method: Unavailable]", output);
+            Assert.Contains(": INSERT [Selection Method: Unavailable]", output);
         }
 
         [Fact]
