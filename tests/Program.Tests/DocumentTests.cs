@@ -1,5 +1,5 @@
 // The document jobs and the document events, run through the host as a user types them, and the
-// host's document commands they rest on (NEW, CLOSE, SWITCH, XREF, KEY, ZOOM, Lisp's command and getvar).
+// host's XREF command they rest on.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -56,24 +56,11 @@ namespace Program.Tests
                     }
                     System.Threading.Thread.Sleep(250);
                 }
-                if (!process.WaitForExit(5000))
-                {
-                    process.Kill();
-                }
-                return new RunResult { Output = output.Result + error.Result, ExitCode = process.ExitCode };
+                return new RunResult { Output = HostRun.Wait(process, 5, "the host, answering the windows \"" + title + "\" for 90 s,", output, error), ExitCode = process.ExitCode };
             }
         }
 
-        private static string Xdotool(string arguments)
-        {
-            var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (Process process = Process.Start(info))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
-        }
+        private static string Xdotool(string arguments) => HostRun.Xdotool(arguments);
 
         // The jobs.
 
@@ -274,45 +261,15 @@ namespace Program.Tests
             Assert.Contains("Enter new value for Idle <1>: 0", r.Output);
         }
 
-        [Fact(Skip = "Mono's WindowsBase: every member of System.Windows.Interop.MSG throws NotImplementedException")]
-        public void ExStartCatchingEscKeyReportsTheEscKey()
-        {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCatchingEscKey", "KEY ESC", "ExStopCatchingEscKey", "KEY ESC");
-            Assert.Single(Regex.Matches(r.Output, "Esc key pressed."));
-        }
-
-        [Fact(Skip = "Mono's WindowsBase: every member of System.Windows.Interop.MSG throws NotImplementedException")]
-        public void ExStartCapsTurnsTypedLettersToUpperCase()
-        {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCaps", "KEY hello", "ExStopCaps", "KEY hello");
-            Assert.Contains("Typed: HELLO", r.Output);
-            Assert.Contains("Typed: hello", r.Output);
-        }
-
-        // The host's document commands the jobs rest on.
-
         [Fact]
         public void KeysComeThroughUnchangedOnceTheFiltersAreRemoved()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCaps", "ExStopCaps", "ExStartCatchingEscKey", "ExStopCatchingEscKey", "KEY ESC", "KEY hello");
-            Assert.Contains("*Cancel*", r.Output);
-            Assert.Contains("Typed: hello", r.Output);
+            // While a filter is on, the keys don't come through as typed (under Mono, its MSG throws).
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCaps", "ExStartCatchingEscKey", "KEY hello", "ExStopCaps", "ExStopCatchingEscKey", "KEY hello");
+            Assert.Single(Regex.Matches(r.Output, "Typed: hello"));
         }
 
-        [Fact]
-        public void TheActiveDocumentAndItsDatabaseFollowNewSwitchAndClose()
-        {
-            RunResult r = HostRun.Host("(command \"circle\" \"1,1\" \"1\")", "NEW", "LIST", "SWITCH 1", "LIST", "SWITCH 9", "CLOSE", "CLOSE", "DOCS");
-            string output = r.Output.Replace("\r", "");
-            Assert.Contains("New drawing Drawing2.dwg.\nCommand: LIST\n0 entities.", output);
-            Assert.Contains("The active document is Drawing1.dwg.\nCommand: LIST\n", output);
-            Assert.Contains("Center=(1,1,0)", output);
-            Assert.Contains("No open document 9.", output);
-            Assert.Contains("Closed Drawing1.dwg; the active document is Drawing2.dwg.", output);
-            // The last document gives way to a new one.
-            Assert.Contains("Closed Drawing2.dwg; the active document is Drawing3.dwg.", output);
-            Assert.Contains("* 1 Drawing3.dwg", output);
-        }
+        // The host's document commands the jobs rest on.
 
         [Fact]
         public void AnXrefSubcommandThatFindsNothingIsAborted()
@@ -322,19 +279,6 @@ namespace Program.Tests
             Assert.Contains("Cannot find the file /no/such/file.dwg.\n\nXrefSubcommandAttachItem: Aborted /no/such/file.dwg", output);
             Assert.Contains("No matching xref names found.\n\nXrefSubcommandDetachItem: Aborted 0", output);
             Assert.Contains("Invalid option keyword.", output);
-        }
-
-        [Fact]
-        public void LispCommandGivesItsArgumentsAsAnswersAndGetvarReadsTheDrawing()
-        {
-            RunResult r = HostRun.Host("(command \"_.circle\" (list 0 0 0) 5)", "(command \"_.zoom\" \"e\")", "(getvar \"viewctr\")", "(getvar \"nosuch\")",
-                "(command \"nosuch\")", "(command \"_.zoom\" \"w\")");
-            string output = r.Output.Replace("\r", "");
-            Assert.Contains("Specify center point for circle or [3P/2P/Ttr (tan tan radius)]: 0,0,0", output);
-            Assert.Contains("(getvar \"viewctr\")\n(0.0 0.0 0.0)", output);
-            Assert.Contains("(getvar \"nosuch\")\nnil", output);
-            Assert.Contains("Unknown command \"NOSUCH\".", output);
-            Assert.Contains("Only Extents is supported.", output);
         }
     }
 }

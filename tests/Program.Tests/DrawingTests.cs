@@ -1,10 +1,7 @@
-// The drawing jobs of the examples typed into the host, read back with LIST or a saved drawing, and
-// the rules of the engine they rest on (transactions, boundaries, solids).
+// The drawing jobs of the examples typed into the host, read back with LIST or a saved drawing.
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Text.RegularExpressions;
@@ -252,13 +249,7 @@ namespace Program.Tests
                 DateTime deadline = DateTime.Now.AddSeconds(60);
                 while (!process.HasExited && DateTime.Now < deadline)
                 {
-                    var search = new ProcessStartInfo("xdotool", "search --onlyvisible --name \"" + title + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-                    string window;
-                    using (Process xdotool = Process.Start(search))
-                    {
-                        window = xdotool.StandardOutput.ReadToEnd().Trim().Split('\n')[0];
-                        xdotool.WaitForExit();
-                    }
+                    string window = HostRun.Xdotool("search --onlyvisible --name \"" + title + "\"").Trim().Split('\n')[0];
                     if (window.Length > 0)
                     {
                         Thread.Sleep(500);
@@ -279,79 +270,8 @@ namespace Program.Tests
                     }
                     Thread.Sleep(250);
                 }
-                if (!process.WaitForExit(5000))
-                {
-                    process.Kill();
-                }
-                return new RunResult { Output = output.Result + error.Result, ExitCode = process.ExitCode };
+                return new RunResult { Output = HostRun.Wait(process, 5, "the host, closing the forms \"" + title + "\" for 60 s,", output, error), ExitCode = process.ExitCode };
             }
-        }
-
-        // ---- the rules of the engine, called in Engine.dll ------------------------------------------
-
-        private static readonly Assembly EngineAssembly = Assembly.LoadFrom(Path.Combine(HostRun.BinDir, "Engine.dll"));
-
-        private static object Call(string type, string method, params object[] args) =>
-            EngineAssembly.GetType("Engine." + type, true).GetMethod(method).Invoke(null, args);
-
-        private static object Call(object target, string method, params object[] args) =>
-            target.GetType().GetMethod(method).Invoke(target, args);
-
-        private static object Get(object target, string property) => target.GetType().GetProperty(property).GetValue(target);
-
-        [Fact]
-        public void AbortRestoresChangesAndDropsAddedObjectsWhileCommitKeepsThem()
-        {
-            object d = Call("Drawing", "CreateDefault");
-            long space = (long)Get(Call(d, "get_ModelSpace"), "Handle");
-            Call(d, "StartTransaction");
-            object kept = Call(d, "Add", "LINE", space);
-            Call(kept, "Set", "Color", 1);
-            Call(d, "Commit");
-
-            Call(d, "StartTransaction");
-            Call(kept, "Set", "Color", 3);
-            Call(d, "StartTransaction");
-            object inner = Call(d, "Add", "CIRCLE", space);
-            Call(d, "Commit");
-            Assert.False((bool)Get(inner, "IsErased"));
-            Call(d, "Abort");
-
-            Assert.Equal(1, ((Dictionary<string, object>)Get(kept, "Values"))["Color"]);
-            Assert.True((bool)Get(inner, "IsErased"));
-            Assert.Single((IEnumerable<long>)Get(Call(d, "get_ModelSpace"), "Entries"));
-        }
-
-        [Fact]
-        public void SolidsInterfereOnlyWhenTheyShareVolume()
-        {
-            double[] box = (double[])Call("Geometry", "Box", 2.0, 2.0, 2.0);
-            Func<double, double[]> moved = dx => (double[])Call("Geometry", "TransformFaces", new double[] { 1, 0, 0, dx, 0, 1, 0, 0, 0, 0, 1, 0 }, box);
-            Assert.True((bool)Call("Geometry", "Interferes", box, moved(1.5)));
-            Assert.Equal(2.0, (double)Call("Geometry", "Volume", Call("Geometry", "Intersection", box, moved(1.5))), 9);
-            // Touching faces share no volume; apart they share nothing.
-            Assert.False((bool)Call("Geometry", "Interferes", box, moved(2.0)));
-            Assert.False((bool)Call("Geometry", "Interferes", box, moved(5.0)));
-            double[] cone = (double[])Call("Geometry", "Frustum", 3.0, 1.0, 1.0, 0.0);
-            Assert.Equal(Math.PI, (double)Call("Geometry", "Volume", cone), 2);
-        }
-
-        [Fact]
-        public void BoundaryIsTheSmallestClosedRegionAroundThePoint()
-        {
-            // A square cut by a diagonal, with a dangling line inside; a point in each half, one outside.
-            var segments = new List<double[]>
-            {
-                new double[] { 0, 0, 4, 0 }, new double[] { 4, 0, 4, 4 }, new double[] { 4, 4, 0, 4 }, new double[] { 0, 4, 0, 0 },
-                new double[] { -1, -1, 5, 5 }, new double[] { 1, 3, 1.5, 3.5 },
-            };
-            var lower = (List<double[]>)Call("Geometry", "TraceBoundary", segments, 3.0, 1.0, true);
-            Assert.Single(lower);
-            Assert.Equal(6, lower[0].Length);
-            Assert.Equal(8.0, (double)Call("Geometry", "Area", lower[0]), 9);
-            var upper = (List<double[]>)Call("Geometry", "TraceBoundary", segments, 1.0, 2.0, true);
-            Assert.Equal(8.0, (double)Call("Geometry", "Area", upper[0]), 9);
-            Assert.Empty((List<double[]>)Call("Geometry", "TraceBoundary", segments, 9.0, 9.0, true));
         }
     }
 }

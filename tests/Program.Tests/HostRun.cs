@@ -2,6 +2,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 
 // The tests share one X display and close windows by title, so they run one at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -41,17 +43,41 @@ namespace Program.Tests
             };
             using (Process process = Process.Start(info))
             {
+                var output = process.StandardOutput.ReadToEndAsync();
                 var error = process.StandardError.ReadToEndAsync();
                 process.StandardInput.Write(input);
                 process.StandardInput.Close();
-                string output = process.StandardOutput.ReadToEnd();
-                if (!process.WaitForExit(120000))
-                {
-                    process.Kill();
-                    throw new TimeoutException(exe + " did not end: " + output);
-                }
-                return new RunResult { Output = output + error.Result, ExitCode = process.ExitCode };
+                string what = exe + " with the input \"" + input.Replace("\n", "|") + "\"";
+                return new RunResult { Output = Wait(process, 120, what, output, error), ExitCode = process.ExitCode };
             }
+        }
+
+        /// <summary>
+        /// Waits at most that many seconds for the process to end and its output to close, and gives the output;
+        /// otherwise kills it and throws, naming what it waited for.
+        /// </summary>
+        public static string Wait(Process process, int seconds, string what, params Task<string>[] outputs)
+        {
+            if (!process.WaitForExit(seconds * 1000) || !Task.WaitAll(outputs, 5000))
+            {
+                try { process.Kill(); } catch (InvalidOperationException) { }
+                throw new TimeoutException(what + " did not end within " + seconds + " s.");
+            }
+            return string.Concat(outputs.Select(o => o.Result));
+        }
+
+        /// <summary>Compiles a C# file of a temporary folder with mcs into a library beside it, against these assemblies of bin/.</summary>
+        public static string Compile(string source, params string[] references)
+        {
+            string dll = Path.ChangeExtension(source, ".dll");
+            string refs = string.Concat(references.Select(n => " -r:\"" + Path.Combine(BinDir, n + ".dll") + "\""));
+            var info = new ProcessStartInfo("mcs", "-nologo -target:library -out:\"" + dll + "\"" + refs + " \"" + source + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (Process mcs = Process.Start(info))
+            {
+                string output = Wait(mcs, 60, "mcs compiling " + source, mcs.StandardOutput.ReadToEndAsync(), mcs.StandardError.ReadToEndAsync());
+                Xunit.Assert.True(mcs.ExitCode == 0, output);
+            }
+            return dll;
         }
 
         /// <summary>
@@ -88,22 +114,18 @@ namespace Program.Tests
                     }
                     System.Threading.Thread.Sleep(250);
                 }
-                if (!process.WaitForExit(5000))
-                {
-                    process.Kill();
-                }
-                return new RunResult { Output = output.Result + error.Result, ExitCode = process.ExitCode };
+                return new RunResult { Output = Wait(process, 5, "the host, closing the windows \"" + title + "\" for 60 s,", output, error), ExitCode = process.ExitCode };
             }
         }
 
-        private static string Xdotool(string arguments)
+        /// <summary>Runs xdotool with these arguments (a search with --sync waits for its window) for at most 30 seconds; gives its output.</summary>
+        public static string Xdotool(string arguments)
         {
             var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (Process process = Process.Start(info))
             {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
+                process.StandardError.ReadToEndAsync();
+                return Wait(process, 30, "xdotool " + arguments, process.StandardOutput.ReadToEndAsync());
             }
         }
 

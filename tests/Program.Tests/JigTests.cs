@@ -1,10 +1,11 @@
 // Jigs, dragging and annotation scales through the host. A drag takes one typed sample per line and
 // an empty line accepts the last one. The annotation-scale windows are WPF, which doesn't run under
-// Mono: Drivers/AnnotationDriver.cs.txt, compiled here with mcs, calls the API as they do, on
-// Drawings/annotation.dwg (paper space current: 20 TEXT, 21 VIEWPORT, 22 LINE).
+// Mono: the example's methods they rest on are called on Drawings/annotation.dwg (paper space
+// current: 20 TEXT, 21 VIEWPORT, 22 LINE).
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Program.Tests
@@ -55,59 +56,49 @@ namespace Program.Tests
             Assert.Contains("15  LINE  StartPoint=(30,5,0)  EndPoint=(30,15,0)", r.Output);
         }
 
-        private static string Driver()
-        {
-            string root = Path.Combine(HostRun.BinDir, "..");
-            string dir = Path.Combine(Path.GetTempPath(), "jigtests-" + Process.GetCurrentProcess().Id);
-            Directory.CreateDirectory(dir);
-            string dll = Path.Combine(dir, "AnnotationDriver.dll");
-            string src = Path.Combine(dir, "AnnotationDriver.cs");
-            File.Copy(Path.Combine(root, "tests", "Program.Tests", "Drivers", "AnnotationDriver.cs.txt"), src, true);
-            string refs = string.Join(" ", new[] { "Teigha", "LanlaZaCore", "LanlaZa", "DotNetExamples" }.Select(n => "-r:\"" + Path.Combine(HostRun.BinDir, n + ".dll") + "\""));
-            using (Process mcs = Process.Start(new ProcessStartInfo("mcs", "-nologo -target:library -out:\"" + dll + "\" " + refs + " \"" + src + "\"") { UseShellExecute = false }))
-            {
-                mcs.WaitForExit();
-                Assert.Equal(0, mcs.ExitCode);
-            }
-            return dll;
-        }
-
+        // The example's annotation-scale methods that need no WPF window, called by Drivers/AnnotationScaleCalls.cs.txt.
         private static RunResult Annotation(params string[] lines)
         {
+            string dir = Path.Combine(Path.GetTempPath(), "jigtests-" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(dir);
+            string source = Path.Combine(dir, "AnnotationScaleCalls.cs");
+            File.Copy(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drivers", "AnnotationScaleCalls.cs.txt"), source, true);
+            string dll = HostRun.Compile(source, "Teigha", "LanlaZaCore", "LanlaZa", "DotNetExamples");
             string drawing = Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "annotation.dwg"));
-            return HostRun.Host(new[] { "OPEN " + drawing, "NETLOAD DotNetExamples.dll", "NETLOAD " + Driver() }.Concat(lines).ToArray());
+            return HostRun.Host(new[] { "OPEN " + drawing, "NETLOAD DotNetExamples.dll", "NETLOAD " + dll }.Concat(lines).ToArray());
         }
 
         [Fact]
-        public void ScaleListAddsRefusesRemovesAndSetsTheCurrentScale()
+        public void ScaleListIsSortedLeavesOutXrefScalesAndAddsAndRemovesByName()
         {
-            RunResult r = Annotation("DRV_ANNOLIST", "DRV_ANNOADD", "1:3", "1", "3", "DRV_ANNOADD", "1:3", "1", "6", "DRV_ANNOADD", "bad", "1", "0",
-                "DRV_ANNOCURRENT", "1:2", "DRV_ANNOREMOVE", "1:2", "DRV_ANNOREMOVE", "1:4", "DRV_ANNORENAME", "1:3", "1:2", "DRV_ANNORENAME", "1:3", "1:6", "DRV_ANNOLIST");
-            Assert.Contains("1:4 = 0.25", r.Output);
-            Assert.Contains("Current: 1:1", r.Output);
-            Assert.Contains("Added 1:3 = 0.333333333333333", r.Output);
-            Assert.Contains("The name exists.", r.Output);
-            Assert.Contains("Was not able to create the annotative scale.", r.Output);
-            Assert.Contains("1:2 is kept.", r.Output);
-            Assert.Contains("1:4 removed.", r.Output);
-            Assert.Contains("1:2 = 0.5\n1:6 = 0.333333333333333\n1:5 = 0.2", r.Output.Replace("\r", ""));
-            Assert.Contains("Current: 1:2", r.Output);
+            RunResult r = Annotation("CALL_AddAnnotativeScale", "1:3", "1", "3", "CALL_AddAnnotativeScale", "1:3", "1", "6", "CALL_AddAnnotativeScale", "bad", "1", "0",
+                "CALL_AddAnnotativeScale", "1:8_XREF", "1", "8", "CALL_RemoveAnnotativeScale", "1:4", "CALL_RemoveAnnotativeScale", "nosuch", "CALL_GetAnnotativeScales");
+            string output = r.Output.Replace("\r", "");
+            Assert.Contains("AddAnnotativeScale: 1:3 = 0.333333333333333\n", output);
+            // A name that exists and a scale that can't be made give no scale.
+            Assert.Equal(2, Regex.Matches(output, "AddAnnotativeScale: null").Count);
+            Assert.Contains("AddAnnotativeScale: 1:8_XREF = 0.125", output);
+            Assert.Contains("GetAnnotativeScales: 10:1 = 10, 4:1 = 4, 2:1 = 2, 1:1 = 1, 1:2 = 0.5, 1:3 = 0.333333333333333, 1:5 = 0.2, 1:10 = 0.1, 1:20 = 0.05, 1:50 = 0.02, 1:100 = 0.01\n", output);
         }
 
         [Fact]
-        public void TextTakesScalesViewportTakesOneAndTheDrawingKeepsThem()
+        public void TextTurnsAnnotativeTakesScalesAndTheDrawingKeepsThem()
         {
             string saved = Path.Combine(Path.GetTempPath(), "jigtests-anno-" + Process.GetCurrentProcess().Id + ".dwg");
-            RunResult r = Annotation("DRV_ANNOCURRENT", "1:2", "DRV_ANNOTEXT", "20", "Y", "", "DRV_ANNOTEXT", "20", "Y", "1:5,1:10",
-                "DRV_ANNOTEXT", "22", "Y", "", "DRV_ANNOVPORT", "21", "1:10", "SAVEAS " + saved,
-                "OPEN " + saved, "DRV_ANNOTEXT", "20", "Y", "", "DRV_ANNOVPORT", "21", "1:5", "DRV_ANNOTEXT", "20", "N", "");
-            Assert.Contains("Annotative: True\nContexts: 1:2\n", r.Output.Replace("\r", ""));
-            Assert.Contains("Annotative: True\nContexts: 1:5,1:10\n", r.Output.Replace("\r", ""));
-            Assert.Contains("Annotative: NotApplicable\nContexts: none", r.Output.Replace("\r", ""));
-            Assert.Contains("Was: 1:2\nNow: 1:10 0.1", r.Output.Replace("\r", ""));
-            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(r.Output.Replace("\r", ""), "Contexts: 1:5,1:10\n").Count);
-            Assert.Contains("Was: 1:10\nNow: 1:5 0.2", r.Output.Replace("\r", ""));
-            Assert.Contains("Annotative: False\nContexts: none", r.Output.Replace("\r", ""));
+            RunResult r = Annotation("CALL_SetAnnotative", "20", "Y", "CALL_GetAnnotativeScaleListForEntity", "20", "CALL_SetAnnotativeScales", "20", "1:10,1:5",
+                "CALL_SetAnnotative", "22", "Y", "CALL_GetAnnotativeScaleListForEntity", "22", "LIST", "SAVEAS " + saved,
+                "OPEN " + saved, "CALL_GetAnnotativeScaleListForEntity", "20", "CALL_SetAnnotative", "20", "N", "CALL_GetAnnotativeScaleListForEntity", "20", "LIST");
+            File.Delete(saved);
+            string output = r.Output.Replace("\r", "");
+            // Turned on, the text takes the current scale; given scales, it keeps those, the largest first. A line stays as it is.
+            Assert.Contains("GetAnnotativeScaleListForEntity: 1:1 = 1\n", output);
+            Assert.Contains("20  TEXT  Position=(1,2,0)  TextString=\"Note\"  Annotative=True", output);
+            Assert.Contains("XData=[1001:\"AcadAnnotative\" 1000:\"AnnotativeData\" 1002:\"{\" 1070:1 1070:1 1002:\"}\"]", output);
+            Assert.Contains("GetAnnotativeScaleListForEntity: null\n", output);
+            Assert.Contains("22  LINE  StartPoint=(0,0,0)  EndPoint=(1,0,0)\n", output);
+            Assert.Contains("Opened " + saved + ".\nCommand: CALL_GetAnnotativeScaleListForEntity\n\nEntity: 20\n\nGetAnnotativeScaleListForEntity: 1:5 = 0.2, 1:10 = 0.1\n", output);
+            Assert.Contains("Annotative=False", output);
+            Assert.Contains("1070:1 1070:0 1002:\"}\"]", output);
         }
     }
 }

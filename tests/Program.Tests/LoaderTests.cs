@@ -37,15 +37,11 @@ namespace Program.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "loadertests-" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(dir);
-            string src = Path.Combine(dir, "TwiceLoaded.cs"), dll = Path.Combine(dir, "TwiceLoaded.dll");
+            string src = Path.Combine(dir, "TwiceLoaded.cs");
             File.WriteAllText(src, "public class TwiceLoaded : Teigha.Runtime.IExtensionApplication {\n" +
                 "  public void Initialize() { System.Console.WriteLine(\"TwiceLoaded.Initialize\"); }\n" +
                 "  public void Terminate() { System.Console.WriteLine(\"TwiceLoaded.Terminate\"); }\n}\n");
-            using (Process mcs = Process.Start(new ProcessStartInfo("mcs", "-nologo -target:library -out:\"" + dll + "\" -r:\"" + Path.Combine(HostRun.BinDir, "Teigha.dll") + "\" \"" + src + "\"") { UseShellExecute = false }))
-            {
-                Assert.True(mcs.WaitForExit(60000));
-                Assert.Equal(0, mcs.ExitCode);
-            }
+            string dll = HostRun.Compile(src, "Teigha");
             RunResult r = HostRun.Host("NETLOAD " + dll, "NETLOAD " + dll, "QUIT");
             Assert.Single(Regex.Matches(r.Output, "TwiceLoaded.Initialize"));
             Assert.Single(Regex.Matches(r.Output, "TwiceLoaded.Terminate"));

@@ -59,9 +59,13 @@ namespace Program.Tests
         [InlineData("ExStringEvent|hi", ": hi")]
         public void PromptEventJobAsksItsPromptOnce(string lines, string expected)
         {
-            string output = Run(lines.Split('|'));
+            string[] answers = lines.Split('|');
+            string output = Run(answers).Replace("\r", "");
             Assert.Contains(expected, output);
-            Assert.Matches(@"Command: \r?\n?$", output);
+            // One prompt a line for each answer, then the command line again.
+            string job = output.Substring(output.LastIndexOf("Command: " + answers[0]));
+            Assert.Equal(answers.Length, Regex.Matches(job, @"\n[^\n]*: ").Count);
+            Assert.Matches(@"Command: \n?$", output);
         }
 
         [Theory]

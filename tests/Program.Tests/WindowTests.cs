@@ -114,8 +114,12 @@ namespace Program.Tests
             {
                 host.Send("NETLOAD DotNetExamples.dll");
                 host.Send("ExNetTestMainWindow");
-                // The message box's OK button ends the command.
-                Xdo("mousemove --window " + FindWindow("^OK$") + " 40 11 click 1");
+                // Ctrl+C copies the message box's text; its OK button ends the command.
+                string box = FindWindow("^OK$");
+                Xdo("key --window " + box + " ctrl+c");
+                string text = ClipboardText();
+                Xdo("mousemove --window " + box + " 40 11 click 1");
+                Assert.Contains("\nLanlaZa - [Drawing1.dwg]\n", text.Replace("\r", ""));
                 host.Send("ExComInterface");
                 host.WaitFor("via COM interface");
             }
@@ -182,19 +186,16 @@ namespace Program.Tests
             return window;
         }
 
-        private static string Xdo(string arguments)
+        private static string Xdo(string arguments) => HostRun.Xdotool(arguments);
+
+        // The clipboard's text, read in the test's own process within 10 seconds.
+        private static string ClipboardText()
         {
-            var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process process = Process.Start(info))
-            {
-                string output = process.StandardOutput.ReadToEndAsync().Result;
-                if (!process.WaitForExit(20000))
-                {
-                    process.Kill();
-                    throw new TimeoutException("xdotool " + arguments);
-                }
-                return output;
-            }
+            string text = null;
+            var reader = new Thread(() => text = System.Windows.Forms.Clipboard.GetText()) { IsBackground = true };
+            reader.Start();
+            Assert.True(reader.Join(10000), "The clipboard gave no text within 10 s.");
+            return text;
         }
 
         // Asks a window to close, as a window manager's close button does.
@@ -288,7 +289,7 @@ namespace Program.Tests
             public void Kill()
             {
                 m_process.Kill();
-                m_process.WaitForExit();
+                Assert.True(m_process.WaitForExit(10000), "The killed host did not end within 10 s.");
             }
 
             public void Dispose()
@@ -301,7 +302,7 @@ namespace Program.Tests
                 if (!m_process.WaitForExit(20000))
                 {
                     m_process.Kill();
-                    throw new TimeoutException("the host did not end: " + Output);
+                    throw new TimeoutException("The host did not end within 20 s of the end of its input: " + Output);
                 }
             }
         }
