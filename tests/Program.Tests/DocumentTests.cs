@@ -1,5 +1,5 @@
 // The document jobs and the document events, run through the host as a user types them, and the
-// host's document commands they rest on (NEW, CLOSE, SWITCH, XREF, KEY, ZOOM, Lisp's command and getvar).
+// host's XREF command they rest on.
 // Drivers/DocumentDriver.cs.txt, compiled here with mcs, writes the document manager's events, the
 // implied selection event and the lock mode as the host raises them, and vetoes a lock where asked.
 using System;
@@ -59,42 +59,14 @@ namespace Program.Tests
                     }
                     System.Threading.Thread.Sleep(250);
                 }
-                if (!process.WaitForExit(5000))
-                {
-                    process.Kill();
-                }
-                return new RunResult { Output = output.Result + error.Result, ExitCode = process.ExitCode };
+                return new RunResult { Output = HostRun.Wait(process, 5, "the host, answering the windows \"" + title + "\" for 90 s,", output, error), ExitCode = process.ExitCode };
             }
         }
 
-        private static string Xdotool(string arguments)
-        {
-            var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (Process process = Process.Start(info))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
-        }
-
-        private static string Driver()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "documenttests-" + Process.GetCurrentProcess().Id);
-            Directory.CreateDirectory(dir);
-            string dll = Path.Combine(dir, "DocumentDriver.dll"), src = Path.Combine(dir, "DocumentDriver.cs");
-            File.Copy(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drivers", "DocumentDriver.cs.txt"), src, true);
-            string refs = string.Join(" ", new[] { "Teigha", "LanlaZaCore", "LanlaZa" }.Select(n => "-r:\"" + Path.Combine(HostRun.BinDir, n + ".dll") + "\""));
-            using (Process mcs = Process.Start(new ProcessStartInfo("mcs", "-nologo -target:library -out:\"" + dll + "\" " + refs + " \"" + src + "\"") { UseShellExecute = false }))
-            {
-                Assert.True(mcs.WaitForExit(60000));
-                Assert.Equal(0, mcs.ExitCode);
-            }
-            return dll;
-        }
+        private static string Xdotool(string arguments) => HostRun.Xdotool(arguments);
 
         private static string WithDriver(params string[] lines) =>
-            HostRun.Host(new[] { "NETLOAD DotNetExamples.dll", "NETLOAD " + Driver(), "DRV_DOCEVENTS" }.Concat(lines).ToArray()).Output.Replace("\r", "");
+            HostRun.Host(new[] { "NETLOAD DotNetExamples.dll", "NETLOAD " + HostRun.Driver("DocumentDriver"), "DRV_DOCEVENTS" }.Concat(lines).ToArray()).Output.Replace("\r", "");
 
         // The jobs.
 
@@ -308,23 +280,6 @@ namespace Program.Tests
             Assert.Contains("Enter new value for Idle <1>: 0", r.Output);
         }
 
-        [Fact(Skip = "Mono's WindowsBase: every member of System.Windows.Interop.MSG throws NotImplementedException")]
-        public void ExStartCatchingEscKeyReportsTheEscKey()
-        {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCatchingEscKey", "KEY ESC", "ExStopCatchingEscKey", "KEY ESC");
-            Assert.Single(Regex.Matches(r.Output, "Esc key pressed."));
-        }
-
-        [Fact(Skip = "Mono's WindowsBase: every member of System.Windows.Interop.MSG throws NotImplementedException")]
-        public void ExStartCapsTurnsTypedLettersToUpperCase()
-        {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCaps", "KEY hello", "ExStopCaps", "KEY hello");
-            Assert.Contains("Typed: HELLO", r.Output);
-            Assert.Contains("Typed: hello", r.Output);
-        }
-
-        // The host's document commands the jobs rest on.
-
         [Fact]
         public void DocumentManagerEventsFollowNewSwitchOpenAndCloseUntilUnsubscribed()
         {
@@ -352,7 +307,7 @@ namespace Program.Tests
         public void SettingTheImpliedSelectionRaisesTheDocumentsEvent()
         {
             string drawing = Path.GetFullPath(Path.Combine(HostRun.BinDir, "..", "tests", "Program.Tests", "Drawings", "prompts.dwg"));
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "OPEN " + drawing, "NETLOAD " + Driver(), "DRV_DOCEVENTS", "ExSelByColor", "ExSelClosed", "ExSelWithSubentities",
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "OPEN " + drawing, "NETLOAD " + HostRun.Driver("DocumentDriver"), "DRV_DOCEVENTS", "ExSelByColor", "ExSelClosed", "ExSelWithSubentities",
                 "DRV_DOCEVENTS", "ExSelClosed");
             string output = r.Output.Replace("\r", "");
             Assert.Equal(3, Regex.Matches(output, "\nImpliedSelectionChanged " + Regex.Escape(drawing) + "\n").Count);
@@ -362,25 +317,12 @@ namespace Program.Tests
         [Fact]
         public void KeysComeThroughUnchangedOnceTheFiltersAreRemoved()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCaps", "ExStopCaps", "ExStartCatchingEscKey", "ExStopCatchingEscKey", "KEY ESC", "KEY hello");
-            Assert.Contains("*Cancel*", r.Output);
-            Assert.Contains("Typed: hello", r.Output);
+            // While a filter is on, the keys don't come through as typed (under Mono, its MSG throws).
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExStartCaps", "ExStartCatchingEscKey", "KEY hello", "ExStopCaps", "ExStopCatchingEscKey", "KEY hello");
+            Assert.Single(Regex.Matches(r.Output, "Typed: hello"));
         }
 
-        [Fact]
-        public void TheActiveDocumentAndItsDatabaseFollowNewSwitchAndClose()
-        {
-            RunResult r = HostRun.Host("(command \"circle\" \"1,1\" \"1\")", "NEW", "LIST", "SWITCH 1", "LIST", "SWITCH 9", "CLOSE", "CLOSE", "DOCS");
-            string output = r.Output.Replace("\r", "");
-            Assert.Contains("New drawing Drawing2.dwg.\nCommand: LIST\n0 entities.", output);
-            Assert.Contains("The active document is Drawing1.dwg.\nCommand: LIST\n", output);
-            Assert.Contains("Center=(1,1,0)", output);
-            Assert.Contains("No open document 9.", output);
-            Assert.Contains("Closed Drawing1.dwg; the active document is Drawing2.dwg.", output);
-            // The last document gives way to a new one.
-            Assert.Contains("Closed Drawing2.dwg; the active document is Drawing3.dwg.", output);
-            Assert.Contains("* 1 Drawing3.dwg", output);
-        }
+        // The host's document commands the jobs rest on.
 
         [Fact]
         public void AnXrefSubcommandThatFindsNothingIsAborted()
@@ -390,19 +332,6 @@ namespace Program.Tests
             Assert.Contains("Cannot find the file /no/such/file.dwg.\n\nXrefSubcommandAttachItem: Aborted /no/such/file.dwg", output);
             Assert.Contains("No matching xref names found.\n\nXrefSubcommandDetachItem: Aborted 0", output);
             Assert.Contains("Invalid option keyword.", output);
-        }
-
-        [Fact]
-        public void LispCommandGivesItsArgumentsAsAnswersAndGetvarReadsTheDrawing()
-        {
-            RunResult r = HostRun.Host("(command \"_.circle\" (list 0 0 0) 5)", "(command \"_.zoom\" \"e\")", "(getvar \"viewctr\")", "(getvar \"nosuch\")",
-                "(command \"nosuch\")", "(command \"_.zoom\" \"w\")");
-            string output = r.Output.Replace("\r", "");
-            Assert.Contains("Specify center point for circle or [3P/2P/Ttr (tan tan radius)]: 0,0,0", output);
-            Assert.Contains("(getvar \"viewctr\")\n(0.0 0.0 0.0)", output);
-            Assert.Contains("(getvar \"nosuch\")\nnil", output);
-            Assert.Contains("Unknown command \"NOSUCH\".", output);
-            Assert.Contains("Only Extents is supported.", output);
         }
     }
 }

@@ -64,9 +64,13 @@ namespace Program.Tests
         [InlineData("ExStringEvent|hi", ": hi")]
         public void PromptEventJobAsksItsPromptOnce(string lines, string expected)
         {
-            string output = Run(lines.Split('|'));
+            string[] answers = lines.Split('|');
+            string output = Run(answers).Replace("\r", "");
             Assert.Contains(expected, output);
-            Assert.Matches(@"Command: \r?\n?$", output);
+            // One prompt a line for each answer, then the command line again.
+            string job = output.Substring(output.LastIndexOf("Command: " + answers[0]));
+            Assert.Equal(answers.Length, Regex.Matches(job, @"\n[^\n]*: ").Count);
+            Assert.Matches(@"Command: \n?$", output);
         }
 
         [Theory]
@@ -194,7 +198,7 @@ namespace Program.Tests
         [Fact]
         public void CornerAndNestedEntityEventsCarryTheirOptionsAndResult()
         {
-            string output = Run(Blocks, "NETLOAD " + JigTests.Driver("PromptEventDriver"), "DRV_EVENTS", "ExCornerEvent", "1,1", "2,3",
+            string output = Run(Blocks, "NETLOAD " + HostRun.Driver("PromptEventDriver"), "DRV_EVENTS", "ExCornerEvent", "1,1", "2,3",
                 "ExNestedEntityEvent", "1E/1B").Replace("\r", "");
             Assert.Contains("[Corner options: Second Corner from (1,1,0)]", output);
             Assert.Contains("[Corner result: (2,3,0)]", output);
