@@ -88,14 +88,14 @@ namespace Host
                 Session.Write("Assembly file name: ");
                 path = (Session.ReadLine() ?? "").Trim().Trim('"');
             }
-            string full = Path.GetFullPath(path);
-            if (!File.Exists(full))
-            {
-                Session.WriteLine("Unable to load " + path + ": the file does not exist.");
-                return;
-            }
             try
             {
+                string full = Path.GetFullPath(path);
+                if (!File.Exists(full))
+                {
+                    Session.WriteLine("Unable to load " + path + ": the file does not exist.");
+                    return;
+                }
                 Assembly.LoadFrom(full);
             }
             catch (Exception e)
@@ -121,6 +121,11 @@ namespace Host
                 try
                 {
                     domain.ExecuteAssembly(starter, new[] { pluginPath, processId.ToString() });
+                }
+                catch (Exception e)
+                {
+                    Session.WriteLine("Unable to start " + pluginPath + ": " + e.Message);
+                    return;
                 }
                 finally
                 {

@@ -1,8 +1,9 @@
 /*
  * Stand-in for the host's native side: the native functions of the LanlaZa wrappers that a job
  * reaches, doing the plain work on the engine. The host's file dialogs ask on the command line
- * (one answer per line; an empty answer takes the default name, and cancels where there is none),
- * and the preferences hold the host's folders (the documents' functions: Documents.Native.cs).
+ * (one answer per line; an empty answer takes the default name, and cancels where there is none;
+ * ESC, *Cancel* or the end of input cancels; the open dialog asks again for a file that does not
+ * exist), and the preferences hold the host's folders (the documents' functions: Documents.Native.cs).
  */
 using System;
 using System.IO;
@@ -13,34 +14,50 @@ internal unsafe partial class Module1
     // The flag both file dialogs use for "don't insert appropriate extensions".
     private const int AllowAnyExtensionFlag = 4;
 
-    private static string AskFileName(string title, string defaultName, string extension, int flags)
+    // What the user types for the Esc key: ESC or *Cancel* (any case).
+    private static bool IsCancelWord(string answer) =>
+        answer.Trim().Equals("ESC", StringComparison.OrdinalIgnoreCase) || answer.Trim().Equals("*Cancel*", StringComparison.OrdinalIgnoreCase);
+
+    private static string AskFileName(string title, string defaultName, string extension, int flags, bool mustExist)
     {
-        Session.Write("\n" + (title.Length != 0 ? title : "File name") + (defaultName.Length != 0 ? " <" + defaultName + ">" : "") + ": ");
-        string answer = (Session.ReadLine() ?? "").Trim().Trim('"');
-        if (answer.Length == 0)
+        while (true)
         {
-            answer = defaultName;
+            Session.Write("\n" + (title.Length != 0 ? title : "File name") + (defaultName.Length != 0 ? " <" + defaultName + ">" : "") + ": ");
+            string answer = Session.ReadLine();
+            if (answer == null || IsCancelWord(answer))
+            {
+                return null;
+            }
+            answer = answer.Trim().Trim('"');
+            if (answer.Length == 0)
+            {
+                answer = defaultName;
+            }
+            if (answer.Length == 0)
+            {
+                return null;
+            }
+            if (extension.Length != 0 && (flags & AllowAnyExtensionFlag) == 0 && !Path.HasExtension(answer))
+            {
+                answer += "." + extension.TrimStart('.');
+            }
+            if (!mustExist || File.Exists(answer))
+            {
+                return answer;
+            }
+            Session.Write("File not found: " + answer);
         }
-        if (answer.Length == 0)
-        {
-            return null;
-        }
-        if (extension.Length != 0 && (flags & AllowAnyExtensionFlag) == 0 && !Path.HasExtension(answer))
-        {
-            answer += "." + extension.TrimStart('.');
-        }
-        return answer;
     }
 
     internal static string[] ShowOpenFileDialog(string title, string defaultName, string extension, string dialogName, int flags)
     {
-        string file = AskFileName(title, defaultName, extension, flags);
+        string file = AskFileName(title, defaultName, extension, flags, true);
         return file == null ? null : new[] { file };
     }
 
     internal static string ShowSaveFileDialog(string title, string defaultName, string extension, string dialogName, int flags)
     {
-        return AskFileName(title, defaultName, extension, flags);
+        return AskFileName(title, defaultName, extension, flags, false);
     }
 
     internal static object GetApplicationPreferences()

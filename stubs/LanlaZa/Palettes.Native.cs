@@ -200,7 +200,7 @@ internal unsafe partial class Module1
     internal static global::CMgdBraratiaToolPalettePage* AddToolPalettePage(global::CMgdBraratiaToolPalette* a0, string a1, Control a2) =>
         Native.Ptr<global::CMgdBraratiaToolPalettePage>(Palette(a0).AddPage(a1, () => a2));
     internal static global::CMgdBraratiaToolPalettePage* AddToolPalettePageHTML(global::CMgdBraratiaToolPalette* a0, string a1, string a2) =>
-        Native.Ptr<global::CMgdBraratiaToolPalettePage>(Palette(a0).AddPage(a1, () => new LinkLabel { Text = a2, TextAlign = ContentAlignment.MiddleCenter }));
+        Native.Ptr<global::CMgdBraratiaToolPalettePage>(Palette(a0).AddPage(a1, () => new Label { Text = a2, TextAlign = ContentAlignment.MiddleCenter }));
     internal static global::CMgdBraratiaToolPalettePage* AddToolPalettePageWPF(global::CMgdBraratiaToolPalette* a0, string a1, System.Windows.Media.Visual a2) =>
         Native.Ptr<global::CMgdBraratiaToolPalettePage>(Palette(a0).AddPage(a1, () => new System.Windows.Forms.Integration.ElementHost { Child = (System.Windows.UIElement)a2 }));
     internal static void ActivateToolPalettePage(global::CMgdBraratiaToolPalette* a0, int a1)

@@ -1,8 +1,9 @@
 /*
  * Stand-in for the host's native side: its windows that the LanlaZa.Windows wrappers reach. The
  * linetype, lineweight and colour dialogs ask on the command line (one answer per line; an empty
- * answer keeps the preset, end of input cancels, a wrong answer is said and asked again). The
- * status bar has the host's panes, the coordinates pane first. Object context menus are kept per
+ * answer keeps the preset, ESC, *Cancel* or the end of input cancels, a wrong answer is said and
+ * asked again).
+ * The status bar has the host's panes, the coordinates pane first. Object context menus are kept per
  * runtime class; the host's CONTEXTMENU command shows them (ShowObjectContextMenu) and runs the
  * item picked through the menu provider, as a right click would.
  */
@@ -39,14 +40,14 @@ internal unsafe partial class Module1
     private static HostStatusBar s_statusBar;
     private static readonly List<KeyValuePair<IntPtr, HostMenuContext>> s_objectContextMenus = new List<KeyValuePair<IntPtr, HostMenuContext>>();
 
-    // Asks until the answer is empty (keep), accepted, or the input ends (null).
+    // Asks until the answer is empty (keep), accepted, or cancelled: ESC, *Cancel* or the end of input (null).
     private static string Ask(string prompt, string current, Func<string, bool> accept, string wrong)
     {
         while (true)
         {
             Session.Write("\n" + prompt + " <" + current + ">: ");
             string answer = Session.ReadLine();
-            if (answer == null)
+            if (answer == null || IsCancelWord(answer))
             {
                 return null;
             }

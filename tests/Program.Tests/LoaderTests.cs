@@ -31,10 +31,11 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void UnknownWordAndMissingAssemblyAreReportedAndTheHostGoesOn()
+        public void UnknownWordAndMissingOrEmptyAssemblyAreReportedAndTheHostGoesOn()
         {
-            RunResult r = HostRun.Host("NETLOAD NoSuchPlugin.dll", "ExNonStaticMethod", "NETLOAD DotNetExamples.dll", "ExNonStaticMethod");
+            RunResult r = HostRun.Host("NETLOAD NoSuchPlugin.dll", "ExNonStaticMethod", "NETLOAD", "", "NETLOAD DotNetExamples.dll", "ExNonStaticMethod");
             Assert.Contains("Unable to load NoSuchPlugin.dll", r.Output);
+            Assert.Contains("Assembly file name: \nUnable to load : ", r.Output.Replace("\r", ""));
             Assert.Contains("Unknown command \"EXNONSTATICMETHOD\"", r.Output);
             Assert.Contains("ExNonStatic::Method   : m=1, l=0", r.Output);
             Assert.Equal(0, r.ExitCode);

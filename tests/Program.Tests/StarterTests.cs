@@ -1,3 +1,5 @@
+using System;
+using LanlazaDotNetSdk;
 using Xunit;
 
 namespace Program.Tests
@@ -22,11 +24,27 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void PluginWhoseStartThrowsIsReportedAndTheHostGoesOn()
+        {
+            string plugin = typeof(FailingPlugin).Assembly.Location;
+            RunResult r = HostRun.Host("STARTPLUGIN " + plugin, "DOCS");
+            Assert.Contains("Unable to start " + plugin + ": the plug-in failed", r.Output);
+            Assert.Contains("* 1 Drawing1.dwg", r.Output);
+            Assert.Equal(0, r.ExitCode);
+        }
+
+        [Fact]
         public void MissingPluginCanNotBeInstantiated()
         {
             RunResult r = HostRun.Host("STARTPLUGIN NoSuchPlugin.dll");
             Assert.Contains("Can not instantiate plugin", r.Output);
             Assert.DoesNotContain("Plug-in loaded", r.Output);
         }
+    }
+
+    // A plug-in whose Start fails: the starter finds it in this assembly.
+    public class FailingPlugin : IBraratiaPlugin
+    {
+        public void Start(LanlazaApplication application) => throw new InvalidOperationException("the plug-in failed");
     }
 }

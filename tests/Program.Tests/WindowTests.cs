@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
@@ -53,51 +54,57 @@ namespace Program.Tests
         [Fact]
         public void LinetypeDialogStartsFromTheCurrentLinetype()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExLinetypeDialog", "Dashed", "Continuous", "ExLinetypeDialog", "", "ExLinetypeDialog");
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExLinetypeDialog", "Dashed", "Continuous", "ExLinetypeDialog", "", "ExLinetypeDialog", "ESC");
             string output = r.Output.Replace("\r", "");
             Assert.Contains("Linetype <ByLayer>: Dashed\nNo such linetype.\nLinetype <ByLayer>: Continuous\n\nSelected linetype Id: ", output);
-            // An empty answer keeps the preset; the end of input cancels.
+            // An empty answer keeps the preset; ESC cancels.
             Assert.Equal(2, output.Split(new[] { "Selected linetype Id: " }, StringSplitOptions.None).Length - 1);
-            Assert.Contains("Dialog canceled.", output);
+            Assert.Contains("Linetype <ByLayer>: ESC\n\nDialog canceled.", output);
         }
 
         [Fact]
         public void LineWeightDialogStartsFromTheCurrentLineWeight()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExLineWeightDialog", "thick", "24", "25", "ExLineWeightDialog", "ByBlock");
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExLineWeightDialog", "thick", "24", "25", "ExLineWeightDialog", "ByBlock", "ExLineWeightDialog", "*Cancel*");
             string output = r.Output.Replace("\r", "");
             Assert.Contains("<ByLayer>: thick\nNot a lineweight.", output);
             Assert.Contains("<ByLayer>: 24\nNot a lineweight.", output);
             Assert.Contains("Selected LineWeight: 25", output);
             Assert.Contains("Selected LineWeight: -2", output);
+            Assert.Contains("<ByLayer>: *Cancel*\n\nDialog canceled.", output);
         }
 
         [Fact]
         public void ColorDialogStartsFromTheCurrentColor()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExColorDialog", "1", "ExColorDialog", "300", "10,20,30", "ExColorDialog", "");
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExColorDialog", "1", "ExColorDialog", "300", "10,20,30", "ExColorDialog", "", "ExColorDialog", "esc");
             string output = r.Output.Replace("\r", "");
             Assert.Contains("<BYLAYER>: 1\n\nSelected color: 1", output);
             Assert.Contains("<BYLAYER>: 300\nNot a colour.", output);
             Assert.Contains("Selected color: 10,20,30", output);
             Assert.Contains("Selected color: BYLAYER", output);
+            Assert.Contains("<BYLAYER>: esc\n\nDialog canceled.", output);
         }
 
         [Fact]
-        public void OpenFileDialogAddsTheDefaultExtension()
+        public void OpenFileDialogAddsTheDefaultExtensionAndNeedsAnExistingFile()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExOpenFileDialog", "my drawing", "ExOpenFileDialog", "");
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExOpenFileDialog", "my drawing", "../tests/Program.Tests/Drawings/TraceBoundary",
+                "ExOpenFileDialog", "", "ExOpenFileDialog", "ESC");
             string output = r.Output.Replace("\r", "");
-            Assert.Contains("Selected Files:\n  my drawing.dwg", output);
+            Assert.Contains("Title: my drawing\nFile not found: my drawing.dwg\nTitle: ", output);
+            Assert.Contains("Selected Files:\n  ../tests/Program.Tests/Drawings/TraceBoundary.dwg", output);
             Assert.Contains("Title: \n\nDialog canceled.", output);
+            Assert.Contains("Title: ESC\n\nDialog canceled.", output);
         }
 
         [Fact]
         public void SaveFileDialogAllowsAnyExtension()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExSaveFileDialog", "out.txt", "ExSaveFileDialog", "plan");
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExSaveFileDialog", "out.txt", "ExSaveFileDialog", "plan", "ExSaveFileDialog", "*Cancel*");
             Assert.Contains("Selected File: out.txt", r.Output);
             Assert.Contains("Selected File: plan\n", r.Output.Replace("\r", ""));
+            Assert.Contains("Title: *Cancel*\n\nDialog canceled.", r.Output.Replace("\r", ""));
         }
 
         [Fact]
@@ -122,7 +129,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void FormRetryPicksAnEntityAndReopens()
+        public void FormRetryPicksAnEntityReopensAndClosingEndsIt()
         {
             using (var host = new LiveHost())
             {
@@ -137,12 +144,12 @@ namespace Program.Tests
                 Xdo("mousemove --window " + form + " 120 25 click 1");
                 host.Send("14");
                 Thread.Sleep(1500);
-                // The form shows again. (Under Mono a closed dialog keeps its last result, Retry, so
-                // closing it would only loop; the test ends here.)
-                FindWindow("ExWindowForm");
+                // The form shows again; closing it ends the command, and the next one runs.
+                CloseWindow(FindWindow("ExWindowForm"));
+                host.Send("ExComInterface");
+                host.WaitFor("via COM interface");
                 Assert.Contains("Select Entity: 14", host.Output);
-                Assert.DoesNotContain("Error in command", host.Output);
-                host.Kill();
+                Assert.Single(Regex.Matches(host.Output, "Select Entity"));
                 Assert.DoesNotContain("Error in command", host.Output);
             }
         }
@@ -171,6 +178,11 @@ namespace Program.Tests
                 // The next run shows it again.
                 host.Send("ExPaletteSet");
                 Assert.Equal(palette, FindWindow("Palette Set Example"));
+                // The web tab shows its page's address, in the middle of the page.
+                Assert.Equal(0, DarkPixels(10, 390, 280, 25));
+                Xdo("mousemove --window " + palette + " 205 30 click 1");
+                Thread.Sleep(1000);
+                Assert.True(DarkPixels(10, 390, 280, 25) > 0);
             }
         }
 
@@ -180,6 +192,25 @@ namespace Program.Tests
             string window = Xdo("search --sync --onlyvisible --name \"" + name + "\"").Trim().Split('\n')[0];
             Thread.Sleep(1000);
             return window;
+        }
+
+        // The dark pixels (text on a light page) of that area of the screen.
+        private static int DarkPixels(int x, int y, int width, int height)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            IntPtr image = XGetImage(display, XDefaultRootWindow(display), x, y, (uint)width, (uint)height, new IntPtr(-1), 2);
+            int dark = 0;
+            for (int i = 0; i < width; i++)
+            {
+                for (int j = 0; j < height; j++)
+                {
+                    long pixel = (long)XGetPixel(image, i, j);
+                    dark += (pixel & 0xFF) + (pixel >> 8 & 0xFF) + (pixel >> 16 & 0xFF) < 300 ? 1 : 0;
+                }
+            }
+            XDestroyImage(image);
+            XCloseDisplay(display);
+            return dark;
         }
 
         private static string Xdo(string arguments)
@@ -239,6 +270,14 @@ namespace Program.Tests
         private static extern int XFlush(IntPtr display);
         [DllImport("libX11.so.6")]
         private static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XGetImage(IntPtr display, IntPtr drawable, int x, int y, uint width, uint height, IntPtr planeMask, int format);
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XGetPixel(IntPtr image, int x, int y);
+        [DllImport("libX11.so.6")]
+        private static extern int XDestroyImage(IntPtr image);
 
         // The host as a process that is typed into line by line while its windows are open.
         private sealed class LiveHost : IDisposable

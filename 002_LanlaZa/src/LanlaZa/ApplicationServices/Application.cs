@@ -35,6 +35,8 @@ namespace LanlaZa.ApplicationServices
 				}
 				formToShow.ShowInTaskbar = false;
 				formToShow.TopMost = true;
+				// A form shown again starts without the result that closed it last time.
+				formToShow.DialogResult = System.Windows.Forms.DialogResult.None;
 
 				return formToShow.ShowDialog(owner);
 			}
@@ -84,6 +86,8 @@ namespace LanlaZa.ApplicationServices
 				System.Windows.Forms.IWin32Window ownerFormOrControl = System.Windows.Forms.Control.FromHandle(safeOwner);
 				formToShow.ShowInTaskbar = false;
 				formToShow.TopMost = true;
+				// A form shown again starts without the result that closed it last time.
+				formToShow.DialogResult = System.Windows.Forms.DialogResult.None;
 
 				return formToShow.ShowDialog(ownerFormOrControl);
 			}
