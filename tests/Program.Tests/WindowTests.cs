@@ -218,13 +218,13 @@ namespace Program.Tests
             var info = new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true };
             using (Process process = Process.Start(info))
             {
-                string output = process.StandardOutput.ReadToEndAsync().Result;
+                var output = process.StandardOutput.ReadToEndAsync();
                 if (!process.WaitForExit(20000))
                 {
                     process.Kill();
                     throw new TimeoutException("xdotool " + arguments);
                 }
-                return output;
+                return output.Result;
             }
         }
 
