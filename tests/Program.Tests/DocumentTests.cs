@@ -22,46 +22,22 @@ namespace Program.Tests
         /// Runs the host with these command lines under the X display of the test run; each window with the
         /// given title gets the text typed and Return, or where there is no text, a click (an OK button).
         /// </summary>
-        private static RunResult HostAnsweringWindow(string title, string text, params string[] lines)
-        {
-            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(HostRun.BinDir, "Host.exe") + "\"")
+        private static RunResult HostAnsweringWindow(string title, string text, params string[] lines) =>
+            HostRun.HostWithWindows("--onlyvisible --name \"" + title + "\"", 90, window =>
             {
-                WorkingDirectory = HostRun.BinDir,
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            using (Process process = Process.Start(info))
-            {
-                var output = process.StandardOutput.ReadToEndAsync();
-                var error = process.StandardError.ReadToEndAsync();
-                process.StandardInput.Write(string.Join("\n", lines) + "\n");
-                process.StandardInput.Close();
-                var deadline = DateTime.Now.AddSeconds(90);
-                while (!process.HasExited && DateTime.Now < deadline)
+                System.Threading.Thread.Sleep(500);
+                if (text == null)
                 {
-                    string window = Xdotool("search --onlyvisible --name \"" + title + "\"").Trim().Split('\n')[0];
-                    if (window.Length > 0)
-                    {
-                        System.Threading.Thread.Sleep(1000);
-                        if (text == null)
-                        {
-                            Xdotool("mousemove --window " + window + " 5 5 click 1");
-                        }
-                        else
-                        {
-                            Xdotool("windowactivate --sync " + window);
-                            Xdotool("type --delay 30 \"" + text + "\"");
-                            Xdotool("key Return");
-                        }
-                        System.Threading.Thread.Sleep(1000);
-                    }
-                    System.Threading.Thread.Sleep(250);
+                    Xdotool("mousemove --window " + window + " 5 5 click 1");
                 }
-                return new RunResult { Output = HostRun.Wait(process, 5, "the host, answering the windows \"" + title + "\" for 90 s,", output, error), ExitCode = process.ExitCode };
-            }
-        }
+                else
+                {
+                    Xdotool("windowactivate --sync " + window);
+                    Xdotool("type --delay 30 \"" + text + "\"");
+                    Xdotool("key Return");
+                }
+                System.Threading.Thread.Sleep(500);
+            }, lines);
 
         private static string Xdotool(string arguments) => HostRun.Xdotool(arguments);
 

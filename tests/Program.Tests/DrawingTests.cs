@@ -3,7 +3,6 @@ using System;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -204,114 +203,29 @@ namespace Program.Tests
             Assert.Contains("Hello from DotNetExamples!", r.Output);
         }
 
-        // A form without buttons closes as a window manager would close it: WM_DELETE_WINDOW (X11).
-        [StructLayout(LayoutKind.Sequential)]
-        private struct XClientMessageEvent
-        {
-            public int Type;
-            public IntPtr Serial;
-            public int SendEvent;
-            public IntPtr Display;
-            public IntPtr Window;
-            public IntPtr MessageType;
-            public int Format;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 17)]
-            public IntPtr[] Data;
-        }
-
-        [DllImport("libX11")]
-        private static extern IntPtr XOpenDisplay(string display);
-
-        [DllImport("libX11")]
-        private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
-
-        [DllImport("libX11")]
-        private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref XClientMessageEvent e);
-
-        [DllImport("libX11")]
-        private static extern int XCloseDisplay(IntPtr display);
-
+        // A form without buttons closes as a window manager would close it.
         private static RunResult HostClosingForm(string title, out int closed, params string[] lines)
         {
-            closed = 0;
-            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(HostRun.BinDir, "Host.exe") + "\"")
-            {
-                WorkingDirectory = HostRun.BinDir,
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            using (Process process = Process.Start(info))
-            {
-                var output = process.StandardOutput.ReadToEndAsync();
-                var error = process.StandardError.ReadToEndAsync();
-                process.StandardInput.Write(string.Join("\n", lines) + "\n");
-                process.StandardInput.Close();
-                DateTime deadline = DateTime.Now.AddSeconds(60);
-                while (!process.HasExited && DateTime.Now < deadline)
-                {
-                    string window = HostRun.Xdotool("search --onlyvisible --name \"" + title + "\"").Trim().Split('\n')[0];
-                    if (window.Length > 0)
-                    {
-                        Thread.Sleep(500);
-                        IntPtr display = XOpenDisplay(null);
-                        var e = new XClientMessageEvent
-                        {
-                            Type = 33,
-                            Window = new IntPtr(long.Parse(window)),
-                            MessageType = XInternAtom(display, "WM_PROTOCOLS", false),
-                            Format = 32,
-                            Data = new IntPtr[17],
-                        };
-                        e.Data[0] = XInternAtom(display, "WM_DELETE_WINDOW", false);
-                        XSendEvent(display, e.Window, false, IntPtr.Zero, ref e);
-                        XCloseDisplay(display);
-                        closed++;
-                        Thread.Sleep(500);
-                    }
-                    Thread.Sleep(250);
-                }
-                return new RunResult { Output = HostRun.Wait(process, 5, "the host, closing the forms \"" + title + "\" for 60 s,", output, error), ExitCode = process.ExitCode };
-            }
+            int count = 0;
+            RunResult r = HostRun.HostWithWindows("--onlyvisible --name \"" + title + "\"", 60, window => { WindowTests.CloseWindow(window); count++; }, lines);
+            closed = count;
+            return r;
         }
 
         // Runs the host and reads each message box as it shows: Ctrl+C puts its caption, text and
         // buttons on the clipboard between dashed lines; Return closes it.
         private static RunResult HostReadingMessageBoxes(out List<string> texts, params string[] lines)
         {
-            texts = new List<string>();
-            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(HostRun.BinDir, "Host.exe") + "\"")
+            var read = new List<string>();
+            RunResult r = HostRun.HostWithWindows("--onlyvisible --name \"^OK$\"", 60, window =>
             {
-                WorkingDirectory = HostRun.BinDir,
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            using (Process process = Process.Start(info))
-            {
-                var output = process.StandardOutput.ReadToEndAsync();
-                var error = process.StandardError.ReadToEndAsync();
-                process.StandardInput.Write(string.Join("\n", lines) + "\n");
-                process.StandardInput.Close();
-                DateTime deadline = DateTime.Now.AddSeconds(60);
-                while (!process.HasExited && DateTime.Now < deadline)
-                {
-                    string window = HostRun.Xdotool("search --onlyvisible --name \"^OK$\"").Trim().Split('\n')[0];
-                    if (window.Length > 0)
-                    {
-                        Thread.Sleep(500);
-                        HostRun.Xdotool("key --window " + window + " ctrl+c");
-                        Thread.Sleep(300);
-                        texts.Add(WindowTests.ClipboardText().Split('\n')[3].Trim());
-                        HostRun.Xdotool("key --window " + window + " Return");
-                        Thread.Sleep(500);
-                    }
-                    Thread.Sleep(250);
-                }
-                return new RunResult { Output = HostRun.Wait(process, 5, "the host, reading its message boxes for 60 s,", output, error), ExitCode = process.ExitCode };
-            }
+                HostRun.Xdotool("key --window " + window + " ctrl+c");
+                Thread.Sleep(300);
+                read.Add(WindowTests.ClipboardText().Split('\n')[3].Trim());
+                HostRun.Xdotool("key --window " + window + " Return");
+            }, lines);
+            texts = read;
+            return r;
         }
     }
 }

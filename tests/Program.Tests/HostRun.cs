@@ -91,12 +91,11 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Runs the host with these command lines under the X display of the test run, and closes each window
-        /// with the given title, with the Return key, as it shows; counts the windows it closed.
+        /// Runs the host with these command lines under the X display of the test run for at most that many
+        /// seconds, and hands each window that the xdotool search finds to the action as it shows.
         /// </summary>
-        public static RunResult HostClosingWindow(string title, out int closed, params string[] lines)
+        public static RunResult HostWithWindows(string search, int seconds, Action<string> onWindow, params string[] lines)
         {
-            closed = 0;
             var info = new ProcessStartInfo("mono", "\"" + Path.Combine(BinDir, "Host.exe") + "\"")
             {
                 WorkingDirectory = BinDir,
@@ -111,21 +110,29 @@ namespace Program.Tests
                 var error = process.StandardError.ReadToEndAsync();
                 process.StandardInput.Write(string.Join("\n", lines) + "\n");
                 process.StandardInput.Close();
-                var deadline = DateTime.Now.AddSeconds(60);
+                var deadline = DateTime.Now.AddSeconds(seconds);
                 while (!process.HasExited && DateTime.Now < deadline)
                 {
-                    string window = Xdotool("search --name \"" + title + "\"").Trim().Split('\n')[0];
+                    string window = Xdotool("search " + search).Trim().Split('\n')[0];
                     if (window.Length > 0)
                     {
                         System.Threading.Thread.Sleep(500);
-                        Xdotool("key --window " + window + " Return");
-                        closed++;
+                        onWindow(window);
                         System.Threading.Thread.Sleep(500);
                     }
                     System.Threading.Thread.Sleep(250);
                 }
-                return new RunResult { Output = Wait(process, 5, "the host, closing the windows \"" + title + "\" for 60 s,", output, error), ExitCode = process.ExitCode };
+                return new RunResult { Output = Wait(process, 5, "the host, with the windows " + search + " handled for " + seconds + " s,", output, error), ExitCode = process.ExitCode };
             }
+        }
+
+        /// <summary>Runs the host with these command lines and closes each window with the given title with the Return key; counts them.</summary>
+        public static RunResult HostClosingWindow(string title, out int closed, params string[] lines)
+        {
+            int count = 0;
+            RunResult r = HostWithWindows("--name \"" + title + "\"", 60, window => { Xdotool("key --window " + window + " Return"); count++; }, lines);
+            closed = count;
+            return r;
         }
 
         /// <summary>Runs xdotool with these arguments (a search with --sync waits for its window) for at most 30 seconds; gives its output.</summary>

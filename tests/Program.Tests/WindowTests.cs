@@ -233,7 +233,7 @@ namespace Program.Tests
         }
 
         // Asks a window to close, as a window manager's close button does.
-        private static void CloseWindow(string window)
+        internal static void CloseWindow(string window)
         {
             IntPtr display = XOpenDisplay(IntPtr.Zero);
             var e = new XClientMessageEvent
