@@ -1,6 +1,5 @@
 // The drawing jobs of the examples typed into the host, read back with LIST or a saved drawing.
 using System;
-using System.Diagnostics;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
