@@ -435,6 +435,43 @@ namespace Engine
             return line;
         }
 
+        /// <summary>Whether the answer is what the user types for the Esc key: ESC or *Cancel* (any case).</summary>
+        public static bool IsCancel(string answer) =>
+            answer.Trim().Equals("ESC", StringComparison.OrdinalIgnoreCase) || answer.Trim().Equals("*Cancel*", StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// Asks for a file name on the command line: null where the user cancels (ESC, *Cancel*, the end of input);
+        /// for an empty answer the default ("" where there is none); else the answer as complete makes it. A file
+        /// that must exist and doesn't is said and asked for again.
+        /// </summary>
+        public static string AskFileName(string prompt, string defaultName, Func<string, string> complete, bool mustExist)
+        {
+            while (true)
+            {
+                Write(prompt);
+                string answer = ReadLine();
+                if (answer == null || IsCancel(answer))
+                {
+                    return null;
+                }
+                answer = answer.Trim().Trim('"');
+                if (answer.Length == 0)
+                {
+                    answer = defaultName;
+                }
+                if (answer.Length == 0)
+                {
+                    return "";
+                }
+                answer = complete(answer);
+                if (!mustExist || File.Exists(answer))
+                {
+                    return answer;
+                }
+                Write((AtLineStart ? "" : Environment.NewLine) + "File not found: " + answer);
+            }
+        }
+
         /// <summary>Adds a command under its global name and, where it has one, its local name.</summary>
         public static void AddCommand(HostCommand command)
         {

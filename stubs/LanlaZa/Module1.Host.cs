@@ -14,39 +14,11 @@ internal unsafe partial class Module1
     // The flag both file dialogs use for "don't insert appropriate extensions".
     private const int AllowAnyExtensionFlag = 4;
 
-    // What the user types for the Esc key: ESC or *Cancel* (any case).
-    private static bool IsCancelWord(string answer) =>
-        answer.Trim().Equals("ESC", StringComparison.OrdinalIgnoreCase) || answer.Trim().Equals("*Cancel*", StringComparison.OrdinalIgnoreCase);
-
     private static string AskFileName(string title, string defaultName, string extension, int flags, bool mustExist)
     {
-        while (true)
-        {
-            Session.Write("\n" + (title.Length != 0 ? title : "File name") + (defaultName.Length != 0 ? " <" + defaultName + ">" : "") + ": ");
-            string answer = Session.ReadLine();
-            if (answer == null || IsCancelWord(answer))
-            {
-                return null;
-            }
-            answer = answer.Trim().Trim('"');
-            if (answer.Length == 0)
-            {
-                answer = defaultName;
-            }
-            if (answer.Length == 0)
-            {
-                return null;
-            }
-            if (extension.Length != 0 && (flags & AllowAnyExtensionFlag) == 0 && !Path.HasExtension(answer))
-            {
-                answer += "." + extension.TrimStart('.');
-            }
-            if (!mustExist || File.Exists(answer))
-            {
-                return answer;
-            }
-            Session.Write("File not found: " + answer);
-        }
+        string file = Session.AskFileName("\n" + (title.Length != 0 ? title : "File name") + (defaultName.Length != 0 ? " <" + defaultName + ">" : "") + ": ", defaultName,
+            name => extension.Length != 0 && (flags & AllowAnyExtensionFlag) == 0 && !Path.HasExtension(name) ? name + "." + extension.TrimStart('.') : name, mustExist);
+        return string.IsNullOrEmpty(file) ? null : file;
     }
 
     internal static string[] ShowOpenFileDialog(string title, string defaultName, string extension, string dialogName, int flags)

@@ -47,7 +47,7 @@ internal unsafe partial class Module1
         {
             Session.Write("\n" + prompt + " <" + current + ">: ");
             string answer = Session.ReadLine();
-            if (answer == null || IsCancelWord(answer))
+            if (answer == null || Session.IsCancel(answer))
             {
                 return null;
             }

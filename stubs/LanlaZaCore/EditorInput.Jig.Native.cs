@@ -11,6 +11,7 @@
  */
 using System;
 using System.Globalization;
+using System.Linq;
 using Teigha.Geometry;
 using LanlaZa.EditorInput;
 using Engine;
@@ -217,13 +218,9 @@ internal partial class Module1
 
 	// The current UCS of the editor's drawing, as the matrix from it to the world: its axes, then
 	// its origin, as the columns.
-	internal static unsafe Matrix3d icedGetCurrentUCS(Editor editor)
+	internal static Matrix3d icedGetCurrentUCS(Editor editor)
 	{
 		double[][] ucs = Engine.Geometry.Ucs(Native.Obj<HostDocument>(editor.Document.UnmanagedObject).Database);
-		Matrix3d matrix = Matrix3d.Identity;
-		for (int row = 0; row < 3; row++)
-			for (int column = 0; column < 4; column++)
-				matrix.m_entries[row * 4 + column] = ucs[(column + 1) % 4][row];
-		return matrix;
+		return ToMatrix(Enumerable.Range(0, 12).Select(k => ucs[(k % 4 + 1) % 4][k / 4]).ToArray());
 	}
 }

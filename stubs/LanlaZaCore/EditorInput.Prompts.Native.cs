@@ -27,15 +27,11 @@ using PromptSelectionOptions = LanlaZa.EditorInput.PromptSelectionOptions;
 
 internal partial class Module1
 {
-	// What the user types for the Esc key: ESC or *Cancel* (any case).
-	internal static bool IsCancelWord(string answer) =>
-		answer.Trim().Equals("ESC", StringComparison.OrdinalIgnoreCase) || answer.Trim().Equals("*Cancel*", StringComparison.OrdinalIgnoreCase);
-
 	private static int ReadAnswer(string prompt, out string answer)
 	{
 		Session.Write(Session.AtLineStart || prompt.StartsWith("\n") ? prompt : "\n" + prompt);
 		answer = Session.ReadLine();
-		if (answer == null || IsCancelWord(answer))
+		if (answer == null || Session.IsCancel(answer))
 		{
 			answer = "";
 			return -5002;

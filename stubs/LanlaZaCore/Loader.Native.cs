@@ -20,10 +20,10 @@ internal partial class Module1
 
 	internal static unsafe void delete(void* p, ulong size) => Native.FreeMemory(p);
 
-	/// <summary>Registers a command or Lisp function with the host's command table.</summary>
+	/// <summary>Registers a command with the host's command table.</summary>
 	internal static void AddCommand(string group, string globalName, string localName, CommandFlags flags, Func<object[], object> callback)
 	{
-		Session.AddCommand(new HostCommand(group, globalName, localName, (int)flags, (flags & CommandFlags.Defun) != 0, callback));
+		Session.AddCommand(new HostCommand(group, globalName, localName, (int)flags, false, callback));
 	}
 
 	/// <summary>Registers a Lisp function with the host's command table.</summary>

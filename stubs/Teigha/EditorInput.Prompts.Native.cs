@@ -18,36 +18,22 @@ internal partial class Module1
 		bool save = (flags & 1) != 0;
 		// extensions: "description|ext[;ext],..." as PromptFileOptions gives them.
 		string[][] types = (extensions ?? "").Split(',').Where(t => t.Contains("|")).Select(t => t.Split('|')).ToArray();
-		while (true)
+		fileName = Session.AskFileName("\n" + caption + (types.Length > 0 ? " [" + string.Join(", ", types.Select(t => t[0])) + "]" : "")
+			+ (string.IsNullOrEmpty(initialDirectory) ? "" : " in " + initialDirectory)
+			+ (string.IsNullOrEmpty(initialFileName) ? "" : " <" + initialFileName + ">") + ": ", initialFileName ?? "", name =>
 		{
-			Session.Write("\n" + caption + (types.Length > 0 ? " [" + string.Join(", ", types.Select(t => t[0])) + "]" : "")
-				+ (string.IsNullOrEmpty(initialDirectory) ? "" : " in " + initialDirectory)
-				+ (string.IsNullOrEmpty(initialFileName) ? "" : " <" + initialFileName + ">") + ": ");
-			fileName = Session.ReadLine();
-			if (fileName == null || fileName.Trim().Equals("ESC", System.StringComparison.OrdinalIgnoreCase) || fileName.Trim().Equals("*Cancel*", System.StringComparison.OrdinalIgnoreCase))
-			{
-				fileName = "";
-				return -5002;
-			}
-			fileName = fileName.Trim().Trim('"');
-			if (fileName.Length == 0)
-			{
-				if (string.IsNullOrEmpty(initialFileName))
-					return 5000;
-				fileName = initialFileName;
-			}
-			if (!Path.IsPathRooted(fileName) && !string.IsNullOrEmpty(initialDirectory) && Directory.Exists(initialDirectory))
-				fileName = Path.Combine(initialDirectory, fileName);
-			if (save)
-			{
-				string[] chosen = filterIndex >= 1 && filterIndex <= types.Length ? types[filterIndex - 1] : null;
-				if (Path.GetExtension(fileName).Length == 0 && chosen != null && chosen[1] != "*")
-					fileName += "." + chosen[1].Split(';')[0];
-				return 5100;
-			}
-			if (File.Exists(fileName))
-				return 5100;
-			Session.Write("\nFile not found: " + fileName);
+			if (!Path.IsPathRooted(name) && !string.IsNullOrEmpty(initialDirectory) && Directory.Exists(initialDirectory))
+				name = Path.Combine(initialDirectory, name);
+			string[] chosen = save && filterIndex >= 1 && filterIndex <= types.Length ? types[filterIndex - 1] : null;
+			if (Path.GetExtension(name).Length == 0 && chosen != null && chosen[1] != "*")
+				name += "." + chosen[1].Split(';')[0];
+			return name;
+		}, !save);
+		if (fileName == null)
+		{
+			fileName = "";
+			return -5002;
 		}
+		return fileName.Length == 0 ? 5000 : 5100;
 	}
 }

@@ -30,18 +30,23 @@ namespace Program.Tests
             return Path.Combine(dir, "bin");
         }
 
-        /// <summary>Starts an executable of bin/ under Mono, writes the input to its standard input and waits for it.</summary>
-        public static RunResult Exe(string exe, string input, params string[] args)
+        /// <summary>Starts an executable of bin/ under Mono in bin/, its standard streams redirected.</summary>
+        public static Process Start(string exe, string args)
         {
-            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(BinDir, exe) + "\" " + string.Join(" ", args))
+            return Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(BinDir, exe) + "\" " + args)
             {
                 WorkingDirectory = BinDir,
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
-            };
-            using (Process process = Process.Start(info))
+            });
+        }
+
+        /// <summary>Starts an executable of bin/ under Mono, writes the input to its standard input and waits for it.</summary>
+        public static RunResult Exe(string exe, string input, params string[] args)
+        {
+            using (Process process = Start(exe, string.Join(" ", args)))
             {
                 var output = process.StandardOutput.ReadToEndAsync();
                 var error = process.StandardError.ReadToEndAsync();
@@ -96,15 +101,7 @@ namespace Program.Tests
         /// </summary>
         public static RunResult HostWithWindows(string search, int seconds, Action<string> onWindow, params string[] lines)
         {
-            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(BinDir, "Host.exe") + "\"")
-            {
-                WorkingDirectory = BinDir,
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            using (Process process = Process.Start(info))
+            using (Process process = Start("Host.exe", ""))
             {
                 var output = process.StandardOutput.ReadToEndAsync();
                 var error = process.StandardError.ReadToEndAsync();

@@ -291,15 +291,7 @@ namespace Program.Tests
 
             public LiveHost()
             {
-                var info = new ProcessStartInfo("mono", "\"" + Path.Combine(HostRun.BinDir, "Host.exe") + "\"")
-                {
-                    WorkingDirectory = HostRun.BinDir,
-                    UseShellExecute = false,
-                    RedirectStandardInput = true,
-                    RedirectStandardOutput = true,
-                    RedirectStandardError = true,
-                };
-                m_process = Process.Start(info);
+                m_process = HostRun.Start("Host.exe", "");
                 m_process.OutputDataReceived += (s, e) => { lock (m_output) m_output.Append(e.Data).Append('\n'); };
                 m_process.ErrorDataReceived += (s, e) => { lock (m_output) m_output.Append(e.Data).Append('\n'); };
                 m_process.BeginOutputReadLine();
