@@ -93,7 +93,7 @@ namespace LanlaZa.DatabaseServices {
 		}
 
 		object ICollection.SyncRoot {
-			get { return null; }
+			get { return this; }
 		}
 
 		bool ICollection.IsSynchronized {

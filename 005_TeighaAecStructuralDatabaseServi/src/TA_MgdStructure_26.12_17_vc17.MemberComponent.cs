@@ -220,7 +220,7 @@ namespace Teigha.Aec.Structural.DatabaseServices
 
 		object ICollection.SyncRoot
 		{
-			get { return null; }
+			get { return this; }
 		}
 
 		bool IList.IsFixedSize

@@ -329,7 +329,7 @@ namespace LanlaZa.Windows
 
         Object ICollection.SyncRoot
         {
-            get { return null; }
+            get { return this; }
         }
     }
 

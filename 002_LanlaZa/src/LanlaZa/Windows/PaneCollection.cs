@@ -74,8 +74,7 @@ namespace LanlaZa.Windows
 		{
 			get
 			{
-				Object empty = null;
-				return empty;
+				return this;
 			}
 		}
 

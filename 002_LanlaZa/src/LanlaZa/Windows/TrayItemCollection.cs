@@ -59,8 +59,7 @@ namespace LanlaZa.Windows
 		{
 			get
 			{
-				Object empty = null;
-				return empty;
+				return this;
 			}
 		}
 
