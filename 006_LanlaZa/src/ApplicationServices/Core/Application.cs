@@ -552,6 +552,7 @@ namespace LanlaZa.ApplicationServices.Core
                     formToShow.Topmost = true;
                     showem = new WpfShowModalWindow(safe_owner, formToShow);
                     showem.ShowModalWindow();
+                    retval = formToShow.DialogResult;
                     if (showem != null)
                         showem.Dispose();
                 }
