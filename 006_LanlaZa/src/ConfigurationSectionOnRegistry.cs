@@ -109,7 +109,9 @@ internal sealed partial class ConfigurationSectionOnRegistry : IConfigurationSec
         IConfigurationSection section = null;
         try
         {
-            section = new ConfigurationSectionOnRegistry(m_RoothKey, m_RegKey.OpenSubKey(name, !IsReadOnly), IsReadOnly);
+            RegistryKey subKey = m_RegKey.OpenSubKey(name, !IsReadOnly);
+            if (subKey != null)
+                section = new ConfigurationSectionOnRegistry(m_RoothKey, subKey, IsReadOnly);
         }
         catch
         {
