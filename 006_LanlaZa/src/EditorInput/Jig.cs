@@ -37,6 +37,10 @@ namespace LanlaZa.EditorInput
 
         internal unsafe IcEdJig* GetImpObj()
         {
+            if (m_pImp == null)
+            {
+                m_pImp = CreateImpJig();
+            }
             return m_pImp;
         }
 
