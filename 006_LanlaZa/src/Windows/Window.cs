@@ -60,7 +60,7 @@ namespace LanlaZa.Windows
             {
                 if (GetWnd() != null)
                 {
-                    var sOut = GetDeviceIndependentScale((IntPtr)GetWnd());
+                    var sOut = GetDeviceIndependentScale(UnmanagedObject);
                     GC.KeepAlive(this);
                     return sOut;
                 }
@@ -220,7 +220,7 @@ namespace LanlaZa.Windows
             {
                 unsafe
                 {
-                    IntPtr r = new IntPtr(GetWnd());
+                    IntPtr r = UnmanagedObject;
                     GC.KeepAlive(this);
                     return r;
                 }
