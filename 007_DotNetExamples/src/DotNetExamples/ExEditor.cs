@@ -29,6 +29,10 @@ namespace DotNetExamples
 			{
 				// Ask the user to select a single point
 				PromptPointResult objPromptPointResult = objEditor.GetPoint("\nPoint");
+				if (objPromptPointResult.Status != PromptStatus.OK)
+				{
+					return;
+				}
 
 				// Return the object snapped position using the Aperture setting from the
 				// current session, and see if it's different
@@ -103,6 +107,7 @@ namespace DotNetExamples
 							// selected entity to the designated point
 							foreach (Entity objEntity in objListHighlightedEntities)
 							{
+								objEntity.UpgradeOpen();
 								objEntity.TransformBy(objMatrix3d);
 							}
 						}
