@@ -209,6 +209,7 @@ namespace DotNetExamples
                 // The counter is read and then incremented, so the first idle event formats with
                 // 1, the next with 2.
                 string strMessage = string.Format("{1} DotNetExamples::ExReactorEvent::Application_Idle : {0}", strDateTime, m_nIdleCounter++);
+                ed.WriteMessage(strMessage + "\n");
             }
         }
     }

@@ -180,7 +180,7 @@ namespace DotNetExamples {
     }
 
     /// <summary>
-    /// On each idle event, builds a timestamped text with the running counter, but only when the
+    /// On each idle event, writes a timestamped text with the running counter, but only when the
     /// captured document has an editor.
     /// </summary>
     private void application_Idle(object sender,EventArgs e) {
@@ -192,6 +192,7 @@ namespace DotNetExamples {
           "{1} DotNetExamples::ExReactorEvent::Application_Idle : {0}",
           sNow, this.m_nIdleCounter++
         ); 
+        ed.WriteMessage(sMessage + "\n");
       }
     }
 
