@@ -55,7 +55,7 @@ namespace DotNetExamples.ExSelectionThumbnail
             this.Controls.Add(this.pictureBox1);
             this.Name = "ExSelectionThumbnailViewForm";
             this.Text = "ExSelectionThumbnail";
-            this.UseWaitCursor = true;
+            this.UseWaitCursor = false;
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ResumeLayout(false);
         }
