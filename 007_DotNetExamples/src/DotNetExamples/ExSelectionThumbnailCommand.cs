@@ -49,13 +49,14 @@ namespace DotNetExamples
                 Color foreground = Color.FromRgb(0, 0, 0);
 
                 // Thumbnail style parameters
-                Bitmap bmp = Enviroments.GetEntitiesThumbnailImage(objIds, db, 800, 450, null, background, foreground);
+                using (Bitmap bmp = Enviroments.GetEntitiesThumbnailImage(objIds, db, 800, 450, null, background, foreground))
+                using (ExSelectionThumbnailViewForm form = new ExSelectionThumbnailViewForm())
+                {
+                    form.setImage(bmp);
                 
-                ExSelectionThumbnailViewForm form = new ExSelectionThumbnailViewForm();
-                form.setImage(bmp);
-                
-                // Blocks until the form is closed.
-                Application.ShowModalDialog(form);
+                    // Blocks until the form is closed.
+                    Application.ShowModalDialog(form);
+                }
             }
         }
     }
