@@ -179,11 +179,11 @@ namespace Program.Tests
                 Assert.Equal(3, closed);
                 foreach (string image in images)
                 {
-                    // The code saves the image in its own format (PNG), 100 by 100.
+                    // A bitmap file, 100 by 100.
                     byte[] bytes = File.ReadAllBytes(image);
-                    Assert.Equal(0x89, bytes[0]);
-                    Assert.Equal(100, bytes[19] | bytes[18] << 8);
-                    Assert.Equal(100, bytes[23] | bytes[22] << 8);
+                    Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(bytes, 0, 2));
+                    Assert.Equal(100, BitConverter.ToInt32(bytes, 18));
+                    Assert.Equal(100, Math.Abs(BitConverter.ToInt32(bytes, 22)));
                 }
             }
             finally

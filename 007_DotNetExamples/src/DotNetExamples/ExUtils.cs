@@ -6,6 +6,7 @@
  */
 using System;
 using System.Windows.Forms;
+using System.Runtime.InteropServices;
 using LanlaZa.ApplicationServices;
 using Teigha.Colors;
 using Teigha.DatabaseServices;
@@ -20,6 +21,8 @@ namespace DotNetExamples
 {
     public static class ExUtils
     {
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         [CommandMethod("ExSelectEntities")]
         public static void ExSelectEntities()
         {
@@ -66,8 +69,18 @@ namespace DotNetExamples
                     if (sfd.ShowDialog() != DialogResult.OK) return;
 
                     // Each picture is 100 by 100 pixels with a white background.
-                    System.Drawing.Image img = System.Drawing.Image.FromHbitmap(Utils.GetBlockImage(block.Id, 100, 100, Color.FromColor(System.Drawing.Color.White)));
-                    img.Save(sfd.FileName);
+                    IntPtr hBitmap = Utils.GetBlockImage(block.Id, 100, 100, Color.FromColor(System.Drawing.Color.White));
+                    try
+                    {
+                        using (System.Drawing.Image img = System.Drawing.Image.FromHbitmap(hBitmap))
+                        {
+                            img.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                        }
+                    }
+                    finally
+                    {
+                        DeleteObject(hBitmap);
+                    }
                     block.Dispose();
                 }
                 t.Commit();
