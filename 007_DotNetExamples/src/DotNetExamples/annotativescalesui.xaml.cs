@@ -117,6 +117,8 @@ namespace DotNetExamples
                 lblScalesSet.IsEnabled = false;
                 btnAdd.IsEnabled = false;
                 btnRemove.IsEnabled = false;
+
+                ScreenAddRemoveButtons();
             }
         }
 
@@ -245,7 +247,8 @@ namespace DotNetExamples
             var objAnnotationScaleList = new List<AnnotationScale>(from ListBoxItem objItem in lstScalesSet.Items
                                                                    select objItem.Tag as AnnotationScale);
 
-            if (0 < objAnnotationScaleList.Count)
+            if (false == blnAnnotative ||
+                 0 < objAnnotationScaleList.Count)
             {
                 var objDoc = Application.DocumentManager.MdiActiveDocument;
                 var objEditor = objDoc.Editor;
