@@ -201,12 +201,19 @@ namespace Example_Net_API
 			Document doc = Application.DocumentManager.MdiActiveDocument;
 
 			// Attach the handlers upon enter.
+			doc.XrefSubcommandAttachItem -= new XrefSubcommandPathEventHandler( Doc_XrefSubcommandAttachItem );
 			doc.XrefSubcommandAttachItem += new XrefSubcommandPathEventHandler( Doc_XrefSubcommandAttachItem );
+			doc.XrefSubcommandBindItem -= new XrefSubcommandBlockIdEventHandler( Doc_XrefSubcommandBindItem );
 			doc.XrefSubcommandBindItem += new XrefSubcommandBlockIdEventHandler( Doc_XrefSubcommandBindItem );
+			doc.XrefSubcommandDetachItem -= new XrefSubcommandBlockIdEventHandler( Doc_XrefSubcommandDetachItem );
 			doc.XrefSubcommandDetachItem += new XrefSubcommandBlockIdEventHandler( Doc_XrefSubcommandDetachItem );
+			doc.XrefSubcommandOverlayItem -= new XrefSubcommandPathEventHandler( Doc_XrefSubcommandOverlayItem );
 			doc.XrefSubcommandOverlayItem += new XrefSubcommandPathEventHandler( Doc_XrefSubcommandOverlayItem );
+			doc.XrefSubcommandPathItem -= new XrefSubcommandBlockIdPathEventHandler( Doc_XrefSubcommandPathItem );
 			doc.XrefSubcommandPathItem += new XrefSubcommandBlockIdPathEventHandler( Doc_XrefSubcommandPathItem );
+			doc.XrefSubcommandReloadItem -= new XrefSubcommandBlockIdEventHandler( Doc_XrefSubcommandReloadItem );
 			doc.XrefSubcommandReloadItem += new XrefSubcommandBlockIdEventHandler( Doc_XrefSubcommandReloadItem );
+			doc.XrefSubcommandUnloadItem -= new XrefSubcommandBlockIdEventHandler( Doc_XrefSubcommandUnloadItem );
 			doc.XrefSubcommandUnloadItem += new XrefSubcommandBlockIdEventHandler( Doc_XrefSubcommandUnloadItem );
 		}
 
@@ -278,7 +285,7 @@ namespace Example_Net_API
 				sfd.RestoreDirectory = true;
 				if( sfd.ShowDialog() == DialogResult.OK )
 				{
-					string ext = Path.GetExtension( sfd.FileName );
+					string ext = Path.GetExtension( sfd.FileName ).ToLowerInvariant();
 					SaveType saveType = SaveType.Dwg;
 					switch( ext )
 					{
