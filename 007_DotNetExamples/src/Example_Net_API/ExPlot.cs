@@ -78,8 +78,11 @@ namespace Example_Net_API
                         {
                             acPltSetVdr.SetPlotConfigurationName(acLayout, devicename, null);
                         }
-                        catch (System.Exception)
-                        { }
+                        catch (System.Exception ex)
+                        {
+                            ed.WriteMessage("\nCannot set device {0}: {1}", devicename, ex.Message);
+                            return;
+                        }
                         //Set the plot type
                         acPltSetVdr.SetPlotType(acLayout,Teigha.DatabaseServices.PlotType.Extents);
 
@@ -179,9 +182,10 @@ namespace Example_Net_API
             // Check to see if a plot is in progress
             if (PlotFactory.ProcessPlotState == ProcessPlotState.NotPlotting)
             {
+                PlotEngine pe = null;
                 try
                 {
-                    PlotEngine pe = PlotFactory.CreatePublishEngine();
+                    pe = PlotFactory.CreatePublishEngine();
 
                     // Begin plot
                     pe.BeginPlot(null, null);
@@ -197,9 +201,9 @@ namespace Example_Net_API
                     pe.EndDocument(null);
 
                     pe.EndPlot(null);
-                    pe.Destroy();
                 }
-                catch (System.Exception) { }
+                catch (System.Exception ex) { ed.WriteMessage("\nPlot failed: {0}", ex.Message); }
+                finally { if (pe != null) pe.Destroy(); }
             }
             else
             {
@@ -256,13 +260,14 @@ namespace Example_Net_API
             // Check to see if a plot is in progress
             if (PlotFactory.ProcessPlotState == ProcessPlotState.NotPlotting)
             {
+                PlotEngine pe = null;
                 try
                 {
-                    PlotEngine pe = PlotFactory.CreatePublishEngine();
+                    pe = PlotFactory.CreatePublishEngine();
 
                     // Begin plot
                     pe.BeginPlot(null, null);
-                    pi.ValidatedConfig.IsPlotToFile = true;
+                    pi.ValidatedConfig.IsPlotToFile = false;
                     pe.BeginDocument(pi, "TestPrint", null, 1, false, null);
 
                     PlotPageInfo ppi = new PlotPageInfo();
@@ -276,9 +281,9 @@ namespace Example_Net_API
 
                     // Finish the plot
                     pe.EndPlot(null);
-                    pe.Destroy();
                 }
-                catch (System.Exception) { }
+                catch (System.Exception ex) { ed.WriteMessage("\nPlot failed: {0}", ex.Message); }
+                finally { if (pe != null) pe.Destroy(); }
             }
             else
             {
@@ -336,9 +341,10 @@ namespace Example_Net_API
             // Check to see if a plot is in progress
             if (PlotFactory.ProcessPlotState == ProcessPlotState.NotPlotting)
             {
+                PlotEngine pe = null;
                 try
                 {
-                    PlotEngine pe = PlotFactory.CreatePreviewEngine(1/*Preview Type*/);
+                    pe = PlotFactory.CreatePreviewEngine(1/*Preview Type*/);
 
                     // Begin plot
                     pe.BeginPlot(null, null);
@@ -356,9 +362,9 @@ namespace Example_Net_API
 
                     // Finish the plot
                     pe.EndPlot(null);
-                    pe.Destroy();
                 }
-                catch (System.Exception) { }
+                catch (System.Exception ex) { ed.WriteMessage("\nPreview failed: {0}", ex.Message); }
+                finally { if (pe != null) pe.Destroy(); }
             }
             else
             {
