@@ -61,6 +61,8 @@ namespace Example_Net_API
 
 				dresult = LanlaZa.ApplicationServices.Application.ShowModalDialog(window);
 			}
+
+			window.Dispose();
 		}
 	}
 }
