@@ -192,6 +192,7 @@ namespace Example_Net_API
                   objCircle.Radius = GetWidth(objLine) / 2;
                   objCircle.Normal = Vector3d.ZAxis;
                   objCircle.WorldDraw(wd);
+                  objCircle.Dispose();
                }
             }
             // Return true to have the host draw the object geometry 
