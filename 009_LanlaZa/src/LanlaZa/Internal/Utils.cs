@@ -26,7 +26,7 @@ namespace LanlaZa.Internal
 					throw new InvalidOperationException();
 				Bitmap pBmp = CreateIcon(btr, nImgWidth, nImgHeight, System.Drawing.Color.FromArgb(backgroundColor.Red, backgroundColor.Green, backgroundColor.Blue));
 				if (null != pBmp)
-					return pBmp.GetHbitmap();
+					using (pBmp) return pBmp.GetHbitmap();
 				return System.IntPtr.Zero;
 			}
 			finally
