@@ -53,7 +53,7 @@ namespace LanlaZa.Windows {
 				Palette pal = (Palette)mobjPalettes[i];
 				mobjPalettesArray[i] = pal;
 			}
-			items = mobjPalettesArray;
+			mobjPalettesArray.CopyTo(items, index);
 		}
     }
 
