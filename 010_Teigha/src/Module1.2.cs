@@ -605,7 +605,7 @@ internal partial class Module1
     {
         int local1 = zzm(s1, zyo(s2));
         bool local2;
-        if (local1 != 0)
+        if (local1 == 0)
         {
             local2 = true;
         }
