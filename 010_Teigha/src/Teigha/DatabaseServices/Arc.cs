@@ -149,7 +149,7 @@ namespace Teigha.DatabaseServices
         double num = Module1.aruc(this.GetImpObj()) - Module1.arua(this.GetImpObj());
         for (; num < 0.0; num += 6.2831853071795862)
           ;
-        for (; num > 6.2831853071795862; num -= 12.566370614359172)
+        for (; num > 6.2831853071795862; num -= 6.2831853071795862)
           ;
         GC.KeepAlive((object) this);
         return num;
