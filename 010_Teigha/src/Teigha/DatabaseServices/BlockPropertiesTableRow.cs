@@ -23,7 +23,7 @@ namespace Teigha.DatabaseServices
       set { BlockPropertiesTableColumnCollection col = index.Table.Columns; this[col.GetIndex(index)] = value; GC.KeepAlive(this); }
     }
 
-    public virtual int Count { get { int r = m_table.Rows.Count; GC.KeepAlive(this); return r; } }
+    public virtual int Count { get { int r = m_table.Columns.Count; GC.KeepAlive(this); return r; } }
 
     public virtual bool IsSynchronized { get { return false; } }
 
