@@ -1427,7 +1427,7 @@ namespace Teigha.DatabaseServices
       string suffix = ReadDimensionSuffix(sysvar);
       if (string.IsNullOrEmpty(sysvar))
       {
-        return prefix;
+        return prefix + "<>";
       }
       return (prefix + "<>" + suffix);
     }
