@@ -19,7 +19,7 @@ namespace Teigha.DatabaseServices
       }
     }
     
-    [WrapperAttribute("AcDbImage")]
+    [WrapperAttribute("AcDbRasterImageDef")]
   public class RasterImageDef : DBObject {
     
     internal unsafe new OdDbRasterImageDef* GetImpObj() {
