@@ -19,7 +19,7 @@ namespace Teigha.DatabaseServices
 
     public string ToString(IFormatProvider provider)
     {
-      return string.Format(provider, "({0},{1},{2})", m_offset, m_color.ToString(provider), m_linetypeId.ToString(provider));
+      return string.Format(provider, "({0},{1},{2})", m_offset, Color.ToString(provider), m_linetypeId.ToString(provider));
     }
 
     public override string ToString()
