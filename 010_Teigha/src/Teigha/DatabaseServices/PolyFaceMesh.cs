@@ -7,7 +7,7 @@ namespace Teigha.DatabaseServices {
   using Teigha.Colors;
   using Teigha.GraphicsInterface;
 
-  [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<Teigha.DatabaseServices.PolygonMeshVertex>))]
+  [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<Teigha.DatabaseServices.PolyFaceMesh>))]
   [WrapperAttribute("AcDbPolyFaceMesh")]
   public partial class PolyFaceMesh : Entity, IEnumerable {
     

@@ -6,7 +6,7 @@ namespace Teigha.DatabaseServices {
   using Teigha.Colors;
   using Teigha.GraphicsInterface;
   
-  [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<Teigha.DatabaseServices.PolygonMeshVertex>))]
+  [TypeDescriptionProvider(typeof(Teigha.ComponentModel.TypeDescriptionProvider<Teigha.DatabaseServices.PolyFaceMeshVertex>))]
   [WrapperAttribute("AcDbPolyFaceMeshVertex")]
   public class PolyFaceMeshVertex : Vertex {
 
