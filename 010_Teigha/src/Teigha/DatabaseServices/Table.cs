@@ -85,7 +85,7 @@ public class CellRange : ISubObject, IEnumerable {
   public Table ParentTable => this.m_table;
 
   public bool IsNull {
-      get => (this.mnTopRow >= 0) && (this.mnLeftColumn >= 0) && (this.mnBottomRow >= 0) && (this.mnRightColumn >= 0);
+      get => (this.mnTopRow < 0) || (this.mnLeftColumn < 0) || (this.mnBottomRow < 0) || (this.mnRightColumn < 0);
   }
 
   public Cell this[int row, int column] => new Cell(this.m_table, row, column);
