@@ -21,6 +21,6 @@ namespace Teigha.DatabaseServices
     }
 
     bool ICollection.IsSynchronized { get { return false; } }
-    object ICollection.SyncRoot { get { return null; } }
+    object ICollection.SyncRoot { get { return this; } }
   }
 }

@@ -43,7 +43,7 @@ namespace Teigha.DatabaseServices
 
     public virtual bool IsSynchronized { get { return false; } }
 
-    public virtual object SyncRoot { get { return null; } }
+    public virtual object SyncRoot { get { return this; } }
 
     public System.Boolean ContainsColumn(ObjectId id, System.String parameterName)
     {

@@ -27,7 +27,7 @@ namespace Teigha.DatabaseServices
 
     public virtual bool IsSynchronized { get { return false; } }
 
-    public virtual object SyncRoot { get { return null; } }
+    public virtual object SyncRoot { get { return this; } }
 
     public BlockPropertiesTable Table { get { return m_table; } internal set { m_table = value; } }
 
@@ -106,7 +106,7 @@ namespace Teigha.DatabaseServices
 
     public virtual bool IsSynchronized { get { return false; } }
 
-    public virtual object SyncRoot { get { return null; } }
+    public virtual object SyncRoot { get { return this; } }
 
     public virtual System.Collections.IEnumerator GetEnumerator()
     {

@@ -148,7 +148,7 @@ namespace Teigha.DatabaseServices
         {
             get
             {
-                return null;
+                return this;
             }
         }
 

@@ -127,7 +127,7 @@ namespace Teigha.DatabaseServices
     /// <value>null</value>
     object ICollection.SyncRoot
     {
-      get { return null; }
+      get { return this; }
     }
   }
 }

@@ -94,7 +94,7 @@ namespace Teigha.DatabaseServices
 
     protected bool IsSynchronized => false;
 
-    protected object SyncRoot => (object) null;
+    protected object SyncRoot => this;
 
     protected ICollection Keys
     {

@@ -73,7 +73,7 @@ namespace Teigha.DatabaseServices
     {
       get
       {
-        return null;
+        return this;
       }
     }
   }

@@ -110,7 +110,7 @@ namespace Teigha.DatabaseServices {
         }
         object ICollection.SyncRoot {
             get {
-                return null;
+                return this;
             }
         }
         public void CopyTo(DynamicDimensionData[] arr, int index) {

@@ -501,7 +501,7 @@ namespace Teigha.Geometry
     {
       get
       {
-        return ((object)null);
+        return this;
       }
     }
 
@@ -844,7 +844,7 @@ namespace Teigha.Geometry
 
     void ICollection.CopyTo(Array array, int index)
     {
-      m_imp.CopyTo(array, index);
+      Array.Copy(m_imp, 0, array, index, m_count);
     }
 
     IEnumerator IEnumerable.GetEnumerator()
@@ -872,7 +872,7 @@ namespace Teigha.Geometry
 
     public void Insert(int index, Vector3d value)
     {
-      if (index >= 0 && index < m_count)
+      if (index >= 0 && index <= m_count)
       {
         if (m_count == Capacity)
           Grow(1);

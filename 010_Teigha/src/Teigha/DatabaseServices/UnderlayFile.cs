@@ -43,7 +43,7 @@ public sealed partial class UnderlayItemCollection : ICollection
 
   bool ICollection.IsSynchronized => false;
 
-  object ICollection.SyncRoot => null;
+  object ICollection.SyncRoot => this;
 
   void ICollection.CopyTo(Array array, int index)
   {

@@ -146,7 +146,7 @@ public sealed partial class UnderlayLayerCollection : ICollection
 
   bool ICollection.IsSynchronized => false;
 
-  object ICollection.SyncRoot => null;
+  object ICollection.SyncRoot => this;
 
   void ICollection.CopyTo(Array arr, int index)
   {

@@ -134,7 +134,7 @@ namespace Teigha.Geometry
     {
       get
       {
-        return null;
+        return this;
       }
     }
   }

@@ -424,7 +424,7 @@ namespace Teigha.Geometry
     {
       get
       {
-        return null;
+        return this;
       }
     }
   }

@@ -130,7 +130,7 @@ namespace Teigha.GraphicsInterface {
 
     object System.Collections.ICollection.SyncRoot {
       get {
-        return null;
+        return this;
       }
     }
   }

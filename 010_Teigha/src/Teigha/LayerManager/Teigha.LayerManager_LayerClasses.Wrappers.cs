@@ -62,7 +62,7 @@ public sealed partial class LayerFilterCollection : ICollection
     {
         get
         {
-            return null;
+            return this;
         }
     }
 

@@ -54,7 +54,7 @@ public sealed partial class LayerCollection : ICollection
     {
         get
         {
-            return null;
+            return this;
         }
     }
     public unsafe void CopyTo(ObjectId[] array, int index)
