@@ -907,7 +907,9 @@ namespace Teigha.Geometry
 
     public void Remove(Vector3d value)
     {
-      RemoveAt(IndexOf(value));
+      int index = IndexOf(value);
+      if (index >= 0)
+        RemoveAt(index);
     }
 
     public void RemoveAt(int index)

@@ -321,7 +321,7 @@ namespace Teigha.Geometry
             set
             {
                 int count = m_count;
-                if (value != count)
+                if (value != m_imp.Length)
                 {
                     if (value < count)
                     {
