@@ -106,7 +106,7 @@ namespace Teigha.Geometry
 
         void ICollection.CopyTo(Array array, int index)
         {
-            m_imp.CopyTo(array, index);
+            Array.Copy(m_imp, 0, array, index, m_count);
         }
 
         object IList.this[int index]
@@ -141,7 +141,7 @@ namespace Teigha.Geometry
                 throw new ArgumentOutOfRangeException("index");
             }
             int count = m_count;
-            if (index >= count)
+            if (index > count)
             {
                 throw new ArgumentOutOfRangeException("index");
             }
@@ -156,7 +156,11 @@ namespace Teigha.Geometry
 
         public virtual void Remove(IntPtr value)
         {
-            RemoveAt(IndexOf(value));
+            int index = IndexOf(value);
+            if (index >= 0)
+            {
+                RemoveAt(index);
+            }
         }
 
         public virtual void RemoveAt(int index)
