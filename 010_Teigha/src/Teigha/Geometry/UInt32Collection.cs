@@ -106,7 +106,7 @@ namespace Teigha.Geometry
 
         void ICollection.CopyTo(Array array, int index)
         {
-            m_imp.CopyTo(array, index);
+            Array.Copy(m_imp, 0, array, index, m_count);
         }
 
         int IList.Add(object value)
@@ -197,7 +197,7 @@ namespace Teigha.Geometry
                 throw new ArgumentOutOfRangeException("index");
             }
             int count = m_count;
-            if (index >= count)
+            if (index > count)
             {
                 throw new ArgumentOutOfRangeException("index");
             }
@@ -266,7 +266,11 @@ namespace Teigha.Geometry
 
         public virtual void Remove(uint value)
         {
-            RemoveAt(IndexOf(value));
+            int index = IndexOf(value);
+            if (index >= 0)
+            {
+                RemoveAt(index);
+            }
         }
 
         public virtual void RemoveAt(int index)
