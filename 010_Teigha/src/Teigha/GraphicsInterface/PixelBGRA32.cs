@@ -35,9 +35,7 @@ namespace Teigha.GraphicsInterface {
       }
 
       set {
-        if (value != this.m_alpha) {
-          throw new Teigha.Runtime.Exception();
-        }
+        this.m_alpha = value;
       }
     }
 
@@ -47,9 +45,7 @@ namespace Teigha.GraphicsInterface {
       }
 
       set {
-        if (value != this.m_blue) {
-          throw new Teigha.Runtime.Exception();
-        }
+        this.m_blue = value;
       }
     }
 
@@ -59,9 +55,7 @@ namespace Teigha.GraphicsInterface {
       }
 
       set {
-        if (value != this.m_green) {
-          throw new Teigha.Runtime.Exception();
-        }
+        this.m_green = value;
       }
     }
 
@@ -71,9 +65,7 @@ namespace Teigha.GraphicsInterface {
       }
 
       set {
-        if (value != this.m_red) {
-          throw new Teigha.Runtime.Exception();
-        }
+        this.m_red = value;
       }
     }
   }
