@@ -446,7 +446,11 @@ namespace LanlaZa.EditorInput
         // managed wrappers of the same native class count as the same.
         IntPtr classToAddPer = classToAdd.UnmanagedObject;
         if (curr.ClassToMatch.UnmanagedObject == classToAddPer)
+        {
           curr.ExactMatch = exactMatch;
+          GC.KeepAlive(this);
+          return;
+        }
       }
 
       AllowedClass addAllow = new AllowedClass(classToAdd, exactMatch);
@@ -473,7 +477,7 @@ namespace LanlaZa.EditorInput
         {
           IntPtr getClassPer = getClass.UnmanagedObject;
           if (((AllowedClass)m_allowedClasses[i]).ClassToMatch.UnmanagedObject == getClassPer)
-            m_allowedClasses.RemoveAt(i);
+            m_allowedClasses.RemoveAt(i--);
         }
         GC.KeepAlive(this);
       }
