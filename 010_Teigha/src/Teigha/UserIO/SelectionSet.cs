@@ -370,7 +370,7 @@ namespace Teigha.UserIO
       List<Object>.Enumerator enumer = commandArgumentList.GetEnumerator();
       enumer.MoveNext();
       object result = enumer.Current;
-      if (result != null)
+      if (commandArgumentList.Count > 0)
         commandArgumentList.RemoveAt(0);
       GC.KeepAlive(this);
       return result;
