@@ -30,7 +30,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Inserts the range that agrp and agro return for otherArray at the position azdl returns for
+    /// Inserts the range that azdl and agro return for otherArray at the position azdl returns for
     /// self. BeginBytes returns the same position. Returns self so calls can chain.
     /// </summary>
     internal static unsafe Block62* CopyVector(Block62* self, Block62* otherArray)
@@ -40,7 +40,7 @@ internal partial class Module1
         // The end pointer is taken before the start. Both come from otherArray and must stay valid
         // until agrs returns.
         byte* rangeEnd = agro(otherArray);
-        rangeStart = agrp(otherArray);
+        rangeStart = azdl(otherArray);
         insertAt = azdl(self);
         agrs(self, insertAt, rangeStart, rangeEnd);
         return self;
