@@ -312,7 +312,7 @@ public sealed class RingCollection : IList
     {
         get
         {
-            return null;
+            return this;
         }
     }
 

@@ -312,7 +312,7 @@ public sealed class Segment2dCollection : IList
     {
         get
         {
-            return null;
+            return Segment2dList.SyncRoot;
         }
     }
 
