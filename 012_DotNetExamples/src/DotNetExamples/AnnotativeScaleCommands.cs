@@ -353,6 +353,7 @@ namespace DotNetExamples
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
