@@ -160,6 +160,8 @@ namespace DotNetExamples
                 lblScalesSet.IsEnabled = false;
                 btnAdd.IsEnabled = false;
                 btnRemove.IsEnabled = false;
+
+                ScreenAddRemoveButtons();
             }
         }
 
@@ -264,7 +266,7 @@ namespace DotNetExamples
             List<AnnotationScale> lstEntityAnnotative = new List<AnnotationScale>(from ListBoxItem objItem in lstScalesSet.Items
                                                                                   select objItem.Tag as AnnotationScale);
 
-            if (0 < lstEntityAnnotative.Count)
+            if (bIsAnnotative == false || 0 < lstEntityAnnotative.Count)
             {
                 Document mdiActiveDocument = Application.DocumentManager.MdiActiveDocument;
                 Editor objEditor = mdiActiveDocument.Editor;
