@@ -17,7 +17,7 @@ namespace DotNetExamples {
 
     void Application_SystemVariableChanged(object sender, SystemVariableChangedEventArgs e) {
       var doc = LanlaZa.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-      var editor = doc.Editor;
+      var editor = doc?.Editor;
       if (editor != null) {
         var dtNow = DateTime.Now;
         var sNow = dtNow.ToString("HH:mm:ss.ff");
