@@ -23,6 +23,7 @@ namespace DotNetExamples
             try
             {
                 PromptPointResult promptPointResult = ed.GetPoint("\nPoint");
+                if (promptPointResult.Status != PromptStatus.OK) return;
                 Point3d point = ed.Snap("near", promptPointResult.Value);
 
                 ed.WriteMessage("\nPoint: {0}", point);
@@ -73,7 +74,7 @@ namespace DotNetExamples
                         "\nSecond point",
                         delegate(Point3d pt, ref Matrix3d xform)
                         {
-                            if (pt.IsEqualTo(basePoint))
+                            if (pt.TransformBy(ucs).IsEqualTo(basePoint))
                                 return SamplerStatus.NoChange;
 
                             xform = Matrix3d.Displacement(basePoint.GetVectorTo(pt.TransformBy(ucs)));
