@@ -36,8 +36,8 @@ namespace DotNetExamples {
         var oColorEntity = Color.FromRgb(0, 0, 0);
         // The width and height match the viewing form's picture box and client size, so the image
         // fills it exactly.
-        System.Drawing.Bitmap oBitmap = ThumbnailExtension.GetEntitiesThumbnailImage(oObjectIdColl, oDb, 800, 450, null, oBackgroundColor, oColorEntity);
-        var oForm = new ExSelectionThumbnailViewForm();
+        using System.Drawing.Bitmap oBitmap = ThumbnailExtension.GetEntitiesThumbnailImage(oObjectIdColl, oDb, 800, 450, null, oBackgroundColor, oColorEntity);
+        using var oForm = new ExSelectionThumbnailViewForm();
         oForm.setImage(oBitmap);
         BraratiaApp.ShowModalDialog(oForm);
       }
