@@ -6,6 +6,7 @@
  */
 using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
 using LanlaZa.EditorInput;
@@ -19,6 +20,9 @@ namespace DotNetExamples {
 
   [SupportedOSPlatform("windows")]
   public static class ExUtils {
+
+    [DllImport("gdi32.dll")]
+    private static extern bool DeleteObject(IntPtr hObject);
 
     //This command selects 1st then last entities in current drawing.
     //There can be no selected entities in results.
@@ -84,8 +88,14 @@ namespace DotNetExamples {
           // reference's scale and rotation do not affect the image.
           IntPtr hBmp =
             LanlaZa.Internal.Utils.GetBlockImage(oBlkTblRec.Id, 100, 100, Teigha.Colors.Color.FromColor(System.Drawing.Color.White));
-          Image bmp = Image.FromHbitmap(hBmp);
-          bmp.Save(saveBlockImageFileDialog.FileName);
+          try {
+            using (Image bmp = Image.FromHbitmap(hBmp)) {
+              bmp.Save(saveBlockImageFileDialog.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+          }
+          finally {
+            DeleteObject(hBmp);
+          }
 
           oBlkTblRec.Dispose();
         }
