@@ -18,6 +18,7 @@ namespace Example_Net_API
 		[CommandMethod("DOTNET_EXAMPLES", "ExRegisterContextMenu", "ExRegisterContextMenu", CommandFlags.Modal)]
 		public static void ExRegisterContextMenu()
 		{
+			ExUnregisterContextMenu();
 			contextMenu = new ContextMenuExtension();
 			MenuItem item1 = new MenuItem("Test 1 submenu");
 			contextMenu.MenuItems.Add(item1);
