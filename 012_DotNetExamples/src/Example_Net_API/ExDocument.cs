@@ -248,6 +248,14 @@ CommandFlags.Modal)]
 		{
 			LanlaZa.ApplicationServices.Document doc = Application.DocumentManager.MdiActiveDocument;
 
+			doc.XrefSubcommandAttachItem -= new XrefSubcommandPathEventHandler(Doc_XrefSubcommandAttachItem);
+			doc.XrefSubcommandBindItem -= new XrefSubcommandBlockIdEventHandler(Doc_XrefSubcommandBindItem);
+			doc.XrefSubcommandDetachItem -= new XrefSubcommandBlockIdEventHandler(Doc_XrefSubcommandDetachItem);
+			doc.XrefSubcommandOverlayItem -= new XrefSubcommandPathEventHandler(Doc_XrefSubcommandOverlayItem);
+			doc.XrefSubcommandPathItem -= new XrefSubcommandBlockIdPathEventHandler(Doc_XrefSubcommandPathItem);
+			doc.XrefSubcommandReloadItem -= new XrefSubcommandBlockIdEventHandler(Doc_XrefSubcommandReloadItem);
+			doc.XrefSubcommandUnloadItem -= new XrefSubcommandBlockIdEventHandler(Doc_XrefSubcommandUnloadItem);
+
 			doc.XrefSubcommandAttachItem += new XrefSubcommandPathEventHandler(Doc_XrefSubcommandAttachItem);
 			doc.XrefSubcommandBindItem += new XrefSubcommandBlockIdEventHandler(Doc_XrefSubcommandBindItem);
 			doc.XrefSubcommandDetachItem += new XrefSubcommandBlockIdEventHandler(Doc_XrefSubcommandDetachItem);
@@ -370,7 +378,7 @@ CommandFlags.Modal)]
 					string fileExtension = Path.GetExtension(fd.FileName);
 					SaveType fileType = SaveType.Dwg;
 
-					switch (fileExtension)
+					switch (fileExtension.ToLowerInvariant())
 					{
 						case ".dxf":
 							fileType = SaveType.Dxf;
