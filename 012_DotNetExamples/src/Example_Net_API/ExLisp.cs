@@ -101,9 +101,8 @@ namespace Example_Net_API
             rbRet.Add(new TypedValue((int)LispDataType.DottedPair));
             rbRet.Add(new TypedValue((int)LispDataType.ListBegin));
             rbRet.Add(new TypedValue((int)LispDataType.Text, "CAD-Test"));
-            rbRet.Add(new TypedValue((int)LispDataType.DottedPair));
             rbRet.Add(new TypedValue((int)LispDataType.Text, "Test"));
-            rbRet.Add(new TypedValue((int)LispDataType.ListEnd));
+            rbRet.Add(new TypedValue((int)LispDataType.DottedPair));
             return rbRet;
         }
     }
