@@ -89,7 +89,8 @@ namespace Example_Net_API
                                 }
                                 catch (System.Exception exp)
                                 {
-                                    System.Exception e = exp;
+                                    acEd.WriteMessage("\n{0}", exp.Message);
+                                    return;
                                 }
                               
 
@@ -205,9 +206,10 @@ namespace Example_Net_API
                  // Check to see if the plot engine is already in a process..just a safeguard
                 if (PlotFactory.ProcessPlotState == ProcessPlotState.NotPlotting)
                 {
+                    PlotEngine pe = null;
                     try
                     {
-                        PlotEngine pe = PlotFactory.CreatePublishEngine();
+                        pe = PlotFactory.CreatePublishEngine();
 
                         pe.BeginPlot(null, null);
 
@@ -234,7 +236,9 @@ namespace Example_Net_API
                     }
                     catch (System.Exception e)
                     {
-                        System.Exception ee = e;    
+                        acEd.WriteMessage("\n{0}", e.Message);
+                        if (pe != null)
+                            pe.Destroy();
                     }
                 }
                 else
@@ -290,14 +294,15 @@ namespace Example_Net_API
                 // Check to see if the plot engine is already in a process..just a safeguard
                 if (PlotFactory.ProcessPlotState == ProcessPlotState.NotPlotting)
                 {
+                    PlotEngine pe = null;
                     try
                     {
-                        PlotEngine pe = PlotFactory.CreatePublishEngine();
+                        pe = PlotFactory.CreatePublishEngine();
 
                         pe.BeginPlot(null, null);
 
                         PlotConfig currentConfig = acPlInfo.ValidatedConfig;
-                        currentConfig.IsPlotToFile = true;
+                        currentConfig.IsPlotToFile = false;
 
                         pe.BeginDocument(acPlInfo, "TestPrint", null, 1, false, null);
 
@@ -317,7 +322,9 @@ namespace Example_Net_API
                     }
                     catch (System.Exception e)
                     {
-                        System.Exception ee = e;    
+                        acEd.WriteMessage("\n{0}", e.Message);
+                        if (pe != null)
+                            pe.Destroy();
                     }
                 }
                 else
@@ -375,10 +382,11 @@ namespace Example_Net_API
                  // Check to see if the plot engine is already in a process..just a safeguard
                 if (PlotFactory.ProcessPlotState == ProcessPlotState.NotPlotting)
                 {
+                    PlotEngine pe = null;
                     try
                     {
                         // The parameter in the create engine is the number of pages to preview
-                        PlotEngine pe = PlotFactory.CreatePreviewEngine(1);
+                        pe = PlotFactory.CreatePreviewEngine(1);
 
                         pe.BeginPlot(null, null);
 
@@ -404,7 +412,9 @@ namespace Example_Net_API
                     }
                     catch (System.Exception e)
                     {
-                        System.Exception ee = e;
+                        acEd.WriteMessage("\n{0}", e.Message);
+                        if (pe != null)
+                            pe.Destroy();
                     }
                 }
                 else
