@@ -26,7 +26,7 @@ namespace Example_Net_API
         [CommandMethod("DOTNET_EXAMPLES", "_ExForm", "ExForm", CommandFlags.Modal)]
         public static void ExForm()
         {
-            ExWindowForm exForm = new ExWindowForm();
+            using ExWindowForm exForm = new ExWindowForm();
 
             DialogResult dr = LanlaZa.ApplicationServices.Application.ShowModalDialog(exForm);
             // Each Retry means pick one entity, write the result into the form's TEXT and show the
