@@ -185,8 +185,8 @@ namespace Example_Net_API
                         normal *= GetWidth(objLine) / (2.0 * normal.Length);
                         wd.Geometry.WorldLine(objLine.StartPoint + normal, objLine.EndPoint + normal);
                         wd.Geometry.WorldLine(objLine.StartPoint - normal, objLine.EndPoint - normal);
-                        Circle drwLine = new Circle(objLine.StartPoint, Vector3d.ZAxis, GetWidth(objLine) / 2.0);
-                        drwLine.WorldDraw(wd);
+                        using (Circle drwLine = new Circle(objLine.StartPoint, Vector3d.ZAxis, GetWidth(objLine) / 2.0))
+                            drwLine.WorldDraw(wd);
                     }
                 }
                 return true;
