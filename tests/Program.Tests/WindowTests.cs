@@ -162,6 +162,31 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void FormHidingButtonPicksAndTheFormStaysModal()
+        {
+            using (var host = new LiveHost())
+            {
+                host.Send("NETLOAD DotNetExamples.dll");
+                host.Send("ExDrawLine");
+                host.Send("0,0");
+                host.Send("10,10");
+                host.Send("");
+                host.Send("ExForm");
+                string form = FindWindow("ExWindowForm");
+                // "Select Entity (hiding dialog)" hides the form for the pick and shows it again, still modal:
+                // the next command waits until the form closes.
+                Xdo("mousemove --window " + form + " 120 86 click 1");
+                host.Send("14");
+                host.Send("ExHello");
+                Assert.Equal(form, FindWindow("ExWindowForm"));
+                Assert.Contains("Select Entity hiding dialog: 14", host.Output);
+                Assert.DoesNotContain("Hello from", host.Output);
+                CloseWindow(form);
+                host.WaitFor("Hello from DotNetExamples!");
+            }
+        }
+
+        [Fact]
         public void PaletteAppliesAndAsksBeforeClosing()
         {
             using (var host = new LiveHost())
