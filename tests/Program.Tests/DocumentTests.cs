@@ -126,9 +126,11 @@ namespace Program.Tests
                 File.WriteAllText(xref, "");
                 File.WriteAllText(overlay, "");
                 string name = Path.GetFileNameWithoutExtension(xref);
-                RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDocXrefEvents", "XREF Attach", xref, "XREF Unload", name, "XREF Reload", "*",
+                RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExDocXrefEvents", "ExDocXrefEvents", "XREF Attach", xref, "XREF Unload", name, "XREF Reload", "*",
                     "XREF Path", name, "/tmp/other.dwg", "XREF Bind", name, "XREF Overlay", overlay, "XREF Detach", Path.GetFileNameWithoutExtension(overlay));
                 string output = r.Output.Replace("\r", "");
+                // Run twice, the command still reports each event once.
+                Assert.Single(Regex.Matches(output, "XrefSubcommandAttachItem: Start "));
                 Assert.Contains("XrefSubcommandAttachItem: Start " + xref + "\n", output);
                 Assert.Contains("XrefSubcommandAttachItem: End " + xref + "\n", output);
                 Assert.Contains("XrefSubcommandOverlayItem: StartItem " + overlay + "\n", output);
@@ -254,6 +256,9 @@ namespace Program.Tests
             RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExIdle", "1", "ExHello", "ExIdle", "0", "ExIdle", "");
             Assert.DoesNotContain("Error", r.Output);
             Assert.Contains("Enter new value for Idle <1>: 0", r.Output);
+            // While subscribed, the host went idle twice (before ExHello and before ExIdle).
+            Assert.Contains("1 DotNetExamples::ExReactorEvent::Application_Idle : ", r.Output);
+            Assert.Equal(2, Regex.Matches(r.Output, "Application_Idle : ").Count);
         }
 
         [Fact]

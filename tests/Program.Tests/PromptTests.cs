@@ -83,6 +83,7 @@ namespace Program.Tests
         [InlineData("(LispObjectid)|16", "<Entity name: 16>")]
         [InlineData("(LispSelectionSet)|14 15|", "<Selection set: 14 15>")]
         [InlineData("(LispDottedPair)", "(\"database\" . \"mydbvalue\")")]
+        [InlineData("(LispDottedPair)", "(\"CAD-Test\" . \"Test\"))\n")]
         [InlineData("(ExNonStaticLispFunction)", "ExNonStatic::LispFunc : m=0, l=1")]
         public void LispFunctionJob(string lines, string expected)
         {

@@ -30,7 +30,8 @@ namespace Program.Tests
         [Fact]
         public void UnregisteredCircleMenuIsGone()
         {
-            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExUnregisterContextMenu", "ExRegisterContextMenu", "ExUnregisterContextMenu", "CONTEXTMENU CIRCLE");
+            RunResult r = HostRun.Host("NETLOAD DotNetExamples.dll", "ExUnregisterContextMenu", "ExRegisterContextMenu", "ExRegisterContextMenu", "ExUnregisterContextMenu",
+                "CONTEXTMENU CIRCLE");
             Assert.DoesNotContain("Error in command", r.Output);
             Assert.Contains("No context menu for CIRCLE.", r.Output);
         }
