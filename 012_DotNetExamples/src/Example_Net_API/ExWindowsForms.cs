@@ -33,11 +33,11 @@ namespace Example_Net_API
             // form again; the loop ends on the first other result, such as closing the window.
             while (dr == DialogResult.Retry)
             {
-                Editor BUGNOEDITOR = LanlaZa.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
+                Editor editor = LanlaZa.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
                 PromptEntityOptions peo = new PromptEntityOptions("\nSelect Entity");
                 peo.AllowNone = true;
                 peo.AllowObjectOnLockedLayer = true;
-                PromptEntityResult result = BUGNOEDITOR.GetEntity(peo);
+                PromptEntityResult result = editor.GetEntity(peo);
 
                 if (result.Status == PromptStatus.OK)
                 {

@@ -20,7 +20,7 @@ namespace Teigha.DatabaseServices
         public unsafe void CopyTo(DBObject[] arr, int index)
         {
             GetImpObj();
-            for (int i = 0; i < ((ICollection)this).Count; i++)
+            for (int i = 0; i < Count; i++)
             {
                 DBObject obj = this[i];
                 arr[i+index] = obj;
@@ -34,7 +34,7 @@ namespace Teigha.DatabaseServices
         unsafe void ICollection.CopyTo(System.Array array, int index)
         {
             GetImpObj();
-            for (int i = 0; i < ((ICollection)this).Count; i++)
+            for (int i = 0; i < Count; i++)
             {
                 array.SetValue(this[i], i + index);
             }
