@@ -597,23 +597,12 @@ internal partial class Module1
 
     internal static unsafe int CompareOdStrings(OdString* a, OdString* otherString)
     {
-        int local1 = zzm(a, zyo(otherString));
-        return local1;
+        return zzm(a, zyo(otherString));
     }
 
     internal static unsafe bool AreOdStringsEqual(OdString* s1, OdString* s2)
     {
-        int local1 = zzm(s1, zyo(s2));
-        bool local2;
-        if (local1 == 0)
-        {
-            local2 = true;
-        }
-        else
-        {
-            local2 = false;
-        }
-        return local2;
+        return zzm(s1, zyo(s2)) == 0;
     }
 
     [System.Security.SecuritySafeCritical]
@@ -696,17 +685,7 @@ internal partial class Module1
 
     internal static unsafe bool IsOdStringEqualToNative(OdString* s1, sbyte* s2)
     {
-        int local1 = zzm(s1, s2);
-        int local2;
-        if (local1 == 0)
-        {
-            local2 = 1;
-        }
-        else
-        {
-            local2 = 0;
-        }
-        return local2 != 0;
+        return zzm(s1, s2) == 0;
     }
 
     internal static unsafe void ReleaseSystemServices(OdRxSystemServices* a)
