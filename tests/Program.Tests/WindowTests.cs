@@ -141,13 +141,7 @@ namespace Program.Tests
         {
             using (var host = new LiveHost())
             {
-                host.Send("NETLOAD DotNetExamples.dll");
-                host.Send("ExDrawLine");
-                host.Send("0,0");
-                host.Send("10,10");
-                host.Send("");
-                host.Send("ExForm");
-                string form = FindWindow("ExWindowForm");
+                string form = ShowExFormOverALine(host);
                 // "Select Entity (closing dialog)" closes with Retry: the command prompts, then shows the form again.
                 Xdo("mousemove --window " + form + " 120 25 click 1");
                 host.Send("14");
@@ -167,13 +161,7 @@ namespace Program.Tests
         {
             using (var host = new LiveHost())
             {
-                host.Send("NETLOAD DotNetExamples.dll");
-                host.Send("ExDrawLine");
-                host.Send("0,0");
-                host.Send("10,10");
-                host.Send("");
-                host.Send("ExForm");
-                string form = FindWindow("ExWindowForm");
+                string form = ShowExFormOverALine(host);
                 // "Select Entity (hiding dialog)" hides the form for the pick and shows it again, still modal:
                 // the next command waits until the form closes.
                 Xdo("mousemove --window " + form + " 120 86 click 1");
@@ -217,6 +205,18 @@ namespace Program.Tests
                 Thread.Sleep(1000);
                 Assert.True(DarkPixels(10, 390, 280, 25) > 0);
             }
+        }
+
+        // Draws the line 14 from (0,0) to (10,10), then shows ExForm; returns the form's window.
+        private static string ShowExFormOverALine(LiveHost host)
+        {
+            host.Send("NETLOAD DotNetExamples.dll");
+            host.Send("ExDrawLine");
+            host.Send("0,0");
+            host.Send("10,10");
+            host.Send("");
+            host.Send("ExForm");
+            return FindWindow("ExWindowForm");
         }
 
         // The window of that name once it shows (and has had a moment to draw itself).
