@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -218,9 +217,7 @@ namespace Program.Tests
             var read = new List<string>();
             RunResult r = HostRun.HostWithWindows("--onlyvisible --name \"^OK$\"", 60, window =>
             {
-                HostRun.Xdotool("key --window " + window + " ctrl+c");
-                Thread.Sleep(300);
-                read.Add(WindowTests.ClipboardText().Split('\n')[3].Trim());
+                read.Add(WindowTests.CopiedText(window).Split('\n')[3].Trim());
                 HostRun.Xdotool("key --window " + window + " Return");
             }, lines);
             texts = read;

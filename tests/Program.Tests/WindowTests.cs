@@ -127,8 +127,7 @@ namespace Program.Tests
                 host.Send("ExNetTestMainWindow");
                 // Ctrl+C copies the message box's text; its OK button ends the command.
                 string box = FindWindow("^OK$");
-                Xdo("key --window " + box + " ctrl+c");
-                string text = ClipboardText();
+                string text = CopiedText(box);
                 Xdo("mousemove --window " + box + " 40 11 click 1");
                 Assert.Contains("\nLanlaZa - [Drawing1.dwg]\n", text.Replace("\r", ""));
                 host.Send("ExComInterface");
@@ -248,11 +247,22 @@ namespace Program.Tests
 
         private static string Xdo(string arguments) => HostRun.Xdotool(arguments);
 
-        // The clipboard's text, read in the test's own process within 10 seconds.
-        internal static string ClipboardText()
+        // Ctrl+C in that window, and the text that it puts on the clipboard (emptied first), read in the
+        // test's own process within 10 seconds.
+        internal static string CopiedText(string window)
         {
-            string text = null;
-            var reader = new Thread(() => text = System.Windows.Forms.Clipboard.GetText()) { IsBackground = true };
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XSetSelectionOwner(display, XInternAtom(display, "CLIPBOARD", false), IntPtr.Zero, IntPtr.Zero);
+            XCloseDisplay(display);
+            HostRun.Xdotool("key --window " + window + " ctrl+c");
+            string text = "";
+            var reader = new Thread(() =>
+            {
+                while ((text = System.Windows.Forms.Clipboard.GetText()) == "")
+                {
+                    Thread.Sleep(100);
+                }
+            }) { IsBackground = true };
             reader.Start();
             Assert.True(reader.Join(10000), "The clipboard gave no text within 10 s.");
             return text;
@@ -294,6 +304,8 @@ namespace Program.Tests
         private static extern IntPtr XOpenDisplay(IntPtr name);
         [DllImport("libX11.so.6")]
         private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")]
+        private static extern int XSetSelectionOwner(IntPtr display, IntPtr selection, IntPtr owner, IntPtr time);
         [DllImport("libX11.so.6")]
         private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref XClientMessageEvent e);
         [DllImport("libX11.so.6")]
