@@ -254,7 +254,7 @@ namespace Program.Tests
             IntPtr display = XOpenDisplay(IntPtr.Zero);
             XSetSelectionOwner(display, XInternAtom(display, "CLIPBOARD", false), IntPtr.Zero, IntPtr.Zero);
             XCloseDisplay(display);
-            HostRun.Xdotool("key --window " + window + " ctrl+c");
+            Xdo("key --window " + window + " ctrl+c");
             string text = "";
             var reader = new Thread(() =>
             {
