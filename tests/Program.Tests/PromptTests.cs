@@ -208,6 +208,13 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void KeywordOptionsBuiltFromKeywordsTakeTheirDefaultByIndex()
+        {
+            string output = Run("NETLOAD " + HostRun.Driver("PromptEventDriver"), "DRV_KEYWORDINDEX");
+            Assert.Contains("[Ccc at 2, index 5: InvalidIndex]", output);
+        }
+
+        [Fact]
         public void APromptStartsOnItsOwnLineAfterAMessage()
         {
             string output = Run(Blocks, "ExAdvancedBlock", "1F", "", "ESC", "ExCreateBlockImage", "1F", "ESC").Replace("\r", "");

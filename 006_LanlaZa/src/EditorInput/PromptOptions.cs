@@ -67,10 +67,10 @@ namespace LanlaZa.EditorInput
 		private void CommonInitReadOnly(string promptString, string pKeywords, object defVal)
 		{
 			this.m_message = promptString;
-			this.m_readOnly = true;
 			this.m_appendKeywords = true;
 			this.m_defaultValue = defVal;
 			this.SetMessageAndKeywords(promptString, pKeywords);
+			this.m_readOnly = true;
 		}
 		private void ReleaseResources()
 		{

@@ -111,52 +111,32 @@ namespace Teigha.Geometry
 
         int IList.Add(object value)
         {
-            int val = 0;
-            if (value is int)
-            {
-                val = (int)value;
-            }
+            int val = (int)value;
             return Add(val);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         bool IList.Contains(object value)
         {
-            int val = 0;
-            if (value is int)
-            {
-                val = (int)value;
-            }
+            int val = (int)value;
             return Contains(val);
         }
 
         int IList.IndexOf(object value)
         {
-            int val = 0;
-            if (value is int)
-            {
-                val = (int)value;
-            }
+            int val = (int)value;
             return IndexOf(val);
         }
 
         void IList.Insert(int index, object value)
         {
-            int val = 0;
-            if (value is int)
-            {
-                val = (int)value;
-            }
+            int val = (int)value;
             Insert(index, val);
         }
 
         void IList.Remove(object value)
         {
-            int val = 0;
-            if (value is int)
-            {
-                val = (int)value;
-            }
+            int val = (int)value;
             Remove(val);
         }
 
@@ -168,11 +148,7 @@ namespace Teigha.Geometry
             }
             set
             {
-                int val = 0;
-                if (value is int)
-                {
-                    val = (int)value;
-                }
+                int val = (int)value;
                 this[index] = val;
             }
         }

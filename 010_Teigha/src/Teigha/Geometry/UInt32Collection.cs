@@ -111,52 +111,32 @@ namespace Teigha.Geometry
 
         int IList.Add(object value)
         {
-            uint val = 0U;
-            if (value is uint)
-            {
-                val = (uint)value;
-            }
+            uint val = (uint)value;
             return Add(val);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         bool IList.Contains(object value)
         {
-            uint val = 0U;
-            if (value is uint)
-            {
-                val = (uint)value;
-            }
+            uint val = (uint)value;
             return Contains(val);
         }
 
         int IList.IndexOf(object value)
         {
-            uint val = 0U;
-            if (value is uint)
-            {
-                val = (uint)value;
-            }
+            uint val = (uint)value;
             return IndexOf(val);
         }
 
         void IList.Insert(int index, object value)
         {
-            uint val = 0U;
-            if (value is uint)
-            {
-                val = (uint)value;
-            }
+            uint val = (uint)value;
             Insert(index, val);
         }
 
         void IList.Remove(object value)
         {
-            uint val = 0U;
-            if (value is uint)
-            {
-                val = (uint)value;
-            }
+            uint val = (uint)value;
             Remove(val);
         }
 
@@ -168,11 +148,7 @@ namespace Teigha.Geometry
             }
             set
             {
-                uint val = 0U;
-                if (value is uint)
-                {
-                    val = (uint)value;
-                }
+                uint val = (uint)value;
                 this[index] = val;
             }
         }

@@ -9,6 +9,7 @@
  */
 using System;
 using System.ComponentModel;
+using System.Linq;
 using Teigha.Geometry;
 using Teigha.DatabaseServices;
 using Teigha.Runtime;
@@ -120,7 +121,8 @@ namespace LanlaZa.EditorInput
 
   /// <summary>
   /// The two-argument constructor keeps the raw global keyword string, and the index helpers below
-  /// split it on single spaces.
+  /// split it on single spaces; after the one-argument constructor they use the global names in
+  /// Keywords.
   /// </summary>
   public class PromptKeywordOptions : PromptEditorOptions
   {
@@ -150,7 +152,7 @@ namespace LanlaZa.EditorInput
     {
       // Splitting on a single space means doubled spaces yield empty entries that shift later
       // indices. For example, "Yes  No" splits into "Yes", "", "No".
-      string[] keywordsList = m_globalKeywords.Split(' ');
+      string[] keywordsList = GlobalKeywordList();
       if (index >= 0 && index < keywordsList.Length)
       {
         DefaultValueWorker = keywordsList[index];
@@ -167,9 +169,14 @@ namespace LanlaZa.EditorInput
     [Category("For Teigha only")]
     public int IndexFromValue(string value)
     {
-      int retVal = Array.IndexOf(m_globalKeywords.Split(' '), value);
+      int retVal = Array.IndexOf(GlobalKeywordList(), value);
       GC.KeepAlive(this);
       return retVal;
+    }
+
+    string[] GlobalKeywordList()
+    {
+      return m_globalKeywords != null ? m_globalKeywords.Split(' ') : Keywords.Cast<Keyword>().Select(k => k.GlobalName).ToArray();
     }
 
     public bool AllowArbitraryInput

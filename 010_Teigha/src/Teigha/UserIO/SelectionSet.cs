@@ -234,6 +234,11 @@ namespace Teigha.UserIO
   {
     private SelectedObject[] m_imp;
 
+    internal SelectionSetFullyMarshalled(SelectedObject[] selectedObjects)
+    {
+      m_imp = selectedObjects;
+    }
+
     public sealed override IEnumerator GetEnumerator()
     {
       IEnumerator ret = m_imp.GetEnumerator();

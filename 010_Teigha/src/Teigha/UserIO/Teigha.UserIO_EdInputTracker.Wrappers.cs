@@ -1,6 +1,6 @@
 /*
- * Hands out the wrapper's UnmanagedObject as a NodeLink pointer, and on delete disposes that value
- * only when it is IDisposable; GC.KeepAlive keeps the wrapper reachable until each call returns.
+ * Hands out the wrapper's UnmanagedObject as a NodeLink pointer, and on delete has the host delete
+ * that native object; GC.KeepAlive keeps the wrapper reachable until each call returns.
  */
 using LanlaZa.EditorInput;
 namespace Teigha.UserIO {
@@ -19,11 +19,7 @@ public class EdInputTracker : DisposableWrapper
 
     protected override void DeleteUnmanagedObject()
     {
-        IDisposable disposable = (object) this.UnmanagedObject as IDisposable;
-        if (disposable != null)
-        {
-            disposable.Dispose();
-        }
+        Module1.DeleteUnmanagedObject(this.UnmanagedObject);
         GC.KeepAlive(this);
     }
 }
